@@ -1,0 +1,928 @@
+using System;
+using System.Drawing;
+using System.Collections;
+using System.Windows.Forms;
+using System.IO;
+using Microsoft.Win32;
+using FTD2XX_NET;
+
+namespace LT_8NS1
+{
+	public partial class LT_8NS1Parent : System.Windows.Forms.Form
+	{
+		#region ＬＴ－２００Ｓ
+		//温度センサー校正
+		private void ltctemproofMenuI_Click(object sender, System.EventArgs e)
+		{
+			try {
+			int Chka0=0;
+			int MTy=0;
+			filMenuSet(2);
+			disprooffg=1;
+			int ii;
+			for(ii=0;ii<128;ii++){ltC3r[ii]=0;}
+			ii=-1;
+			if(!EGCommOpen(10)){
+				MessageBox.Show("ＬＴ－２００Ｓを接続してください。");
+				return;
+			}
+			SetCommand(0);
+			ma_BytesW=0;
+			ftStatus = myFtdiDevice.Write(ltC3t, 8, ref ma_BytesW);
+			if(ftStatus==0){
+				ii=GetLTCommand(0);
+				// A result of 2 or more from the first exchange causes one resend after 200 ms.
+				// The result of that retry then replaces ii.
+				if(ii>=2){//２回目送信
+					DelayMSec(200);
+					ma_BytesW=0;
+					ftStatus = myFtdiDevice.Write(ltC3t, 8, ref ma_BytesW);
+					if(ftStatus==0){
+						MessageBox.Show("再設定:"+ii);
+						ii=GetLTCommand(100);
+					}
+				}
+			}
+			EGCommClose(0,0);
+			// This reply pair is tested before the transfer result. A logger that is busy
+			// measuring gets its own message even when the exchange itself failed.
+			if(ltC3s[2]==8 && ltC3s[4]==165){
+				MessageBox.Show("計測中で接続できません。");return;
+			}
+			if(ii!=0){//送受信失敗
+				MessageBox.Show("ＬＴ－２００Ｓを接続してください。");
+				return;}
+			if(ii==0){//送受信成功
+				// The low 6 bits of the word at reply offset 86 give the model code. Only codes 1
+				// and 2 can be calibrated, and the same code is passed to the settings dialog.
+				MTy=TByteuiInt(ltC3r,86)&0x03f;
+				if(MTy<1 || MTy >2){	//Ｌｔ－２００Ｓではないとき
+					MessageBox.Show("接続している機種では校正できません。");return;}
+				//Ｌｔ－２００Ｓ
+				{
+					datsIni1Sub(MTy,ltC3r);
+					DispProgre2 DPDPDP= new DispProgre2(this, MTy, ltC3r[18]);
+					int Disocofg=MaidispReadDef(9);//設定読み込み
+					if(Disocofg==0){
+						for(ii=0;ii<3;ii++){
+							DPDPDP.SetdisprfInt(ii,defdis_int[ii]);}
+						for(ii=0;ii<2;ii++){
+							DPDPDP.SetdisprfStr(ii,defdis_stri[ii]);}
+					}else{
+						for(ii=0;ii<3;ii++){
+							DPDPDP.SetdisprfInt(ii,RegistryCon.RegGetDisPrf(ii));}
+						for(ii=0;ii<2;ii++){
+							DPDPDP.SetdisprfStr(ii,RegistryCon.RegGetDiPrfSt(ii));}
+					}
+					DPDPDP.DisProfSet(Disocofg);
+					if(DPDPDP.ShowDialog()==DialogResult.OK){
+						int DOKnum=DPDPDP.GetdisprfDat(-1);
+						if(DOKnum==0){//確認
+							for(ii=0;ii<3;ii++){//設定保存
+								docdis_int[ii]=DPDPDP.GetdisprfDat(ii);}
+							for(ii=0;ii<2;ii++){//設定保存
+								docdis_stri[ii]=DPDPDP.GetdisprfStr(ii);}
+							Chka0=1;
+						}
+						// Dialog result 1 gives Chka0 2, which enables stored calibration with
+						// 0x53. Result 2 gives Chka0 3, which disables it with 0x54. Only result 0
+						// goes on to a new calibration.
+						if(DOKnum>0){Chka0=DOKnum+1;}//消去、有効、無効
+					}//そのまま終了
+					DPDPDP.Dispose();
+				}
+				if(Chka0!=1){//終了
+					if(Chka0==2){SetLTRealCab(4,0x53);}
+					if(Chka0==3){SetLTRealCab(4,0x54);}
+					filMnSubSet();//メニュー設定
+					EGCommClose(0,0);
+					if(main_sffg[117]==1){//正常処理
+						if(Chka0==2){MessageBox.Show("既存の校正データを有効にしました。");}
+						if(Chka0==3){MessageBox.Show("既存の校正データを無効にしました。");}
+					}else{
+						MessageBox.Show("設定できません。");
+					}
+					return;
+				}
+				if(Chka0==1){//温度センサー校
+					main_sffg[120]=1;
+					if(DiStopB==null){
+						DiStopB=new DispStopB(this);
+						DiStopB.Show();DiStopB.Setdisisel(1);
+						DiStopB.SetDesktopLocation(25,25);
+					}else{
+						DiStopB.disstobLab("");
+						DiStopB.Resetdisstbfg();
+						DiStopB.Setdisisel(1);
+						DiStopB.Visible=true;
+						DiStopB.disstobBEnb(true);
+					}
+					DiStopB.SetProgBVis(false);
+					DiStopB.disstobBCol(SystemColors.Control);
+					if(docdis_int[0]==0){
+						DiStopB.disstobTit("温度校正　１点");
+						DiStopB.disstobBut("校 正");
+					}else{
+						DiStopB.disstobTit("温度校正　２点");
+						DiStopB.disstobBut("低 温");
+						MessageBox.Show("低温状態が安定してから”低温”ボタンを押してください。");
+					}
+					// Index 6 is the stage: 0 waiting, 1 low or single sampling, 2 waiting for
+					// high, 3 high sampling, 4 or more done. Index 7 counts samples in the stage,
+					// and index 8 counts ticks since the last good reading.
+					docdis_int[6]=0;docdis_int[7]=0;docdis_int[8]=0;	//調整段階
+					docdis_int[9]=5;	//５秒溜め
+					//校正データ消去
+					for(ii=0;ii<=30;ii++){
+						// Clears 0 to 30, so the sums in 10-17 and 20-27 and the averages in 19
+						// and 29 all start at zero.
+						m_wridbf[ii]=0.0;}//0基準,10-17低,20-27高
+					//低温送信;
+					SetLTRealCab(3,0x52);
+					timer1.Enabled=true;
+				}
+			}
+			}catch(Exception EX){
+				MessageBox.Show("Error1016: "+EX.Message);
+			}
+		}
+		//温度センサー校正処理
+		private void timer1_Tick(object sender, System.EventArgs e)
+		{
+			int ii;
+			docdis_int[8]++;
+			// With index 9 at 5, the session ends after 30 ticks in a row without a good reading.
+			// A successful read resets the count.
+			if(docdis_int[8]>=(docdis_int[9]+25)){//タイムアウト
+				timer1.Enabled = false;
+				DiStopB.Visible=false;
+				main_sffg[120]=0;
+				EGCommClose(0,0);
+				return;
+			}
+			if(DiStopB.GetdisstbDat()==1){//校正開始
+				DiStopB.Resetdisstbfg();
+				DiStopB.disstobBEnb(false);
+				// Each button press moves one stage. Pressing in stage 0 starts low sampling and
+				// pressing in stage 2 starts high sampling.
+				docdis_int[6]++;	//１点１、２点２
+				docdis_int[7]=0;
+				if(docdis_int[6]==1 || docdis_int[6]==3){
+				DiStopB.disstobBut("校正中");}
+			}
+			if(docdis_int[6]>=2){
+			DiStopB.disstobBCol(Color.DeepPink);
+			}else if(docdis_int[6]==1){
+				DiStopB.disstobBCol(Color.SteelBlue);
+			}
+			//データの処理
+			if(RealkoDatasav() < 0){//データ取得失敗
+				return;
+			}
+			if(docdis_int[6]>0){
+			DiStopB.disstobBCol(Color.LawnGreen);
+			}
+			docdis_int[8]=0;
+			//選択ｃｈの平均値
+			int ichkd=1;int isuD=0;
+			m_wridbf[9]=0;
+			for(ii=0;ii<8;ii++){//平均温度を調べる
+				if((docdis_int[1] & ichkd) != 0){
+					m_wridbf[9]+=m_doubbf[ii];
+					isuD++;
+				}
+				ichkd <<=1;
+			}
+			// Only channels selected in bit mask docdis_int[1] are averaged, bit 0 for channel 1.
+			// No selected channel leaves isuD at zero.
+			double ddat=m_wridbf[9] / isuD;
+			string strtxt = "基準温度: "+string.Format("{0:F3}",ddat)+"℃";
+			DiStopB.disstobLab(strtxt);
+			if(docdis_int[6]==1 || docdis_int[6]==3) {
+				isuD=10;
+				if(docdis_int[6]==3) {isuD=20;}//校正、低１０−１７、高２０−２７
+				for(ii=0;ii<8;ii++){//データを加算
+					m_wridbf[isuD+ii]+=m_doubbf[ii];
+				}
+				docdis_int[7]++;
+				// After 10 samples the stage moves on. In two-point mode the button is re-enabled
+				// and relabelled for the high step.
+				if(docdis_int[7]>=10){//校正、低１０−１７、高２０−２７
+					if(docdis_int[0]==1 && docdis_int[6]==1){
+						DiStopB.disstobBut("高 温");
+						DiStopB.disstobBEnb(true);
+					}
+					docdis_int[6]++;
+				}
+			}
+			// Two-point calibration ends after stage 3. One-point calibration ends as soon as the
+			// stage passes 1.
+			if(docdis_int[6]>3 || (docdis_int[0]==0 && docdis_int[6]>1)){	//校正時は４，その以下
+				//校正終了
+				timer1.Enabled = false;
+				DelayMSec(100);
+				SetLTRealCab(4,0xab);
+				main_sffg[120]=0;
+				//平均値の和
+				for(ii=10;ii<28;ii++){
+					// Turns each ten-sample sum into a mean. This has to happen before the channel
+					// means are averaged into 19 and 29.
+					m_wridbf[ii]/=10;
+				}
+				ichkd =1;isuD=0;
+				for(ii=0;ii<8;ii++){
+					if((docdis_int[1] & ichkd) != 0){
+						m_wridbf[19]+=m_wridbf[10+ii];
+						m_wridbf[29]+=m_wridbf[20+ii];
+						isuD++;
+					}
+					ichkd <<=1;
+				}
+				m_wridbf[19]/=isuD;	//10〜17の和,低
+				m_wridbf[29]/=isuD;	//20〜27の和,高
+				// Values are stored in thousandths of a degree, so 25.3456 becomes 25346.
+				docdis_int[58]=(int)(m_wridbf[19]*1000.0+0.5);	//平均低
+				docdis_int[68]=(int)(m_wridbf[29]*1000.0+0.5);	//平均高
+				//温度
+				try{
+					ddat=Convert.ToDouble(docdis_stri[0]);
+					docdis_int[59]=(int)(ddat*1000.0+0.5);
+					docdis_int[69]=0;
+					if(docdis_int[0]==1){
+						ddat=Convert.ToDouble(docdis_stri[1]);
+						docdis_int[69]=(int)(ddat*1000.0+0.5);
+					}
+				}catch{
+				}
+				ichkd =1;isuD=0;
+				for(ii=0;ii<8;ii++){
+					docdis_int[50+ii]=0;
+					docdis_int[60+ii]=0;
+					if(GetTempVolt(ii)==1 && (docdis_int[2] & ichkd) != 0){	//温度チャンネル指定
+						// Each offset is the mean of the selected channels minus that channel.
+						// Only channels that are temperature inputs and set in mask docdis_int[2]
+						// get one, and the rest stay 0.
+						m_wridbf[10+ii]=m_wridbf[19]-m_wridbf[10+ii];
+						docdis_int[50+ii]=(int)(m_wridbf[10+ii]*1000.0+0.5);
+						// isuD is reused here to count offsets beyond ±10000, which is ±10 °C.
+						if(docdis_int[50+ii]>10000 || docdis_int[50+ii]<-10000){isuD++;}
+						if(docdis_int[0]==1){//高温
+							m_wridbf[20+ii]=m_wridbf[29]-m_wridbf[20+ii];
+							docdis_int[60+ii]=(int)(m_wridbf[20+ii]*1000.0+0.5);
+							if(docdis_int[60+ii]>10000 || docdis_int[60+ii]<-10000){isuD++;}
+						}
+					}
+					ichkd <<=1;
+				}
+				main_sffg[117]=1;	//タイムアウト、メニューは校正不可
+				if(isuD>0){
+					MessageBox.Show("校正による値が±１０℃を超え補正できません。");
+				}else{//保存
+					SetCommand(7);
+					ltC3t[2]=0x36;
+					ltC3t[6]=0x55;//個人識別
+					ltC3t[7]=(byte)docdis_int[0];//１点２点
+					LongtoC3t(docdis_int[58],8);//平均値低
+					LongtoC3t(docdis_int[68],12);//平均値高
+					InttoC3t(docdis_int[59],16);//基準温度１
+					InttoC3t(docdis_int[69],18);//２
+					for(ii=0;ii<8;ii++){
+						InttoC3t(docdis_int[50+ii],20+ii*2);//低
+						InttoC3t(docdis_int[60+ii],36+ii*2);//高
+					}
+					ichkd=0;
+					for(ii=0;ii<52;ii++){
+						ichkd+=ltC3t[ii];
+					}
+					// The checksum is the plain sum of bytes 0 to 51, written at offset 52, which
+					// makes a 54-byte frame.
+					InttoC3t(ichkd,52);//整合
+					DelayMSec(500);
+					GetUSNDataOut();
+					ma_BytesW=0;
+					ftStatus = myFtdiDevice.Write(ltC3t, 54, ref ma_BytesW);
+					if(ftStatus==0 && GetLTCommand(7)==0 && ltC3s[4]==0xa3){
+						main_sffg[117]=1;//終了時
+					}
+				}
+				//ＳＴＯＰボタン削除
+				DiStopB.Visible=false;
+				EGCommClose(0,0);
+				if(main_sffg[117]==1){
+					MessageBox.Show("温度センサーの校正が終了しました。");
+				}
+			}
+		}
+		#endregion
+
+		#region 共通1
+		//Ｔｅｘｔ変換
+		private void dapTextConvMenuI_Click(object sender, System.EventArgs e)
+		{
+			if(main_sffg[120]==0){
+				textconvert();
+			}
+		}
+		private void toolB1TextCBut_Click(object sender, System.EventArgs e)
+		{
+			if(main_sffg[120]==0){
+				textconvert();
+			}
+		}
+		private void textconvert()
+		{
+			try {
+			ConvertText DOCTXT= new ConvertText(this, 0);
+			int ii;
+			int Chatg=0;
+			int Discov=MaidispReadDef(0);//設定読み込み
+			if(Discov==0){
+				for(ii=0;ii<3;ii++){
+					DOCTXT.SetcovtxtInt(ii,defdis_int[ii]);
+					DOCTXT.SetcovtxtStr(ii,defdis_stri[ii]);
+				}
+			}else{
+				for(ii=0;ii<3;ii++){
+					DOCTXT.SetcovtxtInt(ii,RegistryCon.RegGetCovTxt(ii,1));
+					DOCTXT.SetcovtxtStr(ii,RegistryCon.RegGetCvTxtSt(ii,1));
+				}
+			}
+			DOCTXT.ConvTxtSet(Discov);
+			if(DOCTXT.ShowDialog()==DialogResult.OK){
+				int DOKnum=DOCTXT.GetcovtxtDat(-1);
+				if(DOKnum==0){//ＯＫいいえではok
+					for(ii=0;ii<3;ii++){//設定保存
+						docdis_int[ii]=DOCTXT.GetcovtxtDat(ii);
+						docdis_stri[ii]=DOCTXT.GetcovtxtStr(ii);
+					}
+					Chatg=1;
+				}
+			}//そのまま終了
+			DOCTXT.Dispose();
+			if(Chatg==1){//テキスト変換開始
+				main_setSetFlg(1);
+				DocConvText();
+				// Waits, keeping the UI responsive, until DocConvTextSub clears the busy flag that
+				// DocConvText set.
+				while(main_sffg[120]==1){Application.DoEvents();}
+				Doc_progresVfals();
+				main_sffg[120]=0;
+				main_setEndSet(0,true,0);
+			}
+			}catch(Exception EX){
+				MessageBox.Show("Error1017: "+EX.Message);
+			}
+		}
+		//Ｔｅｘｔ変換開始
+		private void DocConvText()
+		{
+			try {
+			int ii;
+			//チャンネル指定
+			int Chkdis=1;
+			doc_arrayl6.Clear();
+			for(ii=0;ii<9;ii++){
+				if((docdis_int[2] & Chkdis) != 0){
+					// The ninth entry is the average column and is always present. Channels 1 to 8
+					// are added only when their recorded info in Docum_long is nonzero.
+					if(ii==8 || Docum_long[101+ii]!=0){
+						// The list holds pairs of channel number and temperature-or-voltage type,
+						// so the column count is half the list length.
+						doc_arrayl6.Add(ii+1);//チャンネル
+						doc_arrayl6.Add(GetTempVolt(ii));//温度電圧指定
+					}
+				}
+				Chkdis<<=1;
+			}
+			if(doc_arrayl6.Count<1){//対象がない
+				MessageBox.Show("指定のデータは存在しません。");
+				main_setEndSet(0,false,0);
+				return;
+			}
+			//変換処理
+			Doc_progressDs(0);
+			main_sffg[120]=1;
+			ProgForm.DisProstrsta(0);
+			}catch(Exception EX){
+				MessageBox.Show("Error1018: "+EX.Message);
+			}
+		}
+		//Ｔｅｘｔ変換実行
+		public void DocConvTextSub()
+		{
+			int imo=0;
+			int im0=doc_arrayl6.Count/2;
+			try {
+			// The high byte gives decimals for voltage columns and the low byte for temperature
+			// columns. For example, 0x0203 gives F2 and F3.
+			int dec1=(docdis_int[1]&0xff00)>>8;
+			string fmt1="{0:F"+dec1.ToString()+"}";
+			string fmt2="{0:F"+(docdis_int[1]&0x00ff).ToString()+"}";
+			int Setdl=(docdis_int[0]&0xf0)>>4;//Ｃ，Ｆ，Ｋ
+			int Setds=(docdis_int[0]&0x0f00)>>8;//｟，ｍｓ，Ｔｓ
+			int dec0=docdis_int[0]&0x0f;//0.1,0.01
+			long Romu;
+			long Roml=0;
+			long km0=DocGetDisPoi(docdis_stri[0],dec0,0);
+			Romu=Docum_long[0];
+			// The end row is clamped to the last recorded row. When start and end are both 0, the
+			// whole recording is exported.
+			long km1=DocGetDisPoi(docdis_stri[1],dec0,Romu-1);
+			if(km1>=Romu){km1=Romu-1;}
+			if(km0==0 && km1==0){km1=Romu-1;}//１行ダブる
+			double dmxmi=0;//最大、最小、平均の処理
+			//ファイルの用意
+			FileStream fs = new System.IO.FileStream(docdis_stri[2], FileMode.Create,FileAccess.Write);
+			StreamWriter sw = new StreamWriter(fs);
+			string ssttr="";
+			// Bit 0x1000 requests a header row of channel names, with column 9 shown as "Average".
+			if((docdis_int[0] & 0x1000)==0x1000){
+				ssttr=GetTxAddTx(Setds,Setdl);//スタンプ設定
+				for(int jj=0;jj<im0;jj++){//１行目Ｃｈａ
+					dec0=(int)doc_arrayl6[jj*2];
+					if(dec0==9){ssttr+="Average";
+					}else{
+					ssttr+=dec0+"ch";}
+					if(jj<im0-1){ssttr+=GetCsvTabS(Setdl);}
+				}
+				sw.Write(ssttr+"\r\n");
+			}
+			for(Romu=km0;Romu<=km1;Romu++){//データの読み取り
+				// Progress and the abort check run every 20 rows. Aborting stops the export and
+				// keeps the rows already written.
+				if(Romu % 20 ==0){//表示
+					if(ProgForm.GetProgreAbflg()==1){imo=1;break;}
+					dec1=(int)((Romu-km0)*100/(km1-km0));
+					ssttr=dec1.ToString()+"％";
+					ProgForm.DisProgrePer(dec1);
+					ProgForm.DisProgreLab(ssttr);
+				}
+				ssttr="";
+				FReadd(1,0,Romu*Docum_int[3],Docum_int[3],0);
+				for(int jj=0;jj<im0;jj++){
+					dmxmi=main_GetAvDat((int)doc_arrayl6[jj*2],0);
+					if((int)doc_arrayl6[jj*2+1]==1){//温度プローブ
+						ssttr+=mainDoTDiOpSh(dmxmi,fmt2);
+					}else{
+						ssttr+=string.Format(fmt1,dmxmi);
+					}
+					if(jj<im0-1){ssttr+=GetCsvTabS(Setdl);}
+				}
+				ssttr+="\r\n";//行データ終了
+				Roml++;
+				// Roml is the 1-based count of rows written, passed in for the time stamp column.
+				sw.Write(DocDaTimeSt(Setdl,Setds,0,Romu,Roml)+ssttr);
+			}//データ読み終了
+			sw.Close();
+			fs.Close();
+			if(imo==0){main_sffg[120]=0;}
+			}catch(Exception EX){
+				MessageBox.Show("Error1019: "+EX.Message);
+			}
+			if(imo==1){main_sffg[120]=-1;}
+			main_sffg[120]=0;
+		}
+		#endregion
+
+		#region ヘルプ
+		//バージョン情報
+		private void hlpVersionMenuI_Click(object sender, System.EventArgs e)
+		{
+			AboutBox ETVG = new AboutBox();
+			ETVG.ShowDialog();
+		}
+		#endregion
+
+		#region パブリック 共通1
+		public void main_Setsffg(int indx, int ida)
+		{
+			main_sffg[indx]=ida;
+		}
+		public int main_Getsffg(int indx)
+		{
+			return main_sffg[indx];
+		}
+		public void SetDocm_Hlong(int indx, long ldat)
+		{
+			Docum_long[indx]=ldat;
+		}
+		public void SetDocm_wridb(int indx, double ddat)
+		{
+			m_wridbf[indx]=ddat;
+		}
+		public void SetDocm_readdb(int indx, double ddat)
+		{
+			m_readbf[indx]=ddat;
+		}
+		public int Getmain_chk1()
+		{
+			return main_chk1;
+		}
+		public int GetDocm_Hint(int indx)
+		{
+			return Docum_int[indx];
+		}
+		public long GetDocm_Hlong(int indx)
+		{
+			return Docum_long[indx];
+		}
+		public string GetFull_FileNa()
+		{
+			return Docum_savnam;
+		}
+		public string GetDocm_FileNa()
+		{
+			// Shows the full path when the title option is checked, otherwise only the part after
+			// the last backslash.
+			if(graTitlePMenuI.Checked){return Docum_savnam;}
+			string STFUL0=Docum_savnam;
+			int WTII0=STFUL0.LastIndexOf('\\');
+			if(WTII0>0){STFUL0=STFUL0.Remove(0,WTII0+1);}
+			return STFUL0;
+		}
+		public double GetDocm_readdb(int indx)
+		{
+			return m_readbf[indx];
+		}
+		public void SetDoc_Dint(int indx, int ndat)
+		{
+			docdis_int[indx]=ndat;
+		}
+		public void SetDoc_Dlong(int indx, long ldat)
+		{
+			docdis_long[indx]=ldat;
+		}
+		public void SetDoc_Dstr(int indx, string sdat)
+		{
+			// A null is stored as an empty string, so callers reading back never get null.
+			if(sdat==null){sdat="";}
+			docdis_stri[indx]=sdat;
+		}
+		public double GetDoc_doub(int indx)
+		{
+			return docdis_dou[indx];
+		}
+		public int GetDoc_Dint(int indx)
+		{
+			return docdis_int[indx];
+		}
+		public long GetDoc_Dlong(int indx)
+		{
+			return docdis_long[indx];
+		}
+		public string GetDoc_Dstr(int indx)
+		{
+			return docdis_stri[indx];
+		}
+		public double GetDoc_DaSodu(int indx)
+		{
+			return m_doubbf[indx];
+		}
+		public int GetDoc_Usbbun()
+		{
+			return ma_usbbun;
+		}
+		public int GetDoc_WinMin()
+		{
+			return ma_WinMin;
+		}
+		//ArrayList処理
+		public long GetDoc_AryLon13(int indx, int isel)
+		{
+			// isel 0 and 1 select their own lists, and any other value reads doc_arrayl3.
+			if(isel==0){
+				return (long)doc_arrayl0[indx];
+			}
+			if(isel==1){
+			return (long)doc_arrayl1[indx];
+			}
+			return (long)doc_arrayl3[indx];
+		}
+		public string GetDoc_AryStr24(int indx, int isel)
+		{
+			if(isel==2){
+				return (string)doc_arrayl2[indx];
+			}
+			return (string)doc_arrayl4[indx];
+		}
+		public int GetDoc_ArrayC(int isel)
+		{
+			if(isel==1){
+				return doc_arrayl1.Count;
+			}else if(isel==2){
+				return doc_arrayl2.Count;
+			}else if(isel==3){
+				return doc_arrayl3.Count;
+			}
+			return doc_arrayl4.Count;
+		}
+		public void SetDoc_AryStr24(int indx, int isel, string stda)
+		{
+			if(isel==2){
+				doc_arrayl2[indx]=stda;
+			}
+			if(isel==4){
+				doc_arrayl4[indx]=stda;
+			}
+		}
+		public void RemDoc_AryLon13(int indx, int isel)
+		{
+			if(isel==1){
+				doc_arrayl1.RemoveAt(indx);
+			}
+			if(isel==3){
+				doc_arrayl3.RemoveAt(indx);
+			}
+		}
+		public void RemDoc_AryStr24(int indx, int isel)
+		{
+			if(isel==2){
+				doc_arrayl2.RemoveAt(indx);
+			}
+			if(isel==4){
+				doc_arrayl4.RemoveAt(indx);
+			}
+		}
+		public void InsDoc_AryLon13(int indx, int isel, long ldat)
+		{
+			if(isel==1){
+				doc_arrayl1.Insert(indx,ldat);
+			}
+			if(isel==3){
+				doc_arrayl3.Insert(indx,ldat);
+			}
+		}
+		public void InsDoc_AryStr24(int indx, int isel, string stda)
+		{
+			if(isel==2){
+				doc_arrayl2.Insert(indx,stda);
+			}
+			if(isel==4){
+				doc_arrayl4.Insert(indx,stda);
+			}
+		}
+		/// <summary>
+		/// isel 1 clears lists 0 to 2 and deletes their index files. Any other value does the same
+		/// for lists 3 and 4.
+		/// </summary>
+		public void ClrDoc_AryLon13All(int isel)
+		{
+			if(isel==1){
+			doc_arrayl0.Clear();
+			doc_arrayl1.Clear();
+			doc_arrayl2.Clear();
+			//２Ｇファイル削除
+			File.Delete(GetFilPTM(0));
+			File.Delete(GetFilPTM(1));
+			File.Delete(GetFilPTM(2));
+			}else{
+			doc_arrayl3.Clear();
+			doc_arrayl4.Clear();
+			File.Delete(GetFilPTM(3));
+			File.Delete(GetFilPTM(4));
+			}
+		}
+		public void SetDoc_IniG(int indx)
+		{
+			int ii;int jj;
+			Size AAA=this.ClientSize;
+			ii=AAA.Width;jj=ClientSize.Height;
+			int KK=SystemInformation.CaptionHeight;
+			// Stops the offset from going past half the client height. For example, with height
+			// 600 and caption 23, an index of 14 moves back 14 steps to 0.
+			if((KK*indx)>=jj/2){indx-=(jj/2/KK+1);}
+			docdis_int[10]=KK*indx;
+			docdis_int[12]=ii/2;
+			docdis_int[11]=docdis_int[10]*3/2;
+			docdis_int[13]=jj/2;
+			docdis_int[14]=0;
+		}
+		#endregion
+
+		#region プライベート 共通3
+		//ファイル名の後にタグ付加
+		private string GetFilPTM(int isel)
+		{
+			// Index files sit beside the data file with a suffix. isel 0, 1 and 3 hold Int64
+			// values, while 2 and 4 hold strings.
+			string WSTRA=Docum_savnam;
+			if(isel==0){WSTRA+="_tii";}
+			if(isel==1){WSTRA+="_tig";}
+			if(isel==2){WSTRA+="_tim";}
+			if(isel==3){WSTRA+="_mak";}
+			if(isel==4){WSTRA+="_mam";}
+			return WSTRA;
+		}
+		//ファイル書き出し
+		public int ALWrite(int isel, ArrayList arli)
+		{
+			// Returns 0 only when at least one item was written. An empty list still truncates the
+			// file but returns -1.
+			try {
+			if(isel<0 || isel>4){return(-1);}
+			int iout=-1;	//書き出し成功判断
+			FileStream fss=new FileStream(GetFilPTM(isel), FileMode.Create, FileAccess.Write);
+			BinaryWriter bw=new BinaryWriter(fss);
+			int INN=arli.Count;
+			if(INN>0){
+				try {
+					for(int KK=0;KK<INN;KK++){
+						if(isel==0 || isel==1 || isel==3){
+							bw.Write((long)arli[KK]);
+						}
+						if(isel==2 || isel==4){
+							if((string)arli[KK]==null){
+								// Nulls are written as empty strings so that ALRead can read every
+								// record back.
+								bw.Write("");
+							}else{
+								bw.Write((string)arli[KK]);}
+						}
+					}
+					iout=0;
+				}catch (Exception EX) {
+					MessageBox.Show("Error1020: "+EX.Message);
+				}
+			}
+			bw.Close();
+			fss.Close();
+			return iout;
+			}catch(Exception EX){
+				MessageBox.Show("Error1021: "+EX.Message);
+				return -1;
+			}
+		}
+		//ファイル読み込み
+		public int ALRead(int isel, ArrayList arli)
+		{
+			// Reads records until the stream reaches the end and returns how many were read. It
+			// returns -1 if the file cannot be opened or isel is out of range. An empty file
+			// returns 0 and leaves arli unchanged.
+			try {
+			if(isel<0 || isel>4){return(-1);}
+			FileStream fss=new FileStream(GetFilPTM(isel), FileMode.Open, FileAccess.Read);
+			BinaryReader br=new BinaryReader(fss);
+			int INN=0;
+			string stre;
+			int dw0;
+			if(fss.Length>0){
+				try {
+					arli.Clear();
+					fss.Seek(0, SeekOrigin.Begin);
+					dw0=0;
+					while(dw0==0){
+						if(isel==0 || isel==1 || isel==3){
+							arli.Add(br.ReadInt64());
+						}
+						if(isel==2 || isel==4){
+							stre=br.ReadString();
+							if(stre==null){
+								arli.Add("");
+							}else{
+								arli.Add(stre);}
+						}
+						INN++;
+						if(br.BaseStream.Position>=fss.Length){dw0=1;}
+					}
+				}catch (Exception EX) {
+					MessageBox.Show("Error1022: "+EX.Message);
+				}
+			}
+			br.Close();
+			fss.Close();
+			return INN;
+			}catch{
+				return -1;
+			}
+		}
+		//最大最小
+		private void doc_ofmminiset(int iplu)
+		{
+			// Three blocks 10 apart hold the sum, maximum and minimum. Max and min start at
+			// opposite extremes so the first value replaces both.
+			for(int jj=0;jj<9;jj++){
+				workdobf[jj+iplu]=0;
+				workdobf[jj+10+iplu]=double.MinValue;
+				workdobf[jj+20+iplu]=double.MaxValue;
+			}
+		}
+		//中間値に保存
+		public void doc_ofmxmi1ds(int chcu, double dda)
+		{
+			workdobf[chcu]+=dda;
+			chcu+=10;
+			workdobf[chcu]=(dda>workdobf[chcu]?dda:workdobf[chcu]);
+			chcu+=10;
+			workdobf[chcu]=(dda<workdobf[chcu]?dda:workdobf[chcu]);
+		}
+		//最終値に代入
+		private void doc_ofmxmiens(int iadf, int iplu)
+		{
+			// Copies only channels 1 to 8. Slot 0 of each block is not carried over.
+			for(int jj=1;jj<9;jj++){
+				Docum_doub[jj+iadf]=workdobf[jj+iplu];
+				Docum_doub[jj+iadf+10]=workdobf[jj+10+iplu];
+				Docum_doub[jj+iadf+20]=workdobf[jj+20+iplu];
+			}
+		}
+		//開始日時
+		private void InitDocmSet(long ladp)
+		{
+			try{
+				// Date fields that do not form a valid date fall back to the current time.
+				docum_STim= new DateTime(Docum_int[21],Docum_int[22],Docum_int[23],Docum_int[24],Docum_int[25],Docum_int[26]);
+			}catch{
+				docum_STim=DateTime.Now;
+			}
+			Doc_IniOpSu(ladp);
+		}
+		//終了日時の書き出し
+		public void Doc_IniOpSu(long ladp)
+		{
+			long lng0;int iplus;
+			// Works out the digit widths of each column for the longest values expected after ladp
+			// more samples. The last time stamp in milliseconds is divided down to seconds,
+			// minutes, hours and days.
+			string strtxt = (Docum_long[0]+ladp).ToString();
+			docdis_int[101]=strtxt.Length;
+			int jj=doc_arrayl1.Count;
+			strtxt = jj.ToString();
+			docdis_int[102]=strtxt.Length;
+			strtxt = (doc_arrayl3.Count-2).ToString();
+			docdis_int[103]=strtxt.Length;
+			// The last row's first value is taken as the elapsed time in milliseconds. Adding ladp
+			// times the sample interval gives the widest time value.
+			FReadd(1,0,(Docum_long[0]-1)*Docum_int[3],1,0);
+			lng0=(long)m_readbf[0]+ladp*DocGetSamplR(Docum_int[2]);
+			strtxt = lng0.ToString();
+			docdis_int[104]=0;
+			docdis_int[105]=strtxt.Length;
+			docdis_int[106]=0;
+			if(Docum_int[2]<3){docdis_int[106]=1;}
+			iplus=docdis_int[106]*2;
+			lng0/=1000;strtxt = lng0.ToString();
+			docdis_int[107]=strtxt.Length+iplus;
+			docdis_int[108]=0;
+			if(Docum_int[2]<10){docdis_int[108]=2;}
+			iplus=iplus+docdis_int[108]+docdis_int[108]/2;
+			lng0/=60;strtxt = lng0.ToString();
+			docdis_int[109]=strtxt.Length+iplus;
+			docdis_int[110]=0;
+			if(Docum_int[2]<17){docdis_int[110]=2;}
+			iplus=iplus+docdis_int[110]+docdis_int[110]/2;
+			lng0/=60;strtxt = lng0.ToString();
+			docdis_int[111]=strtxt.Length+iplus;
+			docdis_int[112]=2;
+			lng0/=24;strtxt = lng0.ToString();
+			docdis_int[113]=strtxt.Length+3+iplus;
+		}
+		//進捗状況初期設定
+		private void Doc_progressDs(int disS)
+		{
+			string[] MessK ={"テキストに変換","ＬＴ２００の計測データを保存","ＬＴ２の計測データを保存",""};
+			if(ProgForm==null){
+				ProgForm= new DispProgres(this);
+				ProgForm.Show();ProgForm.SetDesktopLocation(10,90);
+			}else{
+				ProgForm.Visible=true;}
+			ProgForm.Text =" "+MessK[disS];
+		}
+		//進捗状況非表示
+		private void Doc_progresVfals()
+		{
+			if(ProgForm != null) {
+				ProgForm.Visible=false;
+			}
+		}
+		//サンプリング値を数値で与える
+		public int DocGetSamplR(int indx)
+		{
+			// Milliseconds per sample. An index outside 0 to 19 gives 2000, the same as index 19.
+			int[] samprate={100,200,500,1000,2000,3000,5000,10000,20000,30000,60000,120000,180000,300000,600000,1200000,1800000,3600000,7200000,2000};
+			if(indx<0 || indx>19){return 2000;}
+			return samprate[indx];
+		}
+		//データファイル名、ｂｅｆｏｒｅ変換、０はＢａｄ
+		private string GetFilDD(int dase,int iplu)
+		{
+			string stra=Docum_savnam;
+			int WTII0;bool btmp=false;
+			// A positive iplu replaces the extension with "_n.ls8". dase 1 adds "_eeu", and any
+			// dase other than 0 or 1 gives the BadData2 path.
+			if(iplu>0){
+				WTII0=Docum_savnam.LastIndexOf('.');
+				if(WTII0>0){
+					stra=Docum_savnam.Remove(WTII0,Docum_savnam.Length-WTII0);
+				}
+				stra=stra+"_"+iplu.ToString()+".ls8";
+			}
+			if(dase==0){btmp=true;}
+			if(dase==1){
+				stra+="_eeu";
+				btmp=true;}
+			if(btmp){return stra;}
+			return mast_Data+"\\BadData2";
+		}
+		#endregion
+	}
+}

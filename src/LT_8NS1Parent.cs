@@ -1,0 +1,845 @@
+using System;
+using System.Windows.Forms;
+using System.IO;
+using FTD2XX_NET;
+
+namespace LT_8NS1
+{
+	public partial class LT_8NS1Parent : System.Windows.Forms.Form
+	{
+		// Data Logger? //
+		public void GetDaSavLT2Sub()
+		{
+			int ierr = 0, ig = 0;
+			try
+			{
+				int i, j, k, m, cnt1 = 0, ist0, ist1;
+				int icwrt = 0, n1 = 1;
+				long dsmtim, cnt0 = 0, ssmtim = 0, dwcvt = 0, dwcvt0 = 0, ssmtim0 = 0;
+				double del_tim = 0, ctim;
+				string sttmp, sttmp2;
+
+				main_sffg[120] = 1;
+				if (EGCommOpen(10) == false) return;
+				if (GetLTDataSav(0, 0) > 0) goto Outd;
+				DaSavLT2Sub1(0);
+				dsmtim = DocGetSamplR(Docum_int[2]);
+				sttmp2 = "{0:F" + (docdis_int[1] & 0xff) +
+					"}";
+				ist0 = (docdis_int[0] & 0xf0) >> 4;
+				ist1 = (docdis_int[0] & 0xf00)>> 8;
+				docum_STim = dtemp_STim;
+				FWritd(0, 0, 0, 0, 0);
+				if (datasvicu > 1)
+				{
+					doc_ofmminiset(30);
+					FWritd(0, 1, -1, 0, 0);
+					FWritd(1, 1, -1, 0, 0);
+					File.Delete(GetFilPTM(0));
+					File.Delete(GetFilPTM(1));
+					File.Delete(GetFilPTM(2));
+					File.Delete(GetFilPTM(3));
+					File.Delete(GetFilPTM(4));
+					doc_arrayl0.Clear();
+					doc_arrayl1.Clear();
+					doc_arrayl2.Clear();
+					doc_arrayl3.Clear();
+					doc_arrayl4.Clear();
+					doc_arrayl0.Add(dsmtim);
+					doc_arrayl1.Add(cnt0);
+					doc_arrayl2.Add("");
+				}
+				DelayMSec(2);
+				for (j = 1; j < iotemsiz; j++)
+				{
+					if (ProgForm.GetProgreAbflg() == 1)
+					{
+						ierr = 1;
+						break;
+					}
+					k = 100;
+					if ((ioivnsiz > 0) || ((main_chk1 & 2) > 0))
+						k = 70;
+					m = (j * k) / iotemsiz;
+					sttmp = m + "％";
+					ProgForm.DisProgrePer(m);
+					ProgForm.DisProgreLab(sttmp);
+					if ((j == 1) || ((j % 60) == 0))
+					{
+						if (GetLTDataSPr(j) > 0) goto Outd;
+					}
+					if (GetLTCommand(12) > 0) break;
+					for (k = 0; k < 8; k++)
+					{
+						if (cnt1 > 0) goto Skip;
+						i = k * 8;
+						// A record whose bytes 2 and 3 are 87 and 80 starts a new recording
+						// segment rather than carrying readings; on this path cnt1 is set so the
+						// following records of that block are skipped as header bytes.
+						if ((k == 0) && (ltC3r[3] == 80) && (ltC3r[2] == 87))
+						{
+							if (icwrt > 0)
+							{
+								if (FWritd(1, 0, 0, icwrt, ssmtim) != 0) { ig = 1; goto Outd; }
+								// The combined file offset advances by three values per sample
+								// (time plus two channels), e.g. 1000 samples give offset 3000.
+								ssmtim = (long)cnt0 * 3;
+								// Segment files store time relative to the segment start, so the
+								// segment's start offset is subtracted from every time slot before
+								// writing.
+								for (i = 0; i < icwrt / 3; i++)
+									m_wridbf[i * 3] -= del_tim;
+								if (FWritd(1, n1, 0, icwrt, dwcvt) != 0) { ig = 1; goto Outd; }
+							}
+							// Closes the previous segment's statistics using its own sample count
+							// before the header of the next segment is read into the shared
+							// buffers.
+							DataSaveSub2(n1, dwcvt0, 3);
+							dwcvt = 0;
+							dwcvt0 = 0;
+							icwrt = 0;
+							n1++;
+							DaSavLT2Sub1(n1);
+							dsmtim = DocGetSamplR(Docum_int[2]);
+							// The new segment's start time is measured against the first segment's
+							// start, so ssmtim0 keeps counting in milliseconds from the recording
+							// start.
+							ctim = (double)(dtemp_STim - docum_STim).TotalMilliseconds;
+							del_tim = ctim;
+							ssmtim0 = (long)ctim;
+							cnt1 = 8;
+							doc_arrayl0.Add(dsmtim);
+							doc_arrayl1.Add(cnt0);
+							doc_arrayl2.Add("");
+						}//fin_if
+						else
+						{
+							// Bytes 2 and 3 both 0xAA mark an empty record; with a single segment
+							// (datasvicu == 1) this ends the whole download by forcing j to
+							// iotemsiz, otherwise only this record is skipped.
+							if ((ltC3r[i + 2] == 0xaa) && (ltC3r[i + 3] == 0xaa))
+							{
+								if (datasvicu == 1) { j = iotemsiz; break; }
+								goto Skip;
+							}//fin_if
+							SaveDataSet(icwrt, i, ssmtim0, 2);
+							for (i = 1; i < 3; i++)
+								doc_ofmxmi1ds(i, m_wridbf[icwrt + i]);
+							if (datasvicu > 1)
+							{
+								for (i = 1; i < 3; i++)
+									doc_ofmxmi1ds(i + 30, m_wridbf[icwrt + i]);
+								dwcvt0++;
+							}//fin_if
+							cnt0++;
+							icwrt += 3;
+							ssmtim0 += dsmtim;
+							// The write buffer is flushed once it holds 8000 values or more; with
+							// three values per sample that is after 2667 samples.
+							if (icwrt >= 8000)
+							{
+								if (FWritd(1, 0, 0, icwrt, ssmtim) != 0) { ig = 1; goto Outd; }
+								ssmtim = (long)cnt0 * 3;
+								if (datasvicu > 1)
+								{
+									for (i = 0; i < icwrt / 3; i++)
+										m_wridbf[i * 3] -= del_tim;
+									if (FWritd(1, n1, 0, icwrt, dwcvt) != 0) { ig = 1; goto Outd; }
+									dwcvt = (long)dwcvt0 * 3;
+								}
+								icwrt = 0;
+							}
+						}
+Skip:
+						if (cnt1 > 0) cnt1--;
+					}
+				}
+				// Any samples still buffered when the loop ends are written here, otherwise the
+				// tail of the recording would be lost.
+				if (icwrt > 0)
+				{
+					if (FWritd(1, 0, 0, icwrt, ssmtim) != 0) { ig = 1; goto Outd; }
+					if (datasvicu > 1)
+					{
+						for (i = 0; i < icwrt / 3; i++)
+							m_wridbf[i * 3] -= del_tim;
+						if (FWritd(1, n1, 0, icwrt, dwcvt) != 0) { ig = 1; goto Outd; }
+					}
+				}
+				if (datasvicu > 1)
+				{
+					doc_arrayl0.Add(dsmtim);
+					// The closing entry holds the index of the last sample, so it is one less than
+					// the count.
+					doc_arrayl1.Add(cnt0 - 1);
+					doc_arrayl2.Add("");
+					ALWrite(0, doc_arrayl0);
+					ALWrite(1, doc_arrayl1);
+					ALWrite(2, doc_arrayl2);
+					DataSaveSub2(n1, dwcvt0, 3);
+				}//fin_if
+				FReadd(0, 0, 0, 0, 0);
+				// Averages over all samples are finished only after the data file is complete,
+				// since DataSaveSub2 divides the running sums by cnt0.
+				DataSaveSub2(0, cnt0, 3);
+				if ((main_chk1 & 2) == 2)
+				{
+					Doc_IniOpSu(0);
+					sttmp = Docum_savnam;
+					i = Docum_savnam.LastIndexOf('.');
+					if (i > 0) sttmp = Docum_savnam.Remove(i,
+					    Docum_savnam.Length - i);
+					if (ist0 == 0) sttmp = sttmp + "TEXT.txt";
+					else sttmp = sttmp + "TEXT.csv";
+					FileStream afs0 = new FileStream(sttmp,
+						FileMode.Create, FileAccess.Write);
+					StreamWriter wfs0 = new StreamWriter(afs0);
+					sttmp = "";
+					if ((docdis_int[0] & 0x1000) == 0x1000)
+					{
+						sttmp = GetTxAddTx(ist1, ist0);
+						for (i = 1; i < 3; i++)
+						{
+							sttmp += i + "ch";
+							if (i < 2) sttmp += GetCsvTabS(ist0);
+						}
+						wfs0.Write(sttmp + "\r\n");
+					}//fin_if
+					// Samples are read back from the saved data file, Docum_int[3] values per
+					// sample, so the text export always matches what was stored.
+					for (ssmtim = 0; ssmtim < cnt0; ssmtim++)
+					{
+						// Abort and progress are checked every 20 samples; the export fills the 70
+						// to 100 percent range, or 70 to 85 when an event list follows.
+						if ((ssmtim % 20) == 0)
+						{
+							if (ProgForm.GetProgreAbflg() == 1)
+							{
+								ierr = 1;
+								break;
+							}
+							i = 30;
+							if (ioivnsiz > 0)
+								i = 15;
+							m = (int)((ssmtim * i) / cnt0) + 70;
+							sttmp = m + "％";
+							ProgForm.DisProgrePer(m);
+							ProgForm.DisProgreLab(sttmp);
+						}//endm_if
+						sttmp = "";
+						FReadd(1, 0, ssmtim * Docum_int[3], Docum_int[3], 0);
+						for (i = 1; i < 3; i++)
+						{
+							del_tim = m_readbf[i];
+							sttmp += mainDoTDiOpSh(del_tim, sttmp2);
+							if (i < 2) sttmp += GetCsvTabS(ist0);
+						}//fin_for
+						sttmp += "\r\n";
+						wfs0.Write(DocDaTimeSt(ist0, ist1, 0, ssmtim, ssmtim) + sttmp);
+					}//fin_for
+					wfs0.Close();
+					afs0.Close();
+				}//fin_if
+				BytesR = 0;
+				// Leftover bytes from the device are drained, at most 1024, so they are not read
+				// as the reply to the next command.
+				myFtdiDevice.GetRxBytesAvailable(ref BytesR);
+				if (BytesR > 0)
+				{
+					ma_BytesW = 0;
+					BytesR = (BytesR > 1024) ? 1024 : BytesR;
+					ftStatus = myFtdiDevice.Read(ltC3r, BytesR, ref ma_BytesW);
+				}
+				// Success is flagged only when the whole sequence ran; the jump to Outd skips this
+				// and leaves the running state, while ig and ierr below turn it into -2 for a
+				// failure or -1 for a user abort.
+				main_sffg[120] = 0;
+				Outd:
+				DelayMSec(10);
+				// The closing command always goes to the device, including after an error jump, so
+				// the logger leaves download mode.
+				GetLTDataSav(0, 0x8000);
+				EGCommClose(0, 0);
+			}//foo_try
+			catch (Exception er)
+			{
+				MessageBox.Show("Error1014: " + er.Message);
+				ig = 1;
+			}//fin_try
+			if (ig > 0) main_sffg[120] = -2;
+			if (ierr == 1) main_sffg[120] = -1;
+		}
+
+		private void GetDataSave()
+		{
+			Doc_progressDs(1);
+			main_sffg[120] = 1;
+			ProgForm.DisProstrsta(1);
+		}
+
+		// Data Logger? //
+		public void GetDataSaveSub()
+		{
+			int ierr = 0, ig = 0;
+			try
+			{
+				int i, j, k, m, n, cnt1 = 0;
+				int ist0, ist1;
+				// The first reply of the first page holds the header, so record scanning starts at
+				// index 6 until a fresh page request resets it to 0.
+				int i1 = 6;
+				int icwrt = 0, n1 = 1;
+				int[] datinf = new int[6];
+				long dsmtim, cnt0 = 0, ssmtim = 0, dwcvt = 0, dwcvt0 = 0, ssmtim0 = 0, i2ch;
+				double del_tim = 0, ctim;
+				string sttmp, sttmp2, sttmp3;
+
+				main_sffg[120] = 1;
+				if (EGCommOpen(10) == false) return;
+				if (GetLTDataSav(0, 0) > 0) goto Outd;
+				// Each reply carries a 2-byte prefix and then 32-byte records, e.g. 258 bytes give
+				// 8 records.
+				n = (int)(getlt_num - 2) / 32;
+				DataSaveSub1(0);
+				dsmtim = DocGetSamplR(Docum_int[2]);
+				i2ch = Docum_int[4] & 0x02;
+				i = (docdis_int[1] & 0xff00) >> 8;
+				sttmp3 = "{0:F" + i +
+					"}";
+				sttmp2 = "{0:F" + (docdis_int[1] & 0xff) +
+					"}";
+				ist0 = (docdis_int[0] & 0xf0) >> 4;
+				ist1 = (docdis_int[0] & 0xf00)>> 8;
+				docum_STim = dtemp_STim;
+				FWritd(0, 0, 0, 0, 0);
+				if (datasvicu > 1)
+				{
+					doc_ofmminiset(30);
+					FWritd(0, 1, -1, 0, 0);
+					FWritd(1, 1, -1, 0, 0);
+					File.Delete(GetFilPTM(0));
+					File.Delete(GetFilPTM(1));
+					File.Delete(GetFilPTM(2));
+					File.Delete(GetFilPTM(3));
+					File.Delete(GetFilPTM(4));
+					doc_arrayl0.Clear();
+					doc_arrayl1.Clear();
+					doc_arrayl2.Clear();
+					doc_arrayl3.Clear();
+					doc_arrayl4.Clear();
+					doc_arrayl0.Add(dsmtim);
+					doc_arrayl0.Add(i2ch);
+					doc_arrayl1.Add(cnt0);
+					doc_arrayl2.Add("");
+				}
+				DelayMSec(2);
+				for (j = 0; j < iotemsiz; j++)
+				{
+					if (ProgForm.GetProgreAbflg() == 1)
+					{
+						ierr = 1;
+						break;
+					}
+					k = 100;
+					if((ioivnsiz > 0) || ((main_chk1 & 2) > 0))
+						k = 70;
+					m = (j * k) / iotemsiz;
+					sttmp = m + "％";
+					ProgForm.DisProgrePer(m);
+					ProgForm.DisProgreLab(sttmp);
+					// && binds tighter than ||, so this is true on page 1 or on every multiple of
+					// 60 after zero.
+					if ((j == 1) || ((j % 60) == 0) && (j > 0))
+					{
+						if (GetLTDataSPr(j) > 0) goto Outd;
+						i1 = 0;
+					}
+					if (j >= 1)
+					{
+						if (GetLTCommand(12) > 0) break;
+						n = (int)(getlt_num - 2) / 32;
+					}
+					for (k = i1; k < n; k++)
+					{
+						if (cnt1 > 0) goto Skip;
+						i = k * 32;
+						if ((k == 0) && (ltC3r[3] == 80) && (ltC3r[2] == 87))
+						{
+							if (icwrt > 0)
+							{
+								if (FWritd(1, 0, 0, icwrt, ssmtim) != 0) { ig = 1; goto Outd; }
+								ssmtim = (long)cnt0 * 9;
+								for (i = 0; i < icwrt / 9; i++)
+									m_wridbf[i * 9] -= del_tim;
+								if (FWritd(1, n1, 0, icwrt, dwcvt) != 0) { ig = 1; goto Outd; }
+							}
+							DataSaveSub2(n1, dwcvt0, 9);
+							dwcvt = 0;
+							dwcvt0 = 0;
+							icwrt = 0;
+							n1++;
+							DataSaveSub1(n1);
+							dsmtim = DocGetSamplR(Docum_int[2]);
+							i2ch = Docum_int[4] & 0x02;
+							ctim = (double)(dtemp_STim - docum_STim).TotalMilliseconds;
+							del_tim = ctim;
+							ssmtim0 = (long)ctim;
+							cnt1 = 6;
+							doc_arrayl0.Add(dsmtim);
+							doc_arrayl0.Add(i2ch);
+							doc_arrayl1.Add(cnt0);
+							doc_arrayl2.Add("");
+						}
+						else
+						{
+							if ((ltC3r[i + 2] == 0xaa) && (ltC3r[i + 3] == 0xaa))
+							{
+								if (datasvicu == 1) { j = iotemsiz; break; }
+								goto Skip;
+							}
+							SaveDataSet(icwrt, i, ssmtim0, 8);
+							// With the external-time option bit set, each record's time comes from
+							// a date stamp in the next record plus a sub-second count, and the two
+							// following records are skipped.
+							if (i2ch > 0)
+							{
+								dtemp_STim = SvGaibuTimSet(i + 32);
+								ctim = (double)(dtemp_STim - docum_STim).TotalMilliseconds;
+								ssmtim0 = (long)ctim;
+								m = ltC3r[i + 60];
+								// The sub-second count is byte 60 times 100 plus byte 61, added in
+								// milliseconds.
+								m_wridbf[icwrt] = ssmtim0 + ((m * 100) + ltC3r[i + 61]);
+								cnt1 = 2;
+							}
+							for (i = 1; i < 9; i++)
+								doc_ofmxmi1ds(i, m_wridbf[icwrt + i]);
+							if (datasvicu > 1)
+							{
+								for (i = 1; i < 9; i++)
+									doc_ofmxmi1ds(i + 30, m_wridbf[icwrt + i]);
+								dwcvt0++;
+							}
+							cnt0++;
+							// Each sample takes nine slots: time then eight channels.
+							icwrt += 9; //8ch +1
+							ssmtim0 += dsmtim;
+							if (icwrt >= 8000)
+							{
+								if (FWritd(1, 0, 0, icwrt, ssmtim) != 0) { ig = 1; goto Outd; }
+								ssmtim = (long)cnt0 * 9;
+								if (datasvicu > 1)
+								{
+									for (i = 0; i < icwrt / 9; i++)
+										m_wridbf[i * 9] -= del_tim;
+									if (FWritd(1, n1, 0, icwrt, dwcvt) != 0) { ig = 1; goto Outd; }
+									dwcvt = (long)dwcvt0 * 9;
+								}
+								icwrt = 0;
+							}
+						}
+Skip:
+						if (cnt1 > 0) cnt1--;
+					}
+				}
+				if (icwrt > 0)
+				{
+					if (FWritd(1, 0, 0, icwrt, ssmtim) != 0) { ig = 1; goto Outd; }
+					if (datasvicu > 1)
+					{
+						for (i = 0; i < icwrt / 9; i++)
+							m_wridbf[i * 9] -= del_tim;
+						if (FWritd(1, n1, 0, icwrt, dwcvt) != 0) { ig = 1; goto Outd; }
+					}
+				}
+				if (datasvicu > 1)
+				{
+					doc_arrayl0.Add(dsmtim);
+					doc_arrayl0.Add(i2ch);
+					doc_arrayl1.Add(cnt0 - 1);
+					doc_arrayl2.Add("");
+					ALWrite(0, doc_arrayl0);
+					ALWrite(1, doc_arrayl1);
+					ALWrite(2, doc_arrayl2);
+					DataSaveSub2(n1, dwcvt0, 9);
+				}//fin_if
+				FReadd(0, 0, 0, 0, 0);
+				DataSaveSub2(0, cnt0, 9);
+				if ((main_chk1 & 2) == 2)
+				{
+					Doc_IniOpSu(0);
+					sttmp = Docum_savnam;
+					i = Docum_savnam.LastIndexOf('.');
+					if (i > 0) sttmp = Docum_savnam.Remove(i,
+					    Docum_savnam.Length - i);
+					if (ist0 == 0) sttmp = sttmp + "TEXT.txt";
+					else sttmp = sttmp + "TEXT.csv";
+					FileStream afs0 = new FileStream(sttmp,
+						FileMode.Create, FileAccess.Write);
+					StreamWriter wfs0 = new StreamWriter(afs0);
+					sttmp = "";
+					if ((docdis_int[0] & 0x1000) == 0x1000)
+					{
+						sttmp = GetTxAddTx(ist1, ist0);
+						for (i = 1; i < 9; i++)
+						{
+							sttmp += i + "ch";
+							if (i < 8) sttmp += GetCsvTabS(ist0);
+						}
+						wfs0.Write(sttmp + "\r\n");
+					}//fin_if
+					for (ssmtim = 0; ssmtim < cnt0; ssmtim++)
+					{
+						if ((ssmtim % 20) == 0)
+						{
+							if (ProgForm.GetProgreAbflg() == 1)
+							{
+								ierr = 1;
+								break;
+							}
+							i = 30;
+							if (ioivnsiz > 0)
+								i = 15;
+							m = (int)((ssmtim * i) / cnt0) + 70;
+							sttmp = m + "％";
+							ProgForm.DisProgrePer(m);
+							ProgForm.DisProgreLab(sttmp);
+						}//endm_if
+						sttmp = "";
+						FReadd(1, 0, ssmtim * Docum_int[3], Docum_int[3], 0);
+						for (i = 1; i < 9; i++)
+						{
+							del_tim = m_readbf[i];
+							// Channels that GetTempVolt reports as 1 use the temperature display
+							// format, others the fixed decimal count from the high byte of
+							// docdis_int[1].
+							if (GetTempVolt(i - 1) == 1)
+								sttmp += mainDoTDiOpSh(del_tim, sttmp2);
+							else
+								sttmp += String.Format(sttmp3, del_tim);
+							if (i < 8) sttmp += GetCsvTabS(ist0);
+						}//fin_for
+						sttmp += "\r\n";
+						wfs0.Write(DocDaTimeSt(ist0, ist1, 0, ssmtim, ssmtim) + sttmp);
+					}//fin_for
+					wfs0.Close();
+					afs0.Close();
+				}//fin_if
+				BytesR = 0;
+				myFtdiDevice.GetRxBytesAvailable(ref BytesR);
+				if (BytesR > 0)
+				{
+					ma_BytesW = 0;
+					BytesR = (BytesR > 1024) ? 1024 : BytesR;
+					ftStatus = myFtdiDevice.Read(ltC3r, BytesR, ref ma_BytesW);
+				}
+				if(ioivnsiz > 0)
+				{
+					sttmp = Docum_savnam;
+					i = Docum_savnam.LastIndexOf('.');
+					if (i > 0) sttmp = Docum_savnam.Remove(i,
+					    Docum_savnam.Length - i);
+					sttmp = sttmp + ".txt";
+					FileStream afs0 = new FileStream(sttmp,
+						FileMode.Create, FileAccess.Write);
+					StreamWriter wfs0 = new StreamWriter(afs0);
+					sttmp = "Point: \t";
+					sttmp += "Date Time: \t";
+					sttmp += "Event: \r\n";
+					wfs0.Write(sttmp);
+					docdis_int[250] = 0;
+					for(i = 0;i < ioivnsiz;i++)
+					{
+						if (ProgForm.GetProgreAbflg() == 1)
+						{
+							ierr = 1;
+							break;
+						}
+						if((main_chk1 & 2) == 2)
+							m = ((i * 15) / ioivnsiz) + 85;
+						else
+							m = ((i * 30) / ioivnsiz) + 70;
+						sttmp = m + "％";
+						ProgForm.DisProgrePer(m);
+						ProgForm.DisProgreLab(sttmp);
+						DelayMSec(2);
+						// Event pages are requested counting down from 32767, one page per event
+						// index.
+						if (GetLTDataSav(32767 - i, 0) > 0) break;
+						n = (int)(getlt_num - 2) / 8;
+						sttmp = "";
+						for (k = 0; k < n; k++)
+						{
+							j = k * 8;
+							// Both bytes must differ from 0xAA for a record to be listed, unlike
+							// the data loop which skips only when both equal it.
+							if ((ltC3r[j + 2] != 0xaa) && (ltC3r[j + 3] != 0xaa))
+							{
+								for (m = 0; m < 3; m++)
+								{
+									datinf[m] = TBcdtiInt(ltC3r[j + m]);
+								}
+								datinf[3] = TBcdtiInt(ltC3r[j + 4]);
+								datinf[4] = TBcdtiInt(ltC3r[j + 5]);
+								// Dates are BCD with a two-digit year taken as 2000 plus the
+								// value.
+								datinf[5] = 2000 + TBcdtiInt(ltC3r[j + 6]);
+								try
+								{
+								DateTime dt0 = new System.DateTime(datinf[5],
+									datinf[4], datinf[3], datinf[2],
+									datinf[1], datinf[0]);
+								sttmp += (docdis_int[250] + "\t");
+								sttmp += (dt0 + ".");
+								m = ltC3r[j + 7] & 0x0f;
+								sttmp += (m + "\t");
+								m = (ltC3r[j + 7] & 0xf0) >> 4;
+								sttmp += (m + "\r\n");
+								docdis_int[250]++;
+								}
+								catch{}
+							}
+						}
+						wfs0.Write(sttmp);
+					}
+					wfs0.Close();
+					afs0.Close();
+				}//fin_if
+				main_sffg[120] = 0;
+				Outd:
+				DelayMSec(10);
+				GetLTDataSav(0, 0x8000);
+				EGCommClose(0, 0);
+			}//foo_try
+			catch (Exception er)
+			{
+				MessageBox.Show("Error1012: " + er.Message);
+				ig = 1;
+			}//fin_try
+			if (ig > 0) main_sffg[120] = -2;
+			if (ierr == 1) main_sffg[120] = -1;
+		}
+
+		DateTime SvGaibuTimSet(int ibyt)
+		{
+			int i0;
+			int[] ato = new int[6];
+			DateTime dt0 = docum_STim;
+			// Date fields here are spread four bytes apart, not adjacent as in SvDataTimSet.
+			for (i0 = 0; i0 < 3; i0++)
+				ato[i0] = TBcdtiInt(ltC3r[i0 * 4 + ibyt]);
+			ato[3] = TBcdtiInt(ltC3r[16 + ibyt]);
+			ato[4] = TBcdtiInt(ltC3r[20 + ibyt]);
+			ato[5] = 2000 + TBcdtiInt(ltC3r[24 + ibyt]);
+			try
+			{
+				dt0 = new System.DateTime(ato[5], ato[4], ato[3],
+						ato[2], ato[1], ato[0]);
+			}//wry_try
+			catch{}
+			// On an invalid date the first segment's start time is returned unchanged.
+			return(dt0);
+		}
+
+		// Real storage data
+		public void RealSaveSub2()
+		{
+			for(int i = 1;i < 9;i++)
+			{
+				// Turns channel sums into means; Docum_long[0] must already hold a nonzero sample
+				// count.
+				workdobf[i]/=Docum_long[0];
+			}
+			doc_ofmxmiens(20,0);
+			FWritd(0, 0, 0, 0, 0);
+		}
+
+		// Real storage data //
+		private void DataSaveSub2(int iplu, long dwcv, int idap)
+		{
+			int i, iftb = 0;
+
+			// Segment statistics live 30 slots above the whole-file statistics.
+			if (iplu > 0)
+				iftb = 30;
+			for (i = 1 + iftb; i < idap + iftb;i++)
+				{
+				// Dividing by a zero count gives infinity or NaN since workdobf holds doubles.
+				workdobf[i]/=dwcv;
+			}//fin_for
+			doc_ofmxmiens(20,iftb);
+			Docum_long[0] = dwcv;
+			FWritd(0, iplu, 0, 0, 0);
+		}
+
+		// Data LG // Real Strage
+		// Reading processing of header file //
+		private int DaSavLT2Sub1(int iplu)
+		{
+			if (iplu == 0) doc_ofmminiset(0);
+			else doc_ofmminiset(30);
+			Docum_byte[14] = ltC3r[4];
+			Docum_byte[15] = ltC3r[5];
+			Docum_int[2] = ltC3r[4];
+			Docum_int[4] = ltC3r[5];
+			dtemp_STim = SvDataTimSet(8);
+			int i0;
+			for (i0 = 0; i0 < 2; i0++)
+			{
+				// Each channel setting combines a 32-bit high word at offset 48 with a low word at
+				// 32; channels 3 to 8 are unused in the two-channel form and cleared.
+				Docum_long[i0 + 101] = TByteuiInt(ltC3r, i0 * 4 + 48);
+				Docum_long[i0 + 101] <<= 32;
+				Docum_long[i0 + 101] += TByteuiInt(ltC3r, i0 * 4 + 32);
+			}
+			for (i0 = 2; i0 < 8; i0++)
+			{
+				Docum_long[i0 + 101] = 0;
+			}
+			FWritd(0, iplu, -1, 0, 0);
+			FWritd(1, iplu, -1, 0, 0);
+			return(0);
+		}
+
+		// Header file read process
+		private int DataSaveSub1(int iplu)
+		{
+			if (iplu == 0) doc_ofmminiset(0);
+			else doc_ofmminiset(30);
+			Docum_byte[14] = ltC3r[4];
+			Docum_byte[15] = ltC3r[5];
+			Docum_int[2] = ltC3r[4];
+			Docum_int[4] = ltC3r[5];
+			dtemp_STim = SvDataTimSet(8);
+			int i0;
+			for (i0 = 0; i0 < 8; i0++)
+			{
+				// Eight channel settings: high words from offset 128 and low words from offset 64,
+				// four bytes each.
+				Docum_long[i0 + 101] = TByteuiInt(ltC3r, i0 * 4 + 128);
+				Docum_long[i0 + 101] <<= 32;
+				Docum_long[i0 + 101] += TByteuiInt(ltC3r, i0 * 4 + 64);
+			}
+			FWritd(0, iplu, -1, 0, 0);
+			FWritd(1, iplu, -1, 0, 0);
+			return(0);
+		}
+
+		private int GetLTDataSPr(int ipag)
+		{
+			int i, chksum = 0;
+
+			SetCommand(6);
+			ltC3t[2] = 12;
+			ltC3t[6] = ((byte)(ipag & 0xff));
+			ltC3t[7] = ((byte)((ipag & 0xff00) >> 8));
+			ltC3t[8] = 0xff;
+			ltC3t[9] = 0x00;
+			// The checksum is the plain sum of the first ten bytes, sent low byte first in bytes
+			// 10 and 11.
+			for (i = 0; i < 10; i++)
+				chksum+=((int)ltC3t[i]);
+			ltC3t[10] = ((byte)(chksum & 0xff));
+			ltC3t[11] = ((byte)((chksum & 0xff00) >> 8));
+
+			ma_BytesW = 0;
+			ftStatus = myFtdiDevice.Write(ltC3t, 12, ref ma_BytesW);
+			if (ftStatus != FTDI.FT_STATUS.FT_OK)
+				return(1);
+			return(0);
+		}
+
+		// Data addition // Real time processing
+		private int GetLTDataSav(int ipag, int ibyt)
+		{
+			int i, chksum = 0;
+
+			SetCommand(6);
+			ltC3t[2] = 12;
+			ltC3t[6] = ((byte)(ipag & 0xff));
+			ltC3t[7] = ((byte)((ipag & 0xff00) >> 8));
+			ltC3t[8] = ((byte)(ibyt & 0xff));
+			ltC3t[9] = ((byte)((ibyt & 0xff00)>>8));
+			for (i = 0; i < 10; i++)
+				chksum+=((int)ltC3t[i]);
+			ltC3t[10] = ((byte)(chksum & 0xff));
+			ltC3t[11] = ((byte)((chksum & 0xff00) >> 8));
+
+			ma_BytesW = 0;
+			ftStatus = myFtdiDevice.Write(ltC3t, 12, ref ma_BytesW);
+			if (ftStatus == FTDI.FT_STATUS.FT_OK)
+			{
+				i = GetLTCommand(6);
+				if (i == 0)
+					return(0);
+				return(2);
+			}//fin_if
+			return(1);
+		}
+
+		// Header save //
+		private DateTime SvDataTimSet(int indx)
+		{
+			int i0;
+			int[] ato = new int[6];
+			DateTime dt0 = docum_STim;
+			for (i0 = 0; i0 < 3; i0++)
+				ato[i0] = TBcdtiInt(ltC3r[indx + i0]);
+			ato[3] = TBcdtiInt(ltC3r[indx + 4]);
+			ato[4] = TBcdtiInt(ltC3r[indx + 5]);
+			ato[5] = 2000 + TBcdtiInt(ltC3r[indx + 6]);
+			try
+			{
+				dt0 = new System.DateTime(ato[5], ato[4], ato[3],
+						ato[2], ato[1], ato[0]);
+				// The header date fields are stored only when they form a valid date.
+				Docum_int[21] = ato[5];
+				Docum_int[22] = ato[4];
+				Docum_int[23] = ato[3];
+				Docum_int[24] = ato[2];
+				Docum_int[25] = ato[1];
+				Docum_int[26] = ato[0];
+			}//wry_try
+			catch{}
+			return(dt0);
+		}
+
+		private void SaveDataSet(int irdp, int ibyt, long ltim, int idap)
+		{
+			int i0, j0;
+			int iotp = 0;
+
+			m_wridbf[irdp] = ltim;
+			for (i0 = 0; i0 < idap; i0++)
+			{
+				// Each channel value is a 4-byte little-endian integer.
+				j0 = i0 * 4 + ibyt;
+				iotp = ((int)ltC3r[j0 + 3]);
+				iotp = iotp << 8;
+				iotp += ((int)ltC3r[j0 + 2]);
+				iotp = iotp << 8;
+				iotp += ((int)ltC3r[j0 + 1]);
+				iotp = iotp << 8;
+				iotp += ((int)ltC3r[j0]);
+				j0 = irdp + i0 + 1;
+				m_wridbf[j0] = iotp;
+				// When bits 13 to 15 of the channel setting equal 001, the channel's own scale
+				// from Docum_doub is applied; otherwise the raw value is taken in thousandths.
+				if((Docum_long[i0 + 101] & (long)0xe000) == 0x2000)
+					m_wridbf[j0] *= Docum_doub[i0 + 51];
+				else
+					m_wridbf[j0]*=0.001;
+			}//fin_for
+		}
+
+		private void ltcMeasConSMenuI_Click(object sender, EventArgs e)
+		{
+			LtCondiSet();
+		}
+
+		private void toolB1CondSetBut_Click(object sender, EventArgs e)
+		{
+			LtCondiSet();
+		}
+	}
+}

@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace LT_8NS1
+{
+    public class TimeDSet : Form
+    {
+        private IContainer components;
+        private DateTimePicker dateTimePicker1;
+        private DateTimePicker dateTimePicker2;
+        private Button timedsbutOK;
+        private Button timedsbutCancel;
+        private DateTime datim;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.dateTimePicker1 = new System.Windows.Forms.DateTimePicker();
+            this.dateTimePicker2 = new System.Windows.Forms.DateTimePicker();
+            this.timedsbutOK = new System.Windows.Forms.Button();
+            this.timedsbutCancel = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // dateTimePicker1
+            // 
+            this.dateTimePicker1.Location = new System.Drawing.Point(15, 12);
+            this.dateTimePicker1.Name = "dateTimePicker1";
+            this.dateTimePicker1.ShowUpDown = true;
+            this.dateTimePicker1.Size = new System.Drawing.Size(110, 19);
+            this.dateTimePicker1.TabIndex = 1;
+            // 
+            // dateTimePicker2
+            // 
+            this.dateTimePicker2.Location = new System.Drawing.Point(146, 12);
+            this.dateTimePicker2.Name = "dateTimePicker2";
+            this.dateTimePicker2.ShowUpDown = true;
+            this.dateTimePicker2.Size = new System.Drawing.Size(82, 19);
+            this.dateTimePicker2.TabIndex = 2;
+            // 
+            // timedsbutOK
+            // 
+            this.timedsbutOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.timedsbutOK.Location = new System.Drawing.Point(50, 46);
+            this.timedsbutOK.Name = "timedsbutOK";
+            this.timedsbutOK.Size = new System.Drawing.Size(75, 23);
+            this.timedsbutOK.TabIndex = 3;
+            this.timedsbutOK.Text = "設定";
+            this.timedsbutOK.UseVisualStyleBackColor = true;
+            this.timedsbutOK.Click += new System.EventHandler(this.timedsbutOK_Click);
+            // 
+            // timedsbutCancel
+            // 
+            this.timedsbutCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.timedsbutCancel.Location = new System.Drawing.Point(153, 46);
+            this.timedsbutCancel.Name = "timedsbutCancel";
+            this.timedsbutCancel.Size = new System.Drawing.Size(75, 23);
+            this.timedsbutCancel.TabIndex = 4;
+            this.timedsbutCancel.Text = "キャンセル";
+            this.timedsbutCancel.UseVisualStyleBackColor = true;
+            // 
+            // TimeDSet
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(245, 77);
+            this.Controls.Add(this.timedsbutCancel);
+            this.Controls.Add(this.timedsbutOK);
+            this.Controls.Add(this.dateTimePicker2);
+            this.Controls.Add(this.dateTimePicker1);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+            this.Name = "TimeDSet";
+            this.Text = " 日付と時刻の設定";
+            this.TopMost = true;
+            this.ResumeLayout(false);
+
+        }
+
+        public TimeDSet(DateTime dat)
+        {
+            InitializeComponent();
+            // datim is returned unchanged by GetTimedsDat if the dialog is cancelled or parsing
+            // fails.
+            datim = dat;
+            this.dateTimePicker2.Format = DateTimePickerFormat.Time;
+            this.dateTimePicker1.Value = datim;
+            this.dateTimePicker2.Value = datim;
+        }
+
+        public DateTime GetTimedsDat()
+        {
+            return datim;
+        }
+
+        private void timedsbutOK_Click(object sender, EventArgs e)
+        {
+            datetset();
+        }
+
+        private void datetset()
+        {
+            //      2007年11月26日
+            //      0:14:19
+            string time = this.dateTimePicker2.Text;
+            // Picker 2 text like "0:14:19" splits into hour, minute, second; a format without two
+            // colons throws here.
+            string[] time2 = time.Split(':');
+            string dashiset1;
+            // Parses the long-date text of picker 1, e.g. "2007年11月26日": removing 5 chars drops
+            // "2007年", then the trailing "日" is cut, leaving "11月26".
+            string dashiset2 = dateTimePicker1.Text.Remove(0, 5);//11月26日
+            dashiset2 = dashiset2.Remove(dashiset2.Length - 1, 1);
+            int getgtsu = dashiset2.IndexOf("月");
+            // Text before "月" is the month ("11"); the remainder after it becomes the day ("26").
+            string dayset2 = dashiset2.Remove(getgtsu, dashiset2.Length - getgtsu);
+            dashiset2 = dashiset2.Remove(0, getgtsu + 1);
+            int[] setdati = new int[6];
+            // The year is taken as the first 4 characters, so only four-digit years in this layout
+            // parse.
+            dashiset1 = dateTimePicker1.Text.Remove(4, dateTimePicker1.Text.Length - 4);//2007年
+            setdati[0] = Convert.ToInt32(time2[2]);//second
+            setdati[1] = Convert.ToInt32(time2[1]);//minute
+            setdati[2] = Convert.ToInt32(time2[0]);//hour
+            setdati[3] = Convert.ToInt32(dashiset2);//day
+            setdati[4] = Convert.ToInt32(dayset2);//month
+            setdati[5] = Convert.ToInt32(dashiset1);//year
+            // Only the DateTime constructor is guarded; Convert failures above are not caught and
+            // leave datim unchanged.
+            try
+            {
+                datim = new DateTime(setdati[5], setdati[4], setdati[3], setdati[2], setdati[1], setdati[0]);
+            }
+            catch (Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show("Er: " + ex.Message);
+            }
+        }
+    }
+}
