@@ -1,4 +1,5 @@
 using System;
+using System.Drawing.Printing;
 using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
@@ -922,6 +923,216 @@ namespace LT_8NS1
 				btmp=true;}
 			if(btmp){return stra;}
 			return mast_Data+"\\BadData2";
+		}
+		#endregion
+
+		#region 文書
+		public int FWritd(int isel, int iplu, int imode, int count, long offset)
+		{
+			throw new NotImplementedException();
+		}
+
+		public int FReadd(int isel, int iplu, long offset, int count, int ibuf)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DocdispWrit(int item, int isel, int ikind)
+		{
+			throw new NotImplementedException();
+		}
+
+		public int DocdispRead(int item, int isel, int ikind)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DocdispRdAJo(int ikind)
+		{
+			throw new NotImplementedException();
+		}
+
+		public string Doc_TimDob(long lpoi, double dtim, int iuni)
+		{
+			throw new NotImplementedException();
+		}
+
+		public long DocGetDisPoi(string stda, int iuni, long ldef)
+		{
+			throw new NotImplementedException();
+		}
+
+		public DateTime main_GetEndtiDaTi()
+		{
+			throw new NotImplementedException();
+		}
+
+		public int DocSetInMaCh(int imsk)
+		{
+			throw new NotImplementedException();
+		}
+
+		public int DocSetIndIn(int imsk, int indx)
+		{
+			throw new NotImplementedException();
+		}
+
+		public double main_GetAvDat(int ichn, int ibase)
+		{
+			throw new NotImplementedException();
+		}
+
+		public int AmpDRead(int idis, int inub, int[] ia, ArrayList al, int imode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void AmpDWrite(int idis, int inub, int[] ia, ArrayList al)
+		{
+			throw new NotImplementedException();
+		}
+
+		public string DocdnutofalS(int[] isr, int inum, bool bpre, string stda)
+		{
+			throw new NotImplementedException();
+		}
+
+		public int DocMakSearM(long lpoi, int ihin)
+		{
+			throw new NotImplementedException();
+		}
+
+		public int DocTmiSearM(long lpoi, int ihin)
+		{
+			throw new NotImplementedException();
+		}
+
+		public long DocMaTiJamp(int isel)
+		{
+			throw new NotImplementedException();
+		}
+
+		public string Doc_EGDaTDi(long ldat, int iwid, int idec)
+		{
+			throw new NotImplementedException();
+		}
+
+		public string DocstTrimAll(string stda, char ch1, char ch2, char cmod)
+		{
+			throw new NotImplementedException();
+		}
+
+		public string DocDaTimeSt(int isep, int isyu, int ibase, long lpoi, long lrow)
+		{
+			throw new NotImplementedException();
+		}
+
+		public string GetTxAddTx(int isyu, int isep)
+		{
+			throw new NotImplementedException();
+		}
+
+		public string MaiGetFilDef(int inum)
+		{
+			throw new NotImplementedException();
+		}
+
+		public int MaidispReadDef(int inum)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void MaidispWritDef(int inum)
+		{
+			throw new NotImplementedException();
+		}
+
+		// 記録時刻
+		public DateTime Doc_DaTiD(double dtim)
+		{
+			return docum_STim.AddMilliseconds(dtim);
+		}
+
+		public DateTime main_GetStartDaTi()
+		{
+			return docum_STim;
+		}
+
+		public string main_GetStartTime()
+		{
+			return docum_STim.ToString();
+		}
+
+		// 機種コード（10:２チャンネル）
+		public int GetKisHlong(int indx)
+		{
+			return (int)(Docum_long[120 + indx] & 0x3f);
+		}
+
+		// 1:温度チャンネル（chn 8は平均温度）
+		public int GetTempVolt(int chn)
+		{
+			return (Docum_long[101 + chn] != 0 && (Docum_long[101 + chn] & 0xe000) != 0x2000) ? 1 : 0;
+		}
+
+		// 1:入力存在 (chn 1～8)
+		public int DocGetKobisI(int chn)
+		{
+			return Docum_long[100 + chn] != 0 ? 1 : 0;
+		}
+
+		// Open Short 表示
+		public string mainDoTDiOpSh(double dw, string sfr)
+		{
+			if (dw > 30000) return "Short";
+			if (dw > 10000) return "Open";
+			return string.Format(sfr, dw);
+		}
+
+		// 区切り文字 0:txt（タブ） その他:csv（カンマ）
+		public string GetCsvTabS(int isep)
+		{
+			return isep == 0 ? "\t" : ",";
+		}
+
+		// ページ設定ダイアログの余白（1/100インチ）を記憶単位（1/10mm）に
+		public Margins DocMargToMiri(Margins marg)
+		{
+			return new Margins((int)Math.Round(marg.Left * 2.54), (int)Math.Round(marg.Right * 2.54),
+				(int)Math.Round(marg.Top * 2.54), (int)Math.Round(marg.Bottom * 2.54));
+		}
+
+		// 各ビューのフラグ設定
+		public void main_setSetFlg(int iflg)
+		{
+			for (int i = 0; i < viewList.Count; i++) main_sffg[i] = iflg;
+		}
+
+		// 処理終了後のビューのフラグ設定と再表示
+		public void main_setEndSet(int iflg, bool bred, int ix)
+		{
+			main_setSetFlg(iflg);
+			if (bred) foreach (Form fm in MdiChildren) fm.Invalidate();
+		}
+
+		public int main_GetDefint(int indx)
+		{
+			return defdis_int[indx];
+		}
+
+		public void main_SetDefint(int indx, int ida)
+		{
+			defdis_int[indx] = ida;
+		}
+
+		public string main_Getdefstr(int indx)
+		{
+			return defdis_stri[indx] ?? "";
+		}
+
+		public void main_Setdefstr(int indx, string stda)
+		{
+			defdis_stri[indx] = stda;
 		}
 		#endregion
 	}

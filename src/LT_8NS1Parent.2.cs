@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 
-using LabUty30;
 using FTD2XX_NET;
 
 namespace LT_8NS1
@@ -283,6 +282,16 @@ namespace LT_8NS1
         private void toolB1RealMBut_Click(object sender, System.EventArgs e)
 		{
 		 LtRealTiStat();
+		}
+
+		private void ltcTextSaveMenuI_Click(object sender, System.EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void ltcRealCSkipMenuI_Click(object sender, System.EventArgs e)
+		{
+			throw new NotImplementedException();
 		}
 		// アイコンリアル開始
         private void LtRealTiStat()

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using FTD2XX_NET;
 
@@ -949,5 +950,17 @@ namespace LT_8NS1
 			else if (icob == 12) return Data_vishay_str[inde];
 			else return "";
     }
+
+		// 登録センサーのＲ－Ｔ表 sel 0:表番号 1:開始温度(10℃単位) 2:10℃毎の行数
+		public int rtsuchitdat(int ikin, int iid, int isel)
+		{
+			throw new NotImplementedException();
+		}
+
+		// .rttファイルの初期ディレクトリ
+		public string main_GetMemoDire()
+		{
+			return mast_Memo;
+		}
   }
 }

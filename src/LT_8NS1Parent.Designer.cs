@@ -2,6 +2,24 @@ namespace LT_8NS1
 {
     partial class LT_8NS1Parent
     {
+        /// <summary>
+        /// 必要なデザイナ変数です。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 使用中のリソースをすべてクリーンアップします。
+        /// </summary>
+        /// <param name="disposing">マネージ リソースが破棄される場合 true、破棄されない場合は false です。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         #region Windows フォーム デザイナで生成されたコード
 
         /// <summary>
@@ -730,5 +748,75 @@ namespace LT_8NS1
 
         }
         #endregion
+
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem fileMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem filOpenMenuI;
+        private System.Windows.Forms.ToolStripMenuItem filSaveMenuI;
+        private System.Windows.Forms.ToolStripSeparator filSepar2MemuI;
+        private System.Windows.Forms.ToolStripMenuItem filRefile1MenuI;
+        private System.Windows.Forms.ToolStripMenuItem filRefile2MenuI;
+        private System.Windows.Forms.ToolStripMenuItem filRefile3MenuI;
+        private System.Windows.Forms.ToolStripMenuItem filRefile4MenuI;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripMenuItem filGrafrecMenuI;
+        private System.Windows.Forms.ToolStripMenuItem filExitMenuI;
+        private System.Windows.Forms.ToolStripMenuItem dispMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem disToolUpMenuI;
+        private System.Windows.Forms.ToolStripMenuItem disToolLeMenuI;
+        private System.Windows.Forms.ToolStripMenuItem windowMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem winOverMenuI;
+        private System.Windows.Forms.ToolStripMenuItem winHorizMenuI;
+        private System.Windows.Forms.ToolStripMenuItem winVertiMenuI;
+        private System.Windows.Forms.ToolStripMenuItem graphMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem graMarkJMenuI;
+        private System.Windows.Forms.ToolStripMenuItem graMuJReJMenuI;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        private System.Windows.Forms.ToolStripMenuItem graNumerMenuI;
+        private System.Windows.Forms.ToolStripMenuItem graGraphMenuI;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
+        private System.Windows.Forms.ToolStripMenuItem graAvergMenuI;
+        private System.Windows.Forms.ToolStripMenuItem graMeasuCMenuI;
+        private System.Windows.Forms.ToolStripMenuItem graRealTCMenuI;
+        private System.Windows.Forms.ToolStripMenuItem graMDataCMenuI;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
+        private System.Windows.Forms.ToolStripMenuItem graTitlePMenuI;
+        private System.Windows.Forms.ToolStripMenuItem graCondSMenuI;
+        private System.Windows.Forms.ToolStripMenuItem ltcontrolMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ltcDataSaveMenuI;
+        private System.Windows.Forms.ToolStripMenuItem ltcMeasConSMenuI;
+        private System.Windows.Forms.ToolStripMenuItem ltcRealTimeMenuI;
+        private System.Windows.Forms.ToolStripMenuItem ltctemproofMenuI;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripMenuItem ltcTextSaveMenuI;
+        private System.Windows.Forms.ToolStripMenuItem ltcRealCSkipMenuI;
+        private System.Windows.Forms.ToolStripMenuItem dataproMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem dapTextConvMenuI;
+        private System.Windows.Forms.ToolStripMenuItem helpMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem hlpVersionMenuI;
+        private System.Windows.Forms.ToolStripMenuItem manufactMenuI;
+        private System.Windows.Forms.ToolStripMenuItem manufMenuVAD0;
+        private System.Windows.Forms.ToolStripMenuItem manufMenuSer;
+        private System.Windows.Forms.ToolStripMenuItem manufMenuSingD;
+        private System.Windows.Forms.ToolStripMenuItem manufMenuSenRT;
+        private System.Windows.Forms.ToolStrip toolStrip1;
+        private System.Windows.Forms.ToolStripButton toolB1OpenBut;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
+        private System.Windows.Forms.ToolStripButton toolB1PrintBut;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
+        private System.Windows.Forms.ToolStripButton toolB1MarkJBut;
+        private System.Windows.Forms.ToolStripButton toolB1StartJBut;
+        private System.Windows.Forms.ToolStripButton toolB1NumeBut;
+        private System.Windows.Forms.ToolStripButton toolB1GraphBut;
+        private System.Windows.Forms.ToolStripButton toolB1DisConBut;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator8;
+        private System.Windows.Forms.ToolStripButton toolB1DataSavBut;
+        private System.Windows.Forms.ToolStripButton toolB1CondSetBut;
+        private System.Windows.Forms.ToolStripButton toolB1RealMBut;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator9;
+        private System.Windows.Forms.ToolStripButton toolB1TextCBut;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator10;
+        private System.Windows.Forms.ToolStripLabel toolB1Label1;
+        private System.Windows.Forms.Timer timer1;
     }
 }

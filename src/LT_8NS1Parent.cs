@@ -1,12 +1,62 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
+using System.Collections;
+using System.Drawing.Printing;
 using FTD2XX_NET;
 
 namespace LT_8NS1
 {
 	public partial class LT_8NS1Parent : System.Windows.Forms.Form
 	{
+		public byte[] ltC3t = new byte[128];          // 送信フレーム
+		public byte[] ltC3r = new byte[1024];         // 受信データ本体
+		public byte[] ltC3s = new byte[8];            // 受信ヘッダー
+		public int[] main_sffg = new int[1024];       // フラグ（[104]～[120]は共通、他はウィンドウ別）
+		public int main_chk1;                         // オプション 2:記録時テキスト 4:リアルタイム条件スキップ
+		public int[] Docum_int = new int[256];
+		public long[] Docum_long = new long[128];
+		public double[] Docum_doub = new double[112];
+		public byte[] Docum_byte = new byte[128];
+		public string Docum_savnam = "";              // 文書（.ls8）の名称
+		public DateTime docum_STim, dtemp_STim;        // 文書の開始時刻・記録の開始時刻
+		public ArrayList doc_arrayl0 = new ArrayList(), doc_arrayl1 = new ArrayList(), doc_arrayl2 = new ArrayList(),
+			doc_arrayl3 = new ArrayList(), doc_arrayl4 = new ArrayList(), doc_arrayl6 = new ArrayList();
+		public ArrayList doc_Headary = new ArrayList();
+		public int[] docdis_int = new int[256];
+		public long[] docdis_long = new long[32];
+		public double[] docdis_dou = new double[3];
+		public string[] docdis_stri = new string[8];
+		public int[] defdis_int = new int[32];
+		public string[] defdis_stri = new string[8];
+		public double[] m_readbf = new double[65536 * 2];
+		public double[] m_wridbf = new double[65536];
+		public double[] m_doubbf = new double[8];
+		public double[] workdobf = new double[64];
+		public int datasvicu, iotemsiz, ioivnsiz;     // 記録数・読込みページ数・イベントページ数
+		public uint ma_BytesW, BytesR, getlt_num;
+		public FTDI.FT_STATUS ftStatus;
+		public FTDI myFtdiDevice = new FTDI();
+		public int ma_usbbun, ma_WinMin, disprooffg;
+		public string mast_Data, mast_Memo;           // ソフトの存在するディレクトリ・作業ディレクトリ
+		public int[] idiscoun = new int[4];           // [1]数値 [2]グラフ ウィンドウ数
+		public ArrayList viewList = new ArrayList();
+		public DispStopB DiStopB;
+		public DispProgres ProgForm;
+		public PrinterSettings maiprnset = new PrinterSettings();
+
+		public LT_8NS1Parent()
+		{
+			InitializeComponent();
+			for (int i = 0; i < docdis_stri.Length; i++) { docdis_stri[i] = ""; defdis_stri[i] = ""; }
+			for (int i = 0; i < 128; i++) { doc_Headary.Add(""); }
+			mast_Data = Application.StartupPath;
+			mast_Memo = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "LT_8NS1");
+			Directory.CreateDirectory(mast_Memo);
+			filMenuSet(0);
+			toolBActivChek(0);
+		}
+
 		// Data Logger? //
 		public void GetDaSavLT2Sub()
 		{
@@ -840,6 +890,215 @@ Skip:
 		private void toolB1CondSetBut_Click(object sender, EventArgs e)
 		{
 			LtCondiSet();
+		}
+
+		private void ltcDataSaveMenuI_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void toolB1DataSavBut_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		// メニュー設定 0:文書なし 1:文書あり 2:ロガー動作中
+		public void filMenuSet(int isel)
+		{
+			bool bdoc = isel == 1, bfre = isel != 2;
+			filOpenMenuI.Enabled = toolB1OpenBut.Enabled = bfre;
+			filRefile1MenuI.Enabled = filRefile2MenuI.Enabled = filRefile3MenuI.Enabled = filRefile4MenuI.Enabled = bfre;
+			filSaveMenuI.Enabled = bdoc;
+			graMarkJMenuI.Enabled = graMuJReJMenuI.Enabled = bdoc;
+			graNumerMenuI.Enabled = graGraphMenuI.Enabled = toolB1NumeBut.Enabled = toolB1GraphBut.Enabled = bdoc;
+			graAvergMenuI.Enabled = graMeasuCMenuI.Enabled = graRealTCMenuI.Enabled = graMDataCMenuI.Enabled = bdoc;
+			dapTextConvMenuI.Enabled = toolB1TextCBut.Enabled = bdoc;
+			ltcDataSaveMenuI.Enabled = ltcMeasConSMenuI.Enabled = ltcRealTimeMenuI.Enabled = ltctemproofMenuI.Enabled = bfre;
+			toolB1DataSavBut.Enabled = toolB1CondSetBut.Enabled = toolB1RealMBut.Enabled = bfre;
+			manufactMenuI.Enabled = bfre;
+		}
+
+		// 現在の文書に合うメニュー設定に戻す
+		public void filMnSubSet()
+		{
+			filMenuSet(Docum_savnam != "" ? 1 : 0);
+		}
+
+		// ビューが必要なツールバーボタン 1:有効 0:閉じるビューの他に無ければ無効
+		public void toolBActivChek(int isel)
+		{
+			bool bvie = isel == 1 || MdiChildren.Length > 1;
+			toolB1PrintBut.Enabled = toolB1MarkJBut.Enabled = toolB1StartJBut.Enabled = toolB1DisConBut.Enabled = bvie;
+		}
+
+		private void filExitMenuI_Click(object sender, EventArgs e)
+		{
+			Close();
+		}
+
+		private void disToolUpMenuI_Click(object sender, EventArgs e)
+		{
+			toolStrip1.Dock = DockStyle.Top;
+			disToolUpMenuI.Checked = true;
+			disToolLeMenuI.Checked = false;
+		}
+
+		private void disToolLeMenuI_Click(object sender, EventArgs e)
+		{
+			toolStrip1.Dock = DockStyle.Left;
+			disToolUpMenuI.Checked = false;
+			disToolLeMenuI.Checked = true;
+		}
+
+		private void winOverMenuI_Click(object sender, EventArgs e)
+		{
+			LayoutMdi(MdiLayout.Cascade);
+		}
+
+		private void winHorizMenuI_Click(object sender, EventArgs e)
+		{
+			LayoutMdi(MdiLayout.TileHorizontal);
+		}
+
+		private void winVertiMenuI_Click(object sender, EventArgs e)
+		{
+			LayoutMdi(MdiLayout.TileVertical);
+		}
+
+		private void LT_8NS1Parent_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			if (main_sffg[120] != 0) { e.Cancel = true; return; }   // ロガー処理中は終了しない
+			if (docdis_int[203] == 1) {                             // マークが変更された
+				ALWrite(3, doc_arrayl3);
+				ALWrite(4, doc_arrayl4);
+				docdis_int[203] = 0;
+			}
+			EGCommClose(0, 0);
+		}
+
+		private void LT_8NS1Parent_Resize(object sender, EventArgs e)
+		{
+			ma_WinMin = WindowState == FormWindowState.Minimized ? 1 : 0;
+		}
+
+		private void filOpenMenuI_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void toolB1OpenBut_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void filSaveMenuI_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void filRefile1MenuI_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void filRefile2MenuI_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void filRefile3MenuI_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void filRefile4MenuI_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void filGrafrecMenuI_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void graTitlePMenuI_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void filItemAdd(string filn, int iflg)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void graNumerMenuI_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void toolB1NumeBut_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void graGraphMenuI_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void toolB1GraphBut_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void toolB1DisConBut_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void toolB1PrintBut_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void graMarkJMenuI_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void toolB1MarkJBut_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void graMuJReJMenuI_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void toolB1StartJBut_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void graMDataCMenuI_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void graMeasuCMenuI_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void graRealTCMenuI_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void graAvergMenuI_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
 		}
 	}
 }

@@ -16,6 +16,10 @@ namespace LT_8NS1
         //-------
         TextBox[] textb = new TextBox[19];		//テキトボックスアクセス
         Label[] labelt = new Label[19];			//ラベルアクセス
+        LT_8NS1Parent mainWind;
+        int ispr_inif, ispr_sele, isprt_ida1, isprt_ida2, isprt_iver, isprt_nflg;
+        string ssprt_kogs;
+        double doBjou, doda1, doda2, doda3, dokijr, dopara, dostex, dotem;
 
 		public SetTempRT(LT_8NS1Parent mainWin, int ida1, int ida2, int ichan, int iver, string stda)
 		{
@@ -223,6 +227,9 @@ namespace LT_8NS1
 			}
 		}
 		//テキストボックスの値消し
+		private void rtsuchitSet(){
+			throw new NotImplementedException();
+		}
 		private void rttexclea(){
 			for(int i=0;i<19;i++){
 				labelt[i].Text="";
