@@ -927,14 +927,63 @@ namespace LT_8NS1
 		#endregion
 
 		#region 文書
+		// 文書ファイル書込み isel 0:ヘッダー 1:データ  iplu 0:文書 n:記録nの文書  imode -1:新規作成
+		// データは m_wridbf の count 個を値位置 offset に書く  0:成功
 		public int FWritd(int isel, int iplu, int imode, int count, long offset)
 		{
-			throw new NotImplementedException();
+			try {
+				using (FileStream fs = new FileStream(GetFilDD(isel, iplu), imode == -1 ? FileMode.Create : FileMode.OpenOrCreate, FileAccess.Write))
+				using (BinaryWriter bw = new BinaryWriter(fs)) {
+					if (imode == -1) return 0;
+					if (isel == 0) {
+						fs.SetLength(0);
+						foreach (int ida in Docum_int) bw.Write(ida);
+						foreach (long lda in Docum_long) bw.Write(lda);
+						foreach (double dda in Docum_doub) bw.Write(dda);
+						bw.Write(Docum_byte);
+						bw.Write(doc_Headary.Count);
+						foreach (object ob in doc_Headary) bw.Write((string)ob ?? "");
+					} else {
+						fs.Seek(offset * 8, SeekOrigin.Begin);
+						for (int i = 0; i < count; i++) bw.Write(m_wridbf[i]);
+					}
+				}
+				return 0;
+			} catch (Exception EX) {
+				MessageBox.Show("Error1030: " + EX.Message);
+				return -1;
+			}
 		}
 
+		// 文書ファイル読込み isel 0:ヘッダー 1:データ（ibuf 0:m_readbf 1:m_wridbf へ count 個、0は65536個）
+		// 読めない部分は0  戻り値:読んだ値の数
 		public int FReadd(int isel, int iplu, long offset, int count, int ibuf)
 		{
-			throw new NotImplementedException();
+			double[] dbuf = ibuf == 1 ? m_wridbf : m_readbf;
+			int i = 0;
+			if (isel == 1) {
+				if (count <= 0) count = 65536;
+				Array.Clear(dbuf, 0, count);
+			}
+			try {
+				using (FileStream fs = new FileStream(GetFilDD(isel, iplu), FileMode.Open, FileAccess.Read))
+				using (BinaryReader br = new BinaryReader(fs)) {
+					if (isel == 0) {
+						for (i = 0; i < Docum_int.Length; i++) Docum_int[i] = br.ReadInt32();
+						for (i = 0; i < Docum_long.Length; i++) Docum_long[i] = br.ReadInt64();
+						for (i = 0; i < Docum_doub.Length; i++) Docum_doub[i] = br.ReadDouble();
+						br.Read(Docum_byte, 0, Docum_byte.Length);
+						doc_Headary.Clear();
+						for (i = br.ReadInt32(); i > 0; i--) doc_Headary.Add(br.ReadString());
+						return 1;
+					}
+					if (offset < 0) return 0;
+					fs.Seek(offset * 8, SeekOrigin.Begin);
+					for (i = 0; i < count && fs.Position + 8 <= fs.Length; i++) dbuf[i] = br.ReadDouble();
+				}
+			} catch {
+			}
+			return i;
 		}
 
 		public void DocdispWrit(int item, int isel, int ikind)
