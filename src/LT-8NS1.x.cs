@@ -986,19 +986,42 @@ namespace LT_8NS1
 			return i;
 		}
 
+		// ビューの表示条件（docdis_int[0..25], docdis_stri[0..7]）を文書に記憶
+		// 文書名_dis種類_番号  ikind 0:数値 2:グラフ
 		public void DocdispWrit(int item, int isel, int ikind)
 		{
-			throw new NotImplementedException();
+			try {
+				using (BinaryWriter bw = new BinaryWriter(new FileStream(Docum_savnam + "_dis" + ikind + "_" + item, FileMode.Create, FileAccess.Write))) {
+					for (int i = 0; i < 26; i++) bw.Write(docdis_int[i]);
+					for (int i = 0; i < 8; i++) bw.Write(docdis_stri[i] ?? "");
+				}
+			} catch (Exception EX) {
+				MessageBox.Show("Error1031: " + EX.Message);
+			}
 		}
 
+		// 記憶したビューの表示条件の読込み 0:読込み 1:記憶なし
 		public int DocdispRead(int item, int isel, int ikind)
 		{
-			throw new NotImplementedException();
+			try {
+				using (BinaryReader br = new BinaryReader(new FileStream(Docum_savnam + "_dis" + ikind + "_" + item, FileMode.Open, FileAccess.Read))) {
+					for (int i = 0; i < 26; i++) docdis_int[i] = br.ReadInt32();
+					for (int i = 0; i < 8; i++) docdis_stri[i] = br.ReadString();
+				}
+				return 0;
+			} catch {
+				return 1;
+			}
 		}
 
+		// 集計ウィンドウ状態初期化（新しい文書の記憶したビューを消す）
 		public void DocdispRdAJo(int ikind)
 		{
-			throw new NotImplementedException();
+			try {
+				foreach (string fn in Directory.GetFiles(Path.GetDirectoryName(Path.GetFullPath(Docum_savnam)), Path.GetFileName(Docum_savnam) + "_dis" + ikind + "_*"))
+					File.Delete(fn);
+			} catch {
+			}
 		}
 
 		public string Doc_TimDob(long lpoi, double dtim, int iuni)
