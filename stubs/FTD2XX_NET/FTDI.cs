@@ -29,17 +29,19 @@ namespace FTD2XX_NET
 		// The one simulated logger of this process; shared by every FTDI instance so that what
 		// the program wrote survives a close and reopen.
 		static Logger device;
-		static bool loaded;
+		static string loaded;   // the file the device was loaded from; another file is another logger
 		static FTDI owner;   // instance that has the device open, or null
 
 		static Logger Device
 		{
 			get
 			{
-				if (!loaded)
+				string path = Environment.GetEnvironmentVariable("LOGGER_STANDIN") ?? "";
+				if (path != loaded)
 				{
-					loaded = true;
-					device = Logger.Load(Environment.GetEnvironmentVariable("LOGGER_STANDIN"));
+					loaded = path;
+					device = Logger.Load(path);
+					owner = null;
 				}
 				return device;
 			}
