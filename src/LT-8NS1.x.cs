@@ -1024,34 +1024,83 @@ namespace LT_8NS1
 			}
 		}
 
+		// 時間単位の文字列 iuni 0:データ数 1:秒数 2:分数 3:時間数 4:日数 5:時刻
 		public string Doc_TimDob(long lpoi, double dtim, int iuni)
 		{
-			throw new NotImplementedException();
+			if (iuni == 0) return lpoi.ToString();
+			if (iuni == 5) return Doc_DaTiD(dtim).ToString();
+			long lms = (long)Math.Round(dtim);
+			string sdec = docdis_int[106] != 0 ? "." + (lms / 100 % 10) : "";		// 1/10秒
+			if (iuni == 1) return (lms / 1000) + sdec;
+			string stda = docdis_int[108] == 2 ? ":" + (lms / 1000 % 60).ToString("00") + sdec : "";
+			if (iuni == 2) return (lms / 60000) + stda;
+			stda = docdis_int[110] == 2 ? ":" + (lms / 60000 % 60).ToString("00") + stda : "";
+			if (iuni == 3) return (lms / 3600000) + stda;
+			return (lms / 86400000) + " " + (lms / 3600000 % 24).ToString("00") + stda;
 		}
 
+		// Doc_TimDob の文字列のデータ位置（時刻以上の最初の点） 空:ldef 読めない:-600000未満
 		public long DocGetDisPoi(string stda, int iuni, long ldef)
 		{
-			throw new NotImplementedException();
+			double dms = 0;
+			long[] lmul = { 86400000, 3600000, 60000, 1000 };
+			if (stda == null || stda.Trim() == "") return ldef;
+			try {
+				if (iuni == 0) return Convert.ToInt64(stda.Trim());
+				if (iuni == 5) {
+					dms = (DateTime.Parse(stda) - docum_STim).TotalMilliseconds;
+				} else {
+					string[] sfld = stda.Trim().Replace(' ', ':').Split(':');
+					for (int i = 0; i < sfld.Length; i++) dms += Convert.ToDouble(sfld[i]) * lmul[4 - iuni + i];
+				}
+			} catch {
+				return -1000000;
+			}
+			long lsta = 0, lend = Docum_long[0];
+			while (lsta < lend) {								// 時刻の二分探索
+				long lmid = (lsta + lend) / 2;
+				FReadd(1, 0, lmid * Docum_int[3], 1, 0);
+				if (m_readbf[0] < dms - 0.5) lsta = lmid + 1; else lend = lmid;
+			}
+			return lsta;
 		}
 
+		// 最終データの時刻
 		public DateTime main_GetEndtiDaTi()
 		{
-			throw new NotImplementedException();
+			FReadd(1, 0, (Docum_long[0] - 1) * Docum_int[3], 1, 0);
+			return Doc_DaTiD(m_readbf[0]);
 		}
 
+		// 指定チャンネル数（入力のあるもの）
 		public int DocSetInMaCh(int imsk)
 		{
-			throw new NotImplementedException();
+			int i = 0;
+			while (DocSetIndIn(imsk, i) != 0) i++;
+			return i;
 		}
 
+		// indx 番目の指定チャンネル（1～8、9:平均温度） 無し:0
 		public int DocSetIndIn(int imsk, int indx)
 		{
-			throw new NotImplementedException();
+			for (int ich = 1; ich <= 9; ich++) {
+				if ((imsk & (1 << (ich - 1))) != 0 && (ich == 9 ? GetTempVolt(8) : DocGetKobisI(ich)) == 1 && indx-- == 0) return ich;
+			}
+			return 0;
 		}
 
+		// m_readbf[ibase] からのデータのチャンネル値 ichn 9:温度チャンネルの係数付き平均
 		public double main_GetAvDat(int ichn, int ibase)
 		{
-			throw new NotImplementedException();
+			if (ichn != 9) return m_readbf[ibase + ichn];
+			double dsum = 0, dcoe = 0;
+			for (int i = 0; i < 8; i++) {
+				if (GetTempVolt(i) != 1) continue;
+				double dk = Convert.ToDouble(RegistryCon.RegGetAvergSt(i));
+				dsum += dk * m_readbf[ibase + i + 1];
+				dcoe += dk;
+			}
+			return dsum / dcoe;
 		}
 
 		public int AmpDRead(int idis, int inub, int[] ia, ArrayList al, int imode)
@@ -1069,9 +1118,13 @@ namespace LT_8NS1
 			throw new NotImplementedException();
 		}
 
+		// lpoi 以上の最初のマークの番号（1～） マークなし:-1
 		public int DocMakSearM(long lpoi, int ihin)
 		{
-			throw new NotImplementedException();
+			if (doc_arrayl3.Count == 0) return -1;
+			int i = 1;
+			while (i < doc_arrayl3.Count && GetDoc_AryLon13(i, 3) < lpoi) i++;
+			return i;
 		}
 
 		public int DocTmiSearM(long lpoi, int ihin)
