@@ -1033,12 +1033,32 @@ Skip:
 
 		private void graNumerMenuI_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			if (main_sffg[120] != 0) return;
+			try {
+				if (DocdispRead(idiscoun[1] + 1, 1, 0) != 0) {	// 記憶なしはレジストリの条件で
+					for (int i = 0; i < 8; i++) docdis_int[i] = RegistryCon.RegGetViewT1(i);
+					docdis_stri[0] = RegistryCon.RegGetViwT1St(0);
+					docdis_stri[2] = RegistryCon.RegGetViwT1St(2);
+					SetDoc_IniG(idiscoun[1] + 1);
+				}
+				DisNumSCon dscon = new DisNumSCon(this, 0, 0);
+				if (dscon.ShowDialog() == DialogResult.OK && dscon.GetdisnumDat(-1) == 0) {
+					for (int i = 0; i < 8; i++) docdis_int[i] = dscon.GetdisnumDat(i);
+					for (int i = 0; i < 3; i++) docdis_stri[i] = dscon.GetdisnumStr(i);
+					idiscoun[1] += 1;
+					ViewText1 seib = new ViewText1(this, idiscoun[1], viewList.Count);
+					viewList.Add(seib);
+					seib.Show();
+				}
+				dscon.Dispose();
+			} catch (Exception EX) {
+				MessageBox.Show("Error1032: " + EX.Message);
+			}
 		}
 
 		private void toolB1NumeBut_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			graNumerMenuI_Click(sender, e);
 		}
 
 		private void graGraphMenuI_Click(object sender, EventArgs e)
@@ -1053,12 +1073,16 @@ Skip:
 
 		private void toolB1DisConBut_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			main_sffg[116] = 3;					// 表示条件の変更
+			ActiveMdiChild.Invalidate();
+			ActiveMdiChild.Update();
 		}
 
 		private void toolB1PrintBut_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			main_sffg[116] = 16;				// 一ページ印刷
+			ActiveMdiChild.Invalidate();
+			ActiveMdiChild.Update();
 		}
 
 		private void graMarkJMenuI_Click(object sender, EventArgs e)
