@@ -58,6 +58,7 @@ namespace LT_8NS1
             this.getpriptexB1.Size = new System.Drawing.Size(100, 19);
             this.getpriptexB1.TabIndex = 2;
             this.getpriptexB1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.getpriptexB1.TextChanged += new System.EventHandler(this.getpriptexB1_TextChanged);
             // 
             // getpripbutOK
             // 
@@ -67,6 +68,7 @@ namespace LT_8NS1
             this.getpripbutOK.TabIndex = 3;
             this.getpripbutOK.Text = "ＯＫ";
             this.getpripbutOK.UseVisualStyleBackColor = true;
+            this.getpripbutOK.Click += new System.EventHandler(this.getpripbutOK_Click);
             // 
             // getpripbutCancel
             // 
@@ -76,6 +78,7 @@ namespace LT_8NS1
             this.getpripbutCancel.TabIndex = 4;
             this.getpripbutCancel.Text = "キャンセル";
             this.getpripbutCancel.UseVisualStyleBackColor = true;
+            this.getpripbutCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             // 
             // GetPriPage
             // 
@@ -124,6 +127,7 @@ namespace LT_8NS1
             // The page is stored only after the range check, so an out-of-range entry never
             // overwrites the saved choice.
             RegistryCon.SetRegData("DisPrL8S", "PageSetd", prinpa_page);
+            this.DialogResult = DialogResult.OK;
         }
 
         private void getpriptexB1_TextChanged(object sender, EventArgs e)
