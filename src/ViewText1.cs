@@ -805,7 +805,7 @@ namespace LT_8NS1
 					break;
 				}
 			}
-			ikiB = 0;
+			ikiA = ikiB = 0;
 			if((vt1dis_int[3] & 2) != 0){
 				ikiA = vt1dis_int[40] + 1;
 				// Row stride in the finished body: all channel cells plus the time column (ikiA =
@@ -1047,9 +1047,9 @@ namespace LT_8NS1
 								break;
 							}
 						}
-						// A click on a point or time column, or on the top heading row, does not
-						// start editing a cell.
-						if(m_viewmXpo < m_viewMinC || m_viewmYpo < 1){
+						// A click on a point or time column, on the two heading rows or below the
+						// last row does not start editing a cell.
+						if(m_viewmXpo < m_viewMinC || m_viewmYpo < 2 || m_viewmYpo >= m_viewmxLi){
 							m_viewmflg = 0;		// マトリクス位置がおかしい
 							return;
 						}
@@ -1169,10 +1169,10 @@ namespace LT_8NS1
 						}
 					}
 					if(e.KeyData == Keys.Down || e.KeyData == Keys.Return){
-						// Step when the cursor runs off the bottom: half a screen rounded down to
-						// a whole multiple of j, and at least 1. j is 1 after a successful write,
-						// and 0 if the write failed and Return was pressed.
-						int imax = m_viewmxLi / 2 / j * j;
+						// Step when the cursor runs off the bottom: half a screen, and at least 1.
+						// j is 1 after a successful write, and 0 if the write failed and Return
+						// was pressed, which leaves the cursor where it is.
+						int imax = m_viewmxLi / 2 * j;
 						if(imax == 0){
 							imax = 1;
 						}
@@ -1219,12 +1219,13 @@ namespace LT_8NS1
 				int mabh = mainWind.GetDocm_Hint(3);		// データの大きさ
 				hoi = vt1dis_int[9];
 				// Finds the channel behind the cursor column by counting columns from the first
-				// shown channel. If it runs past the last channel, the edit is dropped.
+				// shown channel. If it runs past the last channel, or it is the computed average,
+				// the edit is dropped.
 				for(i=hoi;i<=m_viewmxCh;i++){		// 列の確認
 					if(i_nw == m_viewmXpo - m_viewMinC){break;}
 					i_nw ++;
 				}
-				if(i > m_viewmxCh){
+				if(i > m_viewmxCh || vt1dis_iod[i] == 9){
 					m_viewmflg = 0;
 					return 0;
 				}
