@@ -534,10 +534,10 @@ namespace LT_8NS1
 		public string GetDocm_FileNa()
 		{
 			// Shows the full path when the title option is checked, otherwise only the part after
-			// the last backslash.
+			// the last path separator.
 			if(graTitlePMenuI.Checked){return Docum_savnam;}
 			string STFUL0=Docum_savnam;
-			int WTII0=STFUL0.LastIndexOf('\\');
+			int WTII0=STFUL0.LastIndexOf(Path.DirectorySeparatorChar);
 			if(WTII0>0){STFUL0=STFUL0.Remove(0,WTII0+1);}
 			return STFUL0;
 		}
@@ -956,7 +956,7 @@ namespace LT_8NS1
 		}
 
 		// 文書ファイル読込み isel 0:ヘッダー 1:データ（ibuf 0:m_readbf 1:m_wridbf へ count 個、0は65536個）
-		// 読めない部分は0  戻り値:読んだ値の数
+		// 読めない部分は0  戻り値:読んだ値の数（ヘッダーは1、文書でなければ-1）
 		public int FReadd(int isel, int iplu, long offset, int count, int ibuf)
 		{
 			double[] dbuf = ibuf == 1 ? m_wridbf : m_readbf;
@@ -975,13 +975,14 @@ namespace LT_8NS1
 						br.Read(Docum_byte, 0, Docum_byte.Length);
 						doc_Headary.Clear();
 						for (i = br.ReadInt32(); i > 0; i--) doc_Headary.Add(br.ReadString());
-						return 1;
+						return fs.Position == fs.Length ? 1 : -1;
 					}
 					if (offset < 0) return 0;
 					fs.Seek(offset * 8, SeekOrigin.Begin);
 					for (i = 0; i < count && fs.Position + 8 <= fs.Length; i++) dbuf[i] = br.ReadDouble();
 				}
 			} catch {
+				if (isel == 0) return -1;
 			}
 			return i;
 		}
