@@ -55,6 +55,9 @@ namespace LT_8NS1
 			Directory.CreateDirectory(mast_Memo);
 			filMenuSet(0);
 			toolBActivChek(0);
+			filGrafrecMenuI.Checked = RegistryCon.GetRegData("MainL8S", "GrafRecn", 0) == 1;
+			graTitlePMenuI.Checked = RegistryCon.GetRegData("MainL8S", "TitlPath", 0) == 1;
+			filItemAdd("", 0);
 		}
 
 		// Data Logger? //
@@ -968,11 +971,7 @@ Skip:
 		private void LT_8NS1Parent_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			if (main_sffg[120] != 0) { e.Cancel = true; return; }   // ロガー処理中は終了しない
-			if (docdis_int[203] == 1) {                             // マークが変更された
-				ALWrite(3, doc_arrayl3);
-				ALWrite(4, doc_arrayl4);
-				docdis_int[203] = 0;
-			}
+			DocMarkSave();
 			EGCommClose(0, 0);
 		}
 
@@ -981,54 +980,173 @@ Skip:
 			ma_WinMin = WindowState == FormWindowState.Minimized ? 1 : 0;
 		}
 
+		// マークが変更されていれば文書に書込み
+		private void DocMarkSave()
+		{
+			if (docdis_int[203] == 1) {                             // マークが変更された
+				ALWrite(3, doc_arrayl3);
+				ALWrite(4, doc_arrayl4);
+				docdis_int[203] = 0;
+			}
+		}
+
+		// グラフの表示条件 文書に記憶がなければレジストリの値
+		public void DocdispGrafDef(int item)
+		{
+			if (DocdispRead(item, 1, 2) != 0) {
+				for (int lb = 0; lb < 26; lb++) docdis_int[lb] = RegistryCon.RegGetViwNGR(lb);
+				for (int lb = 0; lb < 8; lb++) docdis_stri[lb] = RegistryCon.RegGetViNGRSt(lb);
+				SetDoc_IniG(item);
+			}
+		}
+
+		// 文書を開いて表示
+		private void DocFileOpen(string filn)
+		{
+			foreach (Form fm in MdiChildren) fm.Close();
+			DocMarkSave();
+			Docum_savnam = filn;
+			if (FReadd(0, 0, 0, 0, 0) < 0) {
+				MessageBox.Show("ＬＴ－２００Ｓのデータファイルを開けません。\n" + filn);
+				Docum_savnam = "";
+				filMenuSet(0);
+				return;
+			}
+			ArrayList[] alls = { doc_arrayl0, doc_arrayl1, doc_arrayl2, doc_arrayl3, doc_arrayl4 };
+			for (int i = 0; i < 5; i++) { alls[i].Clear(); ALRead(i, alls[i]); }
+			RegistryCon.SetRegData("OpenFL8S", "SavDiret", Path.GetDirectoryName(filn));   // 次回はこのディレクトリから
+			InitDocmSet(0);
+			filItemAdd(filn, 0);
+			filMenuSet(1);
+			idiscoun[1] = idiscoun[2] = 0;
+			if (filGrafrecMenuI.Checked) {                          // 文書と記憶したビューを再構成
+				string[] sdis = Directory.GetFiles(Path.GetDirectoryName(filn), Path.GetFileName(filn) + "_dis?_*");
+				Array.Sort(sdis);
+				foreach (string sfn in sdis) {
+					int ip = sfn.LastIndexOf("_dis") + 4, ikind = sfn[ip] - '0', item = int.Parse(sfn.Substring(ip + 2));
+					DocdispRead(item, 1, ikind);
+					DocViewOpen(ikind, item);
+				}
+			} else {                                                // グラフ表示
+				DocdispGrafDef(1);
+				DocViewOpen(2, 1);
+			}
+		}
+
+		// ビューを開く ikind 0:数値 2:グラフ
+		private void DocViewOpen(int ikind, int item)
+		{
+			Form fm;
+			if (ikind == 0) {
+				idiscoun[1] = Math.Max(idiscoun[1], item);
+				fm = new ViewText1(this, item, viewList.Count);
+			} else {
+				idiscoun[2] = Math.Max(idiscoun[2], item);
+				fm = new ViewGraf(this, item, viewList.Count, GetKisHlong(0));
+			}
+			viewList.Add(fm);
+			fm.Show();
+		}
+
 		private void filOpenMenuI_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			OpenFileDialog ofd1 = new OpenFileDialog();
+			ofd1.InitialDirectory = RegistryCon.GetRegData("OpenFL8S", "SavDiret");
+			if (ofd1.InitialDirectory.Length < 1) ofd1.InitialDirectory = mast_Data;   // ソフトの存在するディレクトリ
+			ofd1.Filter = "LT-200S Data files (*.ls8)|*.ls8||";
+			if (ofd1.ShowDialog() == DialogResult.OK) DocFileOpen(ofd1.FileName);
+			ofd1.Dispose();
 		}
 
 		private void toolB1OpenBut_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			filOpenMenuI_Click(sender, e);
 		}
 
+		// 文書（ヘッダー・データ・記録ごと・リスト）を別名に複写して開いている文書とする
 		private void filSaveMenuI_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			SaveFileDialog sfd1 = new SaveFileDialog();
+			sfd1.InitialDirectory = Path.GetDirectoryName(Docum_savnam);
+			sfd1.Filter = "LT-200S Data files (*.ls8)|*.ls8||";
+			sfd1.FileName = Path.GetFileName(Docum_savnam);
+			if (sfd1.ShowDialog() == DialogResult.OK && sfd1.FileName != Docum_savnam) {
+				DocMarkSave();
+				string sold = Docum_savnam;
+				int iseg = 1;
+				while (File.Exists(GetFilDD(0, iseg))) iseg++;
+				ArrayList alfi = new ArrayList();
+				for (int k = 0; k < 2; k++) {
+					for (int i = 0; i < 5; i++) alfi.Add(GetFilPTM(i));
+					for (int i = 0; i < iseg * 2; i++) alfi.Add(GetFilDD(i & 1, i >> 1));
+					Docum_savnam = sfd1.FileName;
+				}
+				try {
+					int n = alfi.Count / 2;
+					for (int i = 0; i < n; i++) {
+						if (File.Exists((string)alfi[i])) File.Copy((string)alfi[i], (string)alfi[i + n], true);
+						else File.Delete((string)alfi[i + n]);
+					}
+					filItemAdd(Docum_savnam, 0);
+					main_setEndSet(0, true, 0);                     // 表題の更新
+				} catch (Exception EX) {
+					Docum_savnam = sold;
+					MessageBox.Show("Error1032: " + EX.Message);
+				}
+			}
+			sfd1.Dispose();
 		}
 
 		private void filRefile1MenuI_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			DocFileOpen((string)filRefile1MenuI.Tag);
 		}
 
 		private void filRefile2MenuI_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			DocFileOpen((string)filRefile2MenuI.Tag);
 		}
 
 		private void filRefile3MenuI_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			DocFileOpen((string)filRefile3MenuI.Tag);
 		}
 
 		private void filRefile4MenuI_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			DocFileOpen((string)filRefile4MenuI.Tag);
 		}
 
 		private void filGrafrecMenuI_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			filGrafrecMenuI.Checked = !filGrafrecMenuI.Checked;
+			RegistryCon.SetRegData("MainL8S", "GrafRecn", filGrafrecMenuI.Checked ? 1 : 0);
 		}
 
 		private void graTitlePMenuI_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			graTitlePMenuI.Checked = !graTitlePMenuI.Checked;
+			RegistryCon.SetRegData("MainL8S", "TitlPath", graTitlePMenuI.Checked ? 1 : 0);
+			main_setEndSet(0, true, 0);                             // 表題の更新
 		}
 
+		// ファイルメニュー下部の履歴（最大４件、レジストリに記憶）の先頭に追加  "" は読込みのみ
 		public void filItemAdd(string filn, int iflg)
 		{
-			throw new NotImplementedException();
+			ToolStripMenuItem[] fitm = { filRefile1MenuI, filRefile2MenuI, filRefile3MenuI, filRefile4MenuI };
+			ArrayList alfi = new ArrayList();
+			if (filn != "") alfi.Add(filn);
+			for (int i = 1; i < 5; i++) {
+				string sfi = RegistryCon.GetRegData("MainL8S", "ReFiNam" + i);
+				if (sfi != "" && sfi != filn && alfi.Count < 4) alfi.Add(sfi);
+			}
+			for (int i = 0; i < 4; i++) {
+				string sfi = i < alfi.Count ? (string)alfi[i] : "";
+				RegistryCon.SetRegData("MainL8S", "ReFiNam" + (i + 1), sfi);
+				fitm[i].Tag = sfi;
+				fitm[i].Text = "&" + (i + 1) + " " + sfi;
+				fitm[i].Visible = sfi != "";
+			}
 		}
 
 		private void graNumerMenuI_Click(object sender, EventArgs e)
