@@ -177,7 +177,7 @@ namespace LT_8NS1
 					this.idmpk_kipp--;
 				}
 				this.ldmpk_lstp = num2;
-				this.sdmpk_sthy = this.mainWind.GetDoc_AryStr24(this.idmpk_kipp, 4);
+				this.sdmpk_sthy = this.mainWind.GetDoc_AryStr24(this.idmpk_kipp, 4).Split('\n')[0];
 			}
 			this.idmpk_dach = RegistryCon.GetRegData("CalMPL8S", "CalSelC1", 0);
 			this.sdmpk_stem = RegistryCon.GetRegData("CalMPL8S", "CalNewH1");
@@ -227,6 +227,12 @@ namespace LT_8NS1
 			if (indx == 0)
 			{
 				return this.calmopktexB2.Text;
+			}
+			if (indx == 1 && (this.idmpk_dach & 1) == 1)
+			{
+				// The comment of the existing mark is kept when its label is changed.
+				string[] array = this.mainWind.GetDoc_AryStr24(this.idmpk_kipp, 4).Split(new char[] { '\n' }, 2);
+				return array.Length > 1 ? array[1] : "";
 			}
 			return "";
 		}

@@ -1104,33 +1104,84 @@ namespace LT_8NS1
 			return dsum / dcoe;
 		}
 
+		// チャンネルごとの表示条件の読込み（文書名_amp番号）  imode 0:ia[0..101]と全条件 1:記憶した現在の条件だけ（ia はそのまま）
+		// 戻り値:al に入れた値の数
 		public int AmpDRead(int idis, int inub, int[] ia, ArrayList al, int imode)
 		{
-			throw new NotImplementedException();
+			al.Clear();
+			try {
+				using (BinaryReader br = new BinaryReader(new FileStream(Docum_savnam + "_amp" + inub, FileMode.Open, FileAccess.Read))) {
+					int[] iw = new int[102];
+					int i, ist = 0, ik;
+					for (i = 0; i < 102; i++) iw[i] = br.ReadInt32();
+					while (br.BaseStream.Position < br.BaseStream.Length) al.Add(br.ReadDouble());
+					if (imode == 0) {
+						iw.CopyTo(ia, 0);
+						return al.Count;
+					}
+					ik = iw[100] & 0xf;
+					for (i = 0; i < ik; i++) ist += iw[i] * 5;
+					al.RemoveRange(ist + iw[ik] * 5, al.Count - ist - iw[ik] * 5);
+					al.RemoveRange(0, ist);
+				}
+			} catch {
+				al.Clear();
+			}
+			return al.Count;
 		}
 
+		// チャンネルごとの表示条件の記憶  ia[0..101] の後に al の値（5個ずつ）
 		public void AmpDWrite(int idis, int inub, int[] ia, ArrayList al)
 		{
-			throw new NotImplementedException();
+			try {
+				using (BinaryWriter bw = new BinaryWriter(new FileStream(Docum_savnam + "_amp" + inub, FileMode.Create, FileAccess.Write))) {
+					for (int i = 0; i < 102; i++) bw.Write(ia[i]);
+					foreach (object ob in al) bw.Write((double)ob);
+				}
+			} catch (Exception EX) {
+				MessageBox.Show("Error1061: " + EX.Message);
+			}
 		}
 
+		// 既存の番号の一覧 "1-3,5,7-9" に inum を加える  isr[0] 0:続きなし 1:１個 2:２個以上続く  isr[1] 1:記入あり
 		public string DocdnutofalS(int[] isr, int inum, bool bpre, string stda)
 		{
-			throw new NotImplementedException();
+			if (bpre) {
+				if (isr[0] == 0) {
+					if (isr[1] == 1) stda += ",";
+					stda += inum.ToString();
+					isr[1] = 1;
+				} else if (isr[0] == 1) {
+					stda += "-";
+				}
+				isr[0] = isr[0] == 0 ? 1 : 2;
+			} else {
+				if (isr[0] == 2) stda += (inum - 1).ToString();
+				isr[0] = 0;
+			}
+			return stda;
 		}
 
-		// lpoi 以上の最初のマークの番号（1～） マークなし:-1
+		// マーク位置（doc_arrayl3）の lpoi 以上の最初の番号（先頭の0は除く）  無し:-1  全て小さい:個数
 		public int DocMakSearM(long lpoi, int ihin)
 		{
-			if (doc_arrayl3.Count == 0) return -1;
-			int i = 1;
-			while (i < doc_arrayl3.Count && GetDoc_AryLon13(i, 3) < lpoi) i++;
-			return i;
+			return DocSearM(doc_arrayl3, lpoi, ihin);
 		}
 
+		// 記録の先頭（doc_arrayl1）で同じ
 		public int DocTmiSearM(long lpoi, int ihin)
 		{
-			throw new NotImplementedException();
+			return DocSearM(doc_arrayl1, lpoi, ihin);
+		}
+
+		// ihin（前回の結果）から探し始める
+		private int DocSearM(ArrayList al, long lpoi, int ihin)
+		{
+			if (al.Count == 0) return -1;
+			int i = ihin > 0 && ihin < al.Count ? ihin : 1;
+			while (i > 1 && (long)al[i - 1] >= lpoi) i--;
+			while (i < al.Count && (long)al[i] < lpoi) i++;
+			return i;
 		}
 
 		public long DocMaTiJamp(int isel)
@@ -1143,9 +1194,10 @@ namespace LT_8NS1
 			throw new NotImplementedException();
 		}
 
+		// 文字列中の ch1, ch2 を全て除く（cmod 'A'、他の指定は使われていない）
 		public string DocstTrimAll(string stda, char ch1, char ch2, char cmod)
 		{
-			throw new NotImplementedException();
+			return stda.Replace(ch1.ToString(), "").Replace(ch2.ToString(), "");
 		}
 
 		public string DocDaTimeSt(int isep, int isyu, int ibase, long lpoi, long lrow)

@@ -1181,12 +1181,43 @@ Skip:
 
 		private void graGraphMenuI_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			if (main_sffg[120] == 0) {
+				DocGrafOpen();
+			}
 		}
 
 		private void toolB1GraphBut_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			if (main_sffg[120] == 0) {
+				DocGrafOpen();
+			}
+		}
+
+		// グラフ表示  表示条件（記憶がなければレジストリの値）を確認してから新しいグラフを開く
+		private void DocGrafOpen()
+		{
+			try {
+				int lb, item = idiscoun[2] + 1;
+				if (DocdispRead(item, 1, 2) != 0) {
+					for (lb = 0; lb < 8; lb++) docdis_int[lb] = RegistryCon.RegGetViwNGR(lb);
+					for (lb = 15; lb < 26; lb++) docdis_int[lb] = RegistryCon.RegGetViwNGR(lb);
+					for (lb = 0; lb < 8; lb++) docdis_stri[lb] = RegistryCon.RegGetViNGRSt(lb);
+					SetDoc_IniG(item);
+				}
+				DisNGRSCon dgs = new DisNGRSCon(this, 0, 0, item, 0);
+				if (dgs.ShowDialog() == DialogResult.OK && dgs.GetdisngrDat(-1) == 0) {
+					for (lb = 0; lb < 8; lb++) docdis_int[lb] = dgs.GetdisngrDat(lb);
+					for (lb = 15; lb < 26; lb++) docdis_int[lb] = dgs.GetdisngrDat(lb);
+					for (lb = 0; lb < 8; lb++) docdis_stri[lb] = dgs.GetdisngrStr(lb);
+					idiscoun[2] += 1;
+					ViewGraf seib = new ViewGraf(this, idiscoun[2], viewList.Count, GetKisHlong(0));
+					viewList.Add(seib);
+					seib.Show();
+				}
+				dgs.Dispose();
+			} catch (Exception EX) {
+				MessageBox.Show("Error1062: " + EX.Message);
+			}
 		}
 
 		private void toolB1DisConBut_Click(object sender, EventArgs e)

@@ -1222,7 +1222,7 @@ namespace LT_8NS1
 							{
 								inum = (int)((lv - vewgrf_long[0] - lw) * uix);
 							}
-							mainWind.FReadd(1, 0, (vewgrf_long[0] + lw) * uix, inum, 0);
+							mainWind.FReadd(1, 0, (vewgrf_long[0] + lw + 1) * uix, inum, 0);
 							iv = 0;
 						}
 					}  //lw loop
