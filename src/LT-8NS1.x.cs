@@ -1184,14 +1184,33 @@ namespace LT_8NS1
 			return i;
 		}
 
+		// ジャンプ先の選択 isel 1:複数記録の先頭 3:マーク  戻り値:点の番号 取消し:-1
 		public long DocMaTiJamp(int isel)
 		{
-			throw new NotImplementedException();
+			long lret = -1;
+			main_sffg[106] = 1;		// ダイアログ表示中
+			MTJampC mtj = new MTJampC(this, isel);
+			mtj.SetmatjapInt(0, RegistryCon.RegGetMaTiJap(isel == 3 ? 2 : 0));
+			mtj.SetmatjapInt(1, RegistryCon.RegGetMaTiJap(isel == 3 ? 3 : 1));
+			mtj.MaTiJampSet();
+			if (mtj.ShowDialog() == DialogResult.OK && mtj.GetmatjapDat(-1) == 0) {
+				lret = GetDoc_AryLon13(mtj.GetmatjapDat(0), isel);
+			}
+			mtj.Dispose();
+			main_sffg[106] = 0;
+			return lret;
 		}
 
+		// 0で埋めた iwid 桁の数字（小数点以下 idec 桁）
 		public string Doc_EGDaTDi(long ldat, int iwid, int idec)
 		{
-			throw new NotImplementedException();
+			string sw = Math.Abs(ldat).ToString();
+			if (idec > 0) {
+				sw = sw.PadLeft(idec + 1, '0');
+				sw = sw.Insert(sw.Length - idec, ".");
+			}
+			sw = sw.PadLeft(ldat < 0 ? iwid - 1 : iwid, '0');
+			return ldat < 0 ? "-" + sw : sw;
 		}
 
 		// 文字列中の ch1, ch2 を全て除く（cmod 'A'、他の指定は使われていない）

@@ -1236,22 +1236,34 @@ Skip:
 
 		private void graMarkJMenuI_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			if (ActiveMdiChild != null) {		// マークジャンプ
+				main_sffg[116] = 2;
+				ActiveMdiChild.Invalidate();
+			}
 		}
 
 		private void toolB1MarkJBut_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			if (ActiveMdiChild != null) {		// マークジャンプ
+				main_sffg[116] = 2;
+				ActiveMdiChild.Invalidate();
+			}
 		}
 
 		private void graMuJReJMenuI_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			if (ActiveMdiChild != null) {		// 複数記録へジャンプ
+				main_sffg[116] = 1;
+				ActiveMdiChild.Invalidate();
+			}
 		}
 
 		private void toolB1StartJBut_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			if (ActiveMdiChild != null) {		// 複数記録へジャンプ
+				main_sffg[116] = 1;
+				ActiveMdiChild.Invalidate();
+			}
 		}
 
 		private void graMDataCMenuI_Click(object sender, EventArgs e)

@@ -104,16 +104,16 @@ namespace LT_8NS1
 			commen=commen.Trim(cha2);
 			str24=commen+"\n"+comtxt;
 			if(irw==1){
-				// Document indices are one-based here, so list index 0 maps to entry 1.
-				mainWind.SetDoc_AryStr24((imtjp_itmn+1),(imtjp_sele+1),str24);
+				// List row n is entry n, the same entry whose position the row shows.
+				mainWind.SetDoc_AryStr24(imtjp_itmn,(imtjp_sele+1),str24);
 				mainWind.SetDoc_Dint(200+imtjp_sele,1);
 			}
 			else if(irw==2){
-				mainWind.SetDoc_AryStr24((matjaplistB1.SelectedIndex+1),(imtjp_sele+1),str24);
+				mainWind.SetDoc_AryStr24(matjaplistB1.SelectedIndex,(imtjp_sele+1),str24);
 				mainWind.SetDoc_Dint(200+imtjp_sele,1);
 			}
 			if(irw<2){
-				str24=mainWind.GetDoc_AryStr24((matjaplistB1.SelectedIndex+1),(imtjp_sele+1));
+				str24=mainWind.GetDoc_AryStr24(matjaplistB1.SelectedIndex,(imtjp_sele+1));
 				// An empty or null entry clears both boxes rather than leaving the previous item's
 				// text.
 				if(str24==null || str24.Length<1){
