@@ -1019,15 +1019,14 @@ Skip:
 			filItemAdd(filn, 0);
 			filMenuSet(1);
 			idiscoun[1] = idiscoun[2] = 0;
-			if (filGrafrecMenuI.Checked) {                          // 文書と記憶したビューを再構成
-				string[] sdis = Directory.GetFiles(Path.GetDirectoryName(filn), Path.GetFileName(filn) + "_dis?_*");
-				Array.Sort(sdis);
-				foreach (string sfn in sdis) {
-					int ip = sfn.LastIndexOf("_dis") + 4, ikind = sfn[ip] - '0', item = int.Parse(sfn.Substring(ip + 2));
-					DocdispRead(item, 1, ikind);
-					DocViewOpen(ikind, item);
-				}
-			} else {                                                // グラフ表示
+			string[] sdis = filGrafrecMenuI.Checked ? Directory.GetFiles(Path.GetDirectoryName(filn), Path.GetFileName(filn) + "_dis?_*") : new string[0];
+			Array.Sort(sdis);
+			foreach (string sfn in sdis) {                         // 文書と記憶したビューを再構成
+				int ip = sfn.LastIndexOf("_dis") + 4, ikind = sfn[ip] - '0', item = int.Parse(sfn.Substring(ip + 2));
+				DocdispRead(item, 1, ikind);
+				DocViewOpen(ikind, item);
+			}
+			if (sdis.Length == 0) {                                 // グラフ表示
 				DocdispGrafDef(1);
 				DocViewOpen(2, 1);
 			}
