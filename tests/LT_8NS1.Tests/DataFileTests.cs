@@ -138,13 +138,13 @@ namespace LT_8NS1.Tests
 			File.Delete(plain + "_mak"); File.Delete(plain + "_mam");
 			File.WriteAllText(bad, "this is no document");
 			Reg("SetRegData", "OpenFL8S", "SavDiret", d);
-			Reg("SetRegData", "MainL8S", "GrafRecn", 1);      // rebuild the views saved with it: none
+			Reg("SetRegData", "MainL8S", "GrafRecn", 1);      // rebuild the views saved with it: none, so one graph
 			using (LT_8NS1Parent m = new LT_8NS1Parent()) {
 				m.Show();
 				AnswerFile(doc);
 				Ui.Click(m, "filOpenMenuI");
 				AssertLoaded(m, doc, "A\nマーク");
-				Assert.Empty(m.MdiChildren);
+				Assert.IsType<ViewGraf>(Assert.Single(m.MdiChildren));
 				Assert.Equal(doc, Ui.Field<ToolStripMenuItem>(m, "filRefile1MenuI").Tag);
 				Assert.Equal(d, Reg("GetRegData", "OpenFL8S", "SavDiret"));
 
