@@ -344,8 +344,8 @@ namespace LT_8NS1
 				}
 			}else{
 				for(ii=0;ii<3;ii++){
-					DOCTXT.SetcovtxtInt(ii,RegistryCon.RegGetCovTxt(ii,1));
-					DOCTXT.SetcovtxtStr(ii,RegistryCon.RegGetCvTxtSt(ii,1));
+					DOCTXT.SetcovtxtInt(ii,RegistryCon.RegGetCovTxt(ii,0));
+					DOCTXT.SetcovtxtStr(ii,RegistryCon.RegGetCvTxtSt(ii,0));
 				}
 			}
 			DOCTXT.ConvTxtSet(Discov);
@@ -453,7 +453,7 @@ namespace LT_8NS1
 				// keeps the rows already written.
 				if(Romu % 20 ==0){//表示
 					if(ProgForm.GetProgreAbflg()==1){imo=1;break;}
-					dec1=(int)((Romu-km0)*100/(km1-km0));
+					dec1=(int)((Romu-km0)*100/(km1-km0+1));
 					ssttr=dec1.ToString()+"％";
 					ProgForm.DisProgrePer(dec1);
 					ProgForm.DisProgreLab(ssttr);
@@ -480,8 +480,7 @@ namespace LT_8NS1
 			}catch(Exception EX){
 				MessageBox.Show("Error1019: "+EX.Message);
 			}
-			if(imo==1){main_sffg[120]=-1;}
-			main_sffg[120]=0;
+			if(imo==1){main_sffg[120]=-1;}else{main_sffg[120]=0;}
 		}
 		#endregion
 
@@ -1219,14 +1218,22 @@ namespace LT_8NS1
 			return stda.Replace(ch1.ToString(), "").Replace(ch2.ToString(), "");
 		}
 
+		// テキストの付加情報（区切り付き） isyu 0:なし 1:変換数 2～7:データ数,秒数,分数,時間数,日数,時刻 8:変換数＋時刻
 		public string DocDaTimeSt(int isep, int isyu, int ibase, long lpoi, long lrow)
 		{
-			throw new NotImplementedException();
+			if (isyu == 0) return "";
+			if (isyu == 1) return lrow + GetCsvTabS(isep);
+			if (isyu == 8) return lrow + GetCsvTabS(isep) + Doc_TimDob(lpoi, m_readbf[ibase], 5) + GetCsvTabS(isep);
+			return Doc_TimDob(lpoi, m_readbf[ibase], isyu - 2) + GetCsvTabS(isep);
 		}
 
+		// 付加情報の見出し（区切り付き）
 		public string GetTxAddTx(int isyu, int isep)
 		{
-			throw new NotImplementedException();
+			if (isyu == 0) return "";
+			if (isyu == 1) return "変換数" + GetCsvTabS(isep);
+			if (isyu == 8) return "変換数" + GetCsvTabS(isep) + RegistryCon.RegGetTimUni(5, 0).Trim() + GetCsvTabS(isep);
+			return RegistryCon.RegGetTimUni(isyu - 2, 0).Trim() + GetCsvTabS(isep);
 		}
 
 		public string MaiGetFilDef(int inum)
