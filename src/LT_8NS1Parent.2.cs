@@ -430,7 +430,7 @@ namespace LT_8NS1
 				    Docum_int[lb+206]=defdis_int[lb]; 
 				  }
 			 	  for(lb=17;lb<26;lb++){
-				    Docum_int[lb+193]=defdis_int[lb];           
+				    Docum_int[lb+194]=defdis_int[lb];           
 				  }
 				  for(lb=0;lb<5;lb++){              // 文書保存名       
 				    doc_Headary[lb+5]=defdis_stri[lb]; 
@@ -496,7 +496,7 @@ namespace LT_8NS1
 				     Docum_int[lb+206]=kob.GetrealtiDat(lb); 
 				   }
 			 	   for(lb=17;lb<26;lb++){
-				     Docum_int[lb+193]=kob.GetrealtiDat(lb);           
+				     Docum_int[lb+194]=kob.GetrealtiDat(lb);           
 				   }
 				   for(lb=0;lb<5;lb++){
 				     doc_Headary[lb+5]=kob.GetrealtiStr(lb);     

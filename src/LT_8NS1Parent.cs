@@ -1265,24 +1265,112 @@ Skip:
 			}
 		}
 
+		// 計測データの概要
 		private void graMDataCMenuI_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			DisMDataCon dmdc = new DisMDataCon();
+			for (int i = 0; i < 8; i++) {
+				if (DocGetKobisI(i + 1) == 1)
+					dmdc.SetdismdcStr(i, Docum_doub[31 + i].ToString("F3") + "　　" + Docum_doub[41 + i].ToString("F3"));
+			}
+			dmdc.SetdismdcStr(8, RegistryCon.RegGetIntverU(Docum_int[2]).Trim());	// 計測周期
+			dmdc.SetdismdcStr(9, main_GetStartTime());									// 開始年月日
+			dmdc.SetdismdcStr(10, Docum_long[0].ToString());							// 記録データ数
+			dmdc.SetdismdcStr(11, string.Format("{0:D4}", T4BytetiInt(Docum_byte, 96)));	// 機器番号
+			dmdc.ShowDialog();
+			dmdc.Dispose();
 		}
 
+		// 計測した条件の表示（文書の Docum_byte を LtCondiSet と同じに表示、書込みなし）
 		private void graMeasuCMenuI_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			try {
+				int lb, lc, la;
+				double da;
+				string sa0 = "", sa1 = "", sa2 = "";
+				la = TByteuiInt(Docum_byte, 86);				// 測定系
+				lc = la & 0x3f;								// 測定アダプター
+				if (lc == 10) {
+					SetofLT2Co kate = new SetofLT2Co(this, 1); lb = T4BytetiInt(Docum_byte, 96);
+					kate.Text += "  No." + string.Format("{0:D4}", lb);
+					kate.Setsetlt2Str(1, SetBCDtoTSt(Docum_byte, 0));
+					kate.Setsetlt2Str(0, SetBCDtoTSt(Docum_byte, 7));
+					lc = TByteuiInt(Docum_byte, 48); da = (double)0.001 * (double)lc; sa0 = da.ToString() + ",";
+					lc = TByteuiInt(Docum_byte, 50); da = (double)0.001 * (double)lc; sa0 += da.ToString();
+					kate.Setsetlt2Str(2, sa0);
+					kate.Setsetlt2Int(0, Docum_byte[14]); kate.Setsetlt2Int(1, Docum_byte[15]);
+					kate.Setsetlt2Int(2, Docum_byte[17]); kate.Setsetlt2Int(3, Docum_byte[16]);
+					kate.Setsetlt2Int(4, TByteuiInt(Docum_byte, 88)); kate.Setsetlt2Int(5, TByteuiInt(Docum_byte, 90));
+					kate.Setsetlt2Int(6, TByteuiInt(Docum_byte, 92)); kate.Setsetlt2Int(7, la);
+					kate.Setsetlt2Int(8, T4BytetiInt(Docum_byte, 100));
+					for (lb = 0; lb < 8; lb++) {
+						kate.Setsetlt2Int(lb + 10, TByteuiInt(Docum_byte, ((lb * 2) + 32)));
+						kate.Setsetlt2Int(lb + 18, TByteuiInt(Docum_byte, ((lb * 2) + 104)));
+					}
+					kate.SLT2DisSet(0);
+					kate.ShowDialog();
+					kate.Dispose();
+				} else if ((lc > 0) && (lc < 6)) {
+					SetofCond kate = new SetofCond(this, 1); lb = T4BytetiInt(Docum_byte, 96);
+					if (lc == 1) { kate.Text += "SA"; }
+					if (lc == 2) { kate.Text += "SB"; }
+					if (lc == 3) { kate.Text += "SC"; }
+					kate.Text += string.Format("{0:D4}", lb);
+					kate.SetsetofcInt(10, la);
+					kate.SetsetofcStr(1, SetBCDtoTSt(Docum_byte, 0));
+					kate.SetsetofcStr(0, SetBCDtoTSt(Docum_byte, 7));
+					for (lb = 0; lb < 8; lb++) {
+						lc = TByteuiInt(Docum_byte, ((lb * 2) + 48)); da = (double)0.001 * (double)lc; sa0 += da.ToString();
+						la = TBytetiInt(Docum_byte, ((lb * 2) + 64)); da = (double)0.001 * (double)la; sa2 = sa2 + da.ToString() + ",";
+						sa1 += SubBcdtstri(Docum_byte[lb + 22]);
+						if (lb < 7) { sa0 += ","; sa1 += ","; }
+					}
+					lc = TBytetiInt(Docum_byte, 80); da = (double)0.1 * (double)lc; sa2 += da.ToString();
+					kate.SetsetofcStr(2, sa0); kate.SetsetofcStr(3, sa1); kate.SetsetofcStr(4, sa2);
+					kate.SetsetofcInt(0, Docum_byte[14]); kate.SetsetofcInt(1, Docum_byte[15]);
+					kate.SetsetofcInt(2, Docum_byte[16]); kate.SetsetofcInt(3, Docum_byte[17]);
+					kate.SetsetofcInt(4, Docum_byte[82]); kate.SetsetofcInt(5, TBytetiInt(Docum_byte, 84));
+					kate.SetsetofcInt(6, TByteuiInt(Docum_byte, 88)); kate.SetsetofcInt(7, TByteuiInt(Docum_byte, 90)); kate.SetsetofcInt(8, TByteuiInt(Docum_byte, 92));
+					kate.SetsetofcInt(9, TByteuiInt(Docum_byte, 94));
+					kate.SetsetofcInt(11, T4BytetiInt(Docum_byte, 100));
+					for (lb = 0; lb < 8; lb++) {
+						kate.SetsetofcInt(lb + 12, TByteuiInt(Docum_byte, ((lb * 2) + 32)));
+						kate.SetsetofcInt(lb + 20, TByteuiInt(Docum_byte, ((lb * 2) + 104)));
+					}
+					kate.SOCDispSet(0);
+					kate.ShowDialog();
+					kate.Dispose();
+				}
+			} catch (Exception EX) {
+				MessageBox.Show("Error1033: " + EX.Message);
+			}
 		}
 
+		// リアルタイムの条件表示（LtRealTiStat が文書に記憶した条件）
 		private void graRealTCMenuI_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			int lb;
+			RealTimeM kob = new RealTimeM(this, GetKisHlong(0), 1);
+			for (lb = 0; lb < 5; lb++) kob.SetrealtiInt(lb, Docum_int[lb + 206]);
+			for (lb = 17; lb < 26; lb++) kob.SetrealtiInt(lb, Docum_int[lb + 194]);
+			for (lb = 0; lb < 5; lb++) kob.SetrealtiStr(lb, (string)doc_Headary[lb + 5]);
+			kob.RealTimSet(1);
+			main_sffg[106] = 1;
+			kob.ShowDialog();
+			main_sffg[106] = 0;
+			kob.Dispose();
 		}
 
+		// 平均温度の係数
 		private void graAvergMenuI_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			AvergCoef avco = new AvergCoef(this);
+			for (int i = 0; i < 8; i++) avco.SetavgcoStr(i, RegistryCon.RegGetAvergSt(i));
+			avco.AvgCoSet();
+			if (avco.ShowDialog() == DialogResult.OK && avco.GetavgcoDat(-1) == 0) {
+				main_setEndSet(2, true, 0);				// 平均温度の再表示
+			}
+			avco.Dispose();
 		}
 	}
 }

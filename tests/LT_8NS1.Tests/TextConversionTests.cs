@@ -36,8 +36,8 @@ namespace LT_8NS1.Tests
 			Array.Copy(clock, 0, st, 0, 7);
 			Array.Copy(clock, 0, st, 7, 7);
 			st[14] = 3;
-			st[32] = 0x05; st[33] = 0x01;     // ch1 sensor word 0x0105
-			st[34] = 0x05; st[35] = 0x01;     // ch2
+			st[32] = 0x40; st[33] = 0x60;     // ch1 sensor word 0x6040 (B constant)
+			st[34] = 0x40; st[35] = 0x60;     // ch2
 			st[40] = 0xc0; st[41] = 0x20;     // ch5 0x20c0: voltage, coefficient 3
 			st[86] = 2;
 			st[96] = 0xd2; st[97] = 0x04;     // serial 1234
