@@ -660,7 +660,7 @@ namespace LT_8NS1
 	      for(lb=0;lb<128;lb++){Docum_byte[lb]=0;}
 		  doc_Headary.Clear();
 	      for(lb=0;lb<128;lb++){doc_Headary.Add("");}
-	   	   int la = filn.LastIndexOf('\\');   
+	   	   int la = filn.LastIndexOf(System.IO.Path.DirectorySeparatorChar);   
    		   String ki = filn.Remove(la, (filn.Length - la));
 		   RegistryCon.SetRegData("OpenFL8S","SavDiret",ki);     // 次回はこのディレクトリから
           Docum_savnam=filn;                        // 記憶文書に表示	

@@ -73,8 +73,8 @@ namespace LT_8NS1
 				string sttmp, sttmp2;
 
 				main_sffg[120] = 1;
-				if (EGCommOpen(10) == false) return;
-				if (GetLTDataSav(0, 0) > 0) goto Outd;
+				if (EGCommOpen(10) == false) { main_sffg[120] = -2; return; }
+				if (GetLTDataSav(0, 0) > 0) { ig = 1; goto Outd; }
 				DaSavLT2Sub1(0);
 				dsmtim = DocGetSamplR(Docum_int[2]);
 				sttmp2 = "{0:F" + (docdis_int[1] & 0xff) +
@@ -119,7 +119,7 @@ namespace LT_8NS1
 					ProgForm.DisProgreLab(sttmp);
 					if ((j == 1) || ((j % 60) == 0))
 					{
-						if (GetLTDataSPr(j) > 0) goto Outd;
+						if (GetLTDataSPr(j) > 0) { ig = 1; goto Outd; }
 					}
 					if (GetLTCommand(12) > 0) break;
 					for (k = 0; k < 8; k++)
@@ -303,9 +303,8 @@ Skip:
 					BytesR = (BytesR > 1024) ? 1024 : BytesR;
 					ftStatus = myFtdiDevice.Read(ltC3r, BytesR, ref ma_BytesW);
 				}
-				// Success is flagged only when the whole sequence ran; the jump to Outd skips this
-				// and leaves the running state, while ig and ierr below turn it into -2 for a
-				// failure or -1 for a user abort.
+				// Success is flagged only when the whole sequence ran; a jump to Outd skips this,
+				// and ig and ierr below turn it into -2 for a failure or -1 for a user abort.
 				main_sffg[120] = 0;
 				Outd:
 				DelayMSec(10);
@@ -348,8 +347,8 @@ Skip:
 				string sttmp, sttmp2, sttmp3;
 
 				main_sffg[120] = 1;
-				if (EGCommOpen(10) == false) return;
-				if (GetLTDataSav(0, 0) > 0) goto Outd;
+				if (EGCommOpen(10) == false) { main_sffg[120] = -2; return; }
+				if (GetLTDataSav(0, 0) > 0) { ig = 1; goto Outd; }
 				// Each reply carries a 2-byte prefix and then 32-byte records, e.g. 258 bytes give
 				// 8 records.
 				n = (int)(getlt_num - 2) / 32;
@@ -404,7 +403,7 @@ Skip:
 					// 60 after zero.
 					if ((j == 1) || ((j % 60) == 0) && (j > 0))
 					{
-						if (GetLTDataSPr(j) > 0) goto Outd;
+						if (GetLTDataSPr(j) > 0) { ig = 1; goto Outd; }
 						i1 = 0;
 					}
 					if (j >= 1)
@@ -897,12 +896,101 @@ Skip:
 
 		private void ltcDataSaveMenuI_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			LtDataSavStat();
 		}
 
 		private void toolB1DataSavBut_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			LtDataSavStat();
+		}
+
+		// 計測データの読み込み
+		private void LtDataSavStat()
+		{
+			try
+			{
+				int lb, lc;
+				if (main_sffg[120] != 0) return;                  // 他のロガー処理中
+				SaveFileDialog sfd1 = new SaveFileDialog();
+				sfd1.InitialDirectory = RegistryCon.GetRegData("OpenFL8S", "SavDiret");
+				sfd1.Filter = "LT-200S Data files (*.ls8)|*.ls8||";
+				sfd1.FileName = "tempdata.ls8";
+				if (sfd1.ShowDialog() != DialogResult.OK) { sfd1.Dispose(); return; }
+				string saDsn = sfd1.FileName;
+				sfd1.Dispose();
+				for (lb = 0; lb < 128; lb++) { ltC3r[lb] = 0x00; }
+				lb = -1;
+				if (EGCommOpen(10) != true)
+				{
+					MessageBox.Show("ＬＴ－２００Ｓを接続してください。"); return;
+				}
+				SetCommand(0x00);                                 // ＬＴ測定状態読込み
+				ma_BytesW = 0; ftStatus = myFtdiDevice.Write(ltC3t, 8, ref ma_BytesW);
+				if (ftStatus == FTDI.FT_STATUS.FT_OK)
+				{
+					lb = GetLTCommand(0x00);
+					if (lb >= 2)
+					{                                             // 返事がない時１回だけ再試行
+						DelayMSec(200);
+						ma_BytesW = 0; ftStatus = myFtdiDevice.Write(ltC3t, 8, ref ma_BytesW);
+						if (ftStatus == FTDI.FT_STATUS.FT_OK)
+						{
+							MessageBox.Show("再設定:" + lb);
+							lb = GetLTCommand(100);
+						}
+					}
+				}
+				EGCommClose(0, 0);
+				if ((ltC3s[2] == 0x08) && (ltC3s[4] == 0xA5))
+				{
+					MessageBox.Show("計測中で接続できません。"); return;
+				}
+				if (lb != 0)
+				{
+					MessageBox.Show("ＬＴ－２００Ｓを接続してください。"); return;
+				}
+				datsvreIni1(saDsn, ltC3r);
+				iotemsiz = TByteuiInt(ltC3r, 92);                           // meda 使用ページ数（ヘッダー含む）
+				ioivnsiz = TByteuiInt(ltC3r, 90) - TByteuiInt(ltC3r, 94);   // mpag-meiv イベントページ数
+				datasvicu = TByteuiInt(ltC3r, 120);                         // 記録数
+				if ((main_chk1 & 2) == 2)
+				{                                                 // 記録時テキストファイルの書式
+					lc = MaidispReadDef(13);
+					ConSavTxet ritu = new ConSavTxet(this);
+					ritu.SetcosvtxtInt(0, lc == 0 ? defdis_int[0] : RegistryCon.RegGetCosvTxt(0));
+					ritu.SetcosvtxtInt(1, lc == 0 ? defdis_int[1] : RegistryCon.RegGetCosvTxt(1));
+					ritu.CosvTxtSet(lc);
+					lb = -1;
+					if (ritu.ShowDialog() == DialogResult.OK && ritu.GetcosvtxtDat(-1) == 0)
+					{
+						docdis_int[0] = ritu.GetcosvtxtDat(0);
+						docdis_int[1] = ritu.GetcosvtxtDat(1);
+						lb = 0;
+					}
+					ritu.Dispose();
+					if (lb != 0) return;
+				}
+				filMenuSet(2);
+				GetDataSave();
+				Doc_progresVfals();
+				if (main_sffg[120] == 0)
+				{                                                 // 読み込んだ文書をグラフ表示
+					DocdispRdAJo(2);
+					for (lb = 0; lb < 26; lb++) { docdis_int[lb] = RegistryCon.RegGetViwNGR(lb); }
+					for (lb = 0; lb < 8; lb++) { docdis_stri[lb] = RegistryCon.RegGetViNGRSt(lb); }
+					SetDoc_IniG(1);
+					idiscoun[2] += 1;
+					ViewGraf seib = new ViewGraf(this, idiscoun[2], viewList.Count, GetKisHlong(0));
+					viewList.Add(seib);
+					seib.Show();
+				}
+				main_sffg[120] = 0;
+				filMnSubSet();
+			}
+			catch (Exception er)
+			{
+				MessageBox.Show("Error1023: " + er.Message);
+			}
 		}
 
 		// メニュー設定 0:文書なし 1:文書あり 2:ロガー動作中

@@ -1,7 +1,8 @@
 // Stand-in for FTDI's D2XX managed wrapper (FTD2XX_NET.FTDI), written from what the program
 // calls. It drives no USB hardware: a simulated temperature logger (Logger.cs) sits behind it,
-// loaded from the text file named by the environment variable LOGGER_STANDIN. With the variable
-// unset or the file missing, no device is attached.
+// loaded from the text file named by the environment variable LOGGER_STANDIN (read again when
+// the variable names another file). With the variable unset or the file missing, no device is
+// attached.
 //
 // Replies are produced synchronously inside Write(); streamed data (real-time frames, memory
 // pages in streaming mode) is produced when the program polls GetRxBytesAvailable() or Read().
