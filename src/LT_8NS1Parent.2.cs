@@ -284,14 +284,20 @@ namespace LT_8NS1
 		 LtRealTiStat();
 		}
 
+		// 記録時テキストファイルを作成 の切替え
 		private void ltcTextSaveMenuI_Click(object sender, System.EventArgs e)
 		{
-			throw new NotImplementedException();
+			main_chk1 ^= 2;
+			ltcTextSaveMenuI.Checked = (main_chk1 & 2) == 2;
+			RegistryCon.SetRegData("MainL8S", "TextSave", main_chk1 & 2);
 		}
 
+		// リアルタイム条件をスキップ の切替え
 		private void ltcRealCSkipMenuI_Click(object sender, System.EventArgs e)
 		{
-			throw new NotImplementedException();
+			main_chk1 ^= 4;
+			ltcRealCSkipMenuI.Checked = (main_chk1 & 4) == 4;
+			RegistryCon.SetRegData("MainL8S", "RealSkip", main_chk1 & 4);
 		}
 		// アイコンリアル開始
         private void LtRealTiStat()
@@ -327,9 +333,9 @@ namespace LT_8NS1
 		    if (sfd1.ShowDialog() == DialogResult.OK) {
 				saDsn= sfd1.FileName;
 				RegistryCon.SetRegData("RealTL8S","SavFiNam",saDsn);
-				// The chosen directory is the path up to the last backslash, which a full path
+				// The chosen directory is the path up to the last separator, which a full path
 				// from SaveFileDialog always contains.
-				la = saDsn.LastIndexOf('\\');
+				la = saDsn.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 			    saDret = saDsn.Remove(la, (saDsn.Length - la));
                 RegistryCon.SetRegData("RealTL8S", "SavDiret", saDret);
 		        // 設定がＯＫなら次に進む
@@ -592,6 +598,7 @@ namespace LT_8NS1
 		private void SetLTRealCab(int isyu,byte bsel)
 		{
 			int lb,sum=0;
+			main_sffg[117]=0;
 			SetCommand(0x05);        // LT装置のリアルタイムモードを継続停止へ
 			// This command frame is 10 bytes: an 8-byte body plus a 16-bit little-endian sum at
 			// bytes 8 and 9.

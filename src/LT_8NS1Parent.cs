@@ -58,6 +58,8 @@ namespace LT_8NS1
 			filGrafrecMenuI.Checked = RegistryCon.GetRegData("MainL8S", "GrafRecn", 0) == 1;
 			graTitlePMenuI.Checked = RegistryCon.GetRegData("MainL8S", "TitlPath", 0) == 1;
 			filItemAdd("", 0);
+			main_chk1 |= RegistryCon.GetRegData("MainL8S", "TextSave", 0) | RegistryCon.GetRegData("MainL8S", "RealSkip", 0);
+			ltcTextSaveMenuI.Checked = (main_chk1 & 2) == 2; ltcRealCSkipMenuI.Checked = (main_chk1 & 4) == 4;
 		}
 
 		// Data Logger? //

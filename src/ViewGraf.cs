@@ -461,10 +461,11 @@ namespace LT_8NS1
 						if ((m_Ngcdocd0 & 0x1000) == 0x1000)
 						{
 							m_vgrvmojt = mainWind.GetTxAddTx(m_Ngcditfu, m_Ngcditse);
-							for (iw = 1; iw < 9; iw++)
+							int	ichn = m_vgrfKisu == 10 ? 2 : 8;	// 行と同じチャンネル数
+							for (iw = 1; iw <= ichn; iw++)
 							{
 								m_vgrvmojt += iw + "ch";
-								if (iw < 8)
+								if (iw < ichn)
 								{
 									m_vgrvmojt += mainWind.GetCsvTabS(m_Ngcditse);
 								}
