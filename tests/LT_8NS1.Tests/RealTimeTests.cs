@@ -80,6 +80,7 @@ namespace LT_8NS1.Tests
 				}
 			} finally {
 				Environment.SetEnvironmentVariable("LOGGER_STANDIN", old);
+				Options(0, 0);
 			}
 		}
 
@@ -126,6 +127,7 @@ namespace LT_8NS1.Tests
 			} finally {
 				Environment.SetEnvironmentVariable("LOGGER_STANDIN", old);
 				if (def8 != null) File.Delete(def8);
+				Options(0, 0);
 			}
 		}
 
