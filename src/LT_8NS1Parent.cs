@@ -978,13 +978,8 @@ Skip:
 				if (main_sffg[120] == 0)
 				{                                                 // 読み込んだ文書をグラフ表示
 					DocdispRdAJo(2);
-					for (lb = 0; lb < 26; lb++) { docdis_int[lb] = RegistryCon.RegGetViwNGR(lb); }
-					for (lb = 0; lb < 8; lb++) { docdis_stri[lb] = RegistryCon.RegGetViNGRSt(lb); }
-					SetDoc_IniG(1);
-					idiscoun[2] += 1;
-					ViewGraf seib = new ViewGraf(this, idiscoun[2], viewList.Count, GetKisHlong(0));
-					viewList.Add(seib);
-					seib.Show();
+					DocdispGrafDef(idiscoun[2] + 1);
+					DocViewOpen(2, idiscoun[2] + 1);
 				}
 				main_sffg[120] = 0;
 				filMnSubSet();
