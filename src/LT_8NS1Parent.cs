@@ -1247,10 +1247,7 @@ Skip:
 				if (dscon.ShowDialog() == DialogResult.OK && dscon.GetdisnumDat(-1) == 0) {
 					for (int i = 0; i < 8; i++) docdis_int[i] = dscon.GetdisnumDat(i);
 					for (int i = 0; i < 3; i++) docdis_stri[i] = dscon.GetdisnumStr(i);
-					idiscoun[1] += 1;
-					ViewText1 seib = new ViewText1(this, idiscoun[1], viewList.Count);
-					viewList.Add(seib);
-					seib.Show();
+					DocViewOpen(0, idiscoun[1] + 1);
 				}
 				dscon.Dispose();
 			} catch (Exception EX) {
@@ -1282,21 +1279,13 @@ Skip:
 		{
 			try {
 				int lb, item = idiscoun[2] + 1;
-				if (DocdispRead(item, 1, 2) != 0) {
-					for (lb = 0; lb < 8; lb++) docdis_int[lb] = RegistryCon.RegGetViwNGR(lb);
-					for (lb = 15; lb < 26; lb++) docdis_int[lb] = RegistryCon.RegGetViwNGR(lb);
-					for (lb = 0; lb < 8; lb++) docdis_stri[lb] = RegistryCon.RegGetViNGRSt(lb);
-					SetDoc_IniG(item);
-				}
+				DocdispGrafDef(item);
 				DisNGRSCon dgs = new DisNGRSCon(this, 0, 0, item, 0);
 				if (dgs.ShowDialog() == DialogResult.OK && dgs.GetdisngrDat(-1) == 0) {
 					for (lb = 0; lb < 8; lb++) docdis_int[lb] = dgs.GetdisngrDat(lb);
 					for (lb = 15; lb < 26; lb++) docdis_int[lb] = dgs.GetdisngrDat(lb);
 					for (lb = 0; lb < 8; lb++) docdis_stri[lb] = dgs.GetdisngrStr(lb);
-					idiscoun[2] += 1;
-					ViewGraf seib = new ViewGraf(this, idiscoun[2], viewList.Count, GetKisHlong(0));
-					viewList.Add(seib);
-					seib.Show();
+					DocViewOpen(2, item);
 				}
 				dgs.Dispose();
 			} catch (Exception EX) {
