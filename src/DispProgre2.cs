@@ -620,9 +620,8 @@ namespace LT_8NS1
 
         for (i = 0; i < 8; i++)
         {
-          // Channels for which GetTempVolt is not 1 are unchecked and disabled in both groups.
-          // Their bits stay set in the masks, because the click handlers are the only place that
-          // clear bits.
+          // Channels for which GetTempVolt is not 1 are unchecked and disabled in both groups,
+          // and dropped from the reference mask, which the parent averages without that test.
           if (mainWind.GetTempVolt(i) == 1)
           {
             chebox[i].Enabled = true;
@@ -630,6 +629,7 @@ namespace LT_8NS1
           }
           else
           {
+            idprf_chch &= ~(1 << i);
             chebox[i].Checked = false;
             chebox[i + 8].Checked = false;
             chebox[i].Enabled = false;

@@ -18,7 +18,6 @@ namespace LT_8NS1
 			try {
 			int Chka0=0;
 			int MTy=0;
-			filMenuSet(2);
 			disprooffg=1;
 			int ii;
 			for(ii=0;ii<128;ii++){ltC3r[ii]=0;}
@@ -106,6 +105,7 @@ namespace LT_8NS1
 					return;
 				}
 				if(Chka0==1){//温度センサー校
+					filMenuSet(2);
 					main_sffg[120]=1;
 					if(DiStopB==null){
 						DiStopB=new DispStopB(this);
@@ -158,6 +158,7 @@ namespace LT_8NS1
 				timer1.Enabled = false;
 				DiStopB.Visible=false;
 				main_sffg[120]=0;
+				filMnSubSet();
 				EGCommClose(0,0);
 				return;
 			}
@@ -224,6 +225,7 @@ namespace LT_8NS1
 				DelayMSec(100);
 				SetLTRealCab(4,0xab);
 				main_sffg[120]=0;
+				filMnSubSet();
 				//平均値の和
 				for(ii=10;ii<28;ii++){
 					// Turns each ten-sample sum into a mean. This has to happen before the channel
@@ -275,7 +277,7 @@ namespace LT_8NS1
 					}
 					ichkd <<=1;
 				}
-				main_sffg[117]=1;	//タイムアウト、メニューは校正不可
+				main_sffg[117]=0;	//タイムアウト、メニューは校正不可
 				if(isuD>0){
 					MessageBox.Show("校正による値が±１０℃を超え補正できません。");
 				}else{//保存

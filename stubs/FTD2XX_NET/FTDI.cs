@@ -48,6 +48,14 @@ namespace FTD2XX_NET
 			}
 		}
 
+		// The last valid request frame with this command code the logger received, or null.
+		public static byte[] LastFrame(byte code)
+		{
+			byte[] f = null;
+			if (device != null) device.Received.TryGetValue(code, out f);
+			return f;
+		}
+
 		public bool IsOpen { get { return owner == this; } }
 
 		// 1 when a logger file is attached, 0 otherwise.
