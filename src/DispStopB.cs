@@ -162,10 +162,6 @@ namespace LT_8NS1
 		public void SetProgBVis(bool bvis)
 		{
 			progressBar1.Visible = bvis;
-			if (bvis)
-				this.ClientSize = new System.Drawing.Size(200, 114);
-			else
-				this.ClientSize = new System.Drawing.Size(200, 94);
 		}
 
 		private void disstobbut1_Click(object sender, EventArgs e)
