@@ -1238,19 +1238,39 @@ namespace LT_8NS1
 			return RegistryCon.RegGetTimUni(isyu - 2, 0).Trim() + GetCsvTabS(isep);
 		}
 
+		// ダイアログ毎の記憶ファイル（作業ディレクトリ）
 		public string MaiGetFilDef(int inum)
 		{
-			throw new NotImplementedException();
+			return Path.Combine(mast_Memo, "LT_8NS1Def" + inum + ".def");
 		}
 
+		// 記憶ファイルの読込み 0:読込み 1:記憶なし
 		public int MaidispReadDef(int inum)
 		{
-			throw new NotImplementedException();
+			for (int i = 0; i < defdis_int.Length; i++) defdis_int[i] = 0;
+			for (int i = 0; i < defdis_stri.Length; i++) defdis_stri[i] = "";
+			try {
+				using (BinaryReader br = new BinaryReader(new FileStream(MaiGetFilDef(inum), FileMode.Open, FileAccess.Read))) {
+					for (int i = 0; i < defdis_int.Length; i++) defdis_int[i] = br.ReadInt32();
+					for (int i = 0; i < defdis_stri.Length; i++) defdis_stri[i] = br.ReadString();
+				}
+				return 0;
+			} catch {
+				return 1;
+			}
 		}
 
+		// 記憶ファイルの書込み
 		public void MaidispWritDef(int inum)
 		{
-			throw new NotImplementedException();
+			try {
+				using (BinaryWriter bw = new BinaryWriter(new FileStream(MaiGetFilDef(inum), FileMode.Create, FileAccess.Write))) {
+					for (int i = 0; i < defdis_int.Length; i++) bw.Write(defdis_int[i]);
+					for (int i = 0; i < defdis_stri.Length; i++) bw.Write(defdis_stri[i] ?? "");
+				}
+			} catch (Exception EX) {
+				MessageBox.Show("Error1032: " + EX.Message);
+			}
 		}
 
 		// 記録時刻

@@ -382,9 +382,9 @@ namespace LT_8NS1
             if (indx == 10)
             {
                 this.isofc_kicg = idat;
-                // The whole value is kept for the 0xf00 test in setofcbuttun. Only the low byte
-                // selects the channel layout used throughout the form.
-                this.isofc_kisu = idat & 255;
+                // The whole value is kept for the 0xf00 test in setofcbuttun. Only the low six
+                // bits select the channel layout used throughout the form.
+                this.isofc_kisu = idat & 0x3f;
             }
             if (indx == 11)
             {
@@ -771,7 +771,7 @@ namespace LT_8NS1
                     // too.
                     if (isensd[ichn + 8] > 500)
                     {
-                        isnn = 4;
+                        isnn = isensd[ichn] = 4;
                         isensd[ichn + 8] = 7;
                     }
                     strf1 = this.SensStDisp(isnn) + ":";

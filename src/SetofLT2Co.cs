@@ -391,7 +391,7 @@ namespace LT_8NS1
 					// reset to sensor 4, range 7.
 					if (isensd[ichn + 8] > 500)
 					{
-						idat = 4;
+						idat = isensd[ichn] = 4;
 						isensd[ichn + 8] = 7;
 					}
 					sdat = SensStDisp(idat) + ":";
