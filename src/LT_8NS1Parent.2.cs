@@ -12,12 +12,15 @@ namespace LT_8NS1
     // 
     public partial class LT_8NS1Parent : System.Windows.Forms.Form
 	{
-		// LT－２００Ｓ測定条件取り出し
-        private void LtCondiSet()
+		// LT－２００Ｓ測定条件取り出し  iifg 1:文書の計測した条件の表示（通信・書込みなし）
+        private void LtCondiSet(int iifg)
 		{
 	      try{
             int ir = 0x99; // 153;                 // 値毎の一時記憶
 		    int lb;            // ＬＴ－２００Ｓ返値
+		    if (iifg == 1) {
+				Array.Copy(Docum_byte, ltC3r, 128); lb = 0;
+		    } else {
 		    for (lb = 0; lb < 128; lb++) { ltC3r[lb] = 0x00; }
 		    lb = -1;
 		    // ここからＬＴ－２００Ｓとの通信
@@ -45,6 +48,7 @@ namespace LT_8NS1
 		    if (lb != 0) {
 			     MessageBox.Show("ＬＴ－２００Ｓを接続してください。:");return;
  			}
+		    }
 		    if (lb == 0) {                           // キャンセルなら何もしない
 				int lc, la;
 				double da;
@@ -57,7 +61,7 @@ namespace LT_8NS1
 		      la=TByteuiInt(ltC3r,86);                // 測定系
 			  lc=la&0x3f;                             // 測定アダプター
 			  if(lc == 10){                           // ＬＴ－２００Ｓ(測定ヘッド無)
-				SetofLT2Co kate = new SetofLT2Co(this, 0); lb=T4BytetiInt(ltC3r, 96);
+				SetofLT2Co kate = new SetofLT2Co(this, iifg); lb=T4BytetiInt(ltC3r, 96);
 				kate.Text += "  No."+string.Format("{0:D4}", lb);
 				kate.Setsetlt2Str(1,SetBCDtoTSt(ltC3r, 0));
 				kate.Setsetlt2Str(0,SetBCDtoTSt(ltC3r, 7));
@@ -77,7 +81,7 @@ namespace LT_8NS1
 		     	// the block below resets ir to 0.
 		     	ir= -1;                       // 初期誤値
 				kate.SLT2DisSet(0);
-				if (kate.ShowDialog() == DialogResult.OK && kate.Getsetlt2Dat(-1) == 0) {
+				if (kate.ShowDialog() == DialogResult.OK && kate.Getsetlt2Dat(-1) == 0 && iifg == 0) {
 					DelayMSec(500);
 					int[] timbf=new int[6];
 					SetCommand(0x01);                    // 測定条件書込み
@@ -143,7 +147,7 @@ namespace LT_8NS1
 
 		      else if((lc > 0)&&(lc < 6)){
 		 		sa0="";
- 				SetofCond kate = new SetofCond(this, 0); lb=T4BytetiInt(ltC3r, 96);
+ 				SetofCond kate = new SetofCond(this, iifg); lb=T4BytetiInt(ltC3r, 96);
 				if(lc==1){kate.Text += "SA";}
  				if(lc==2){kate.Text += "SB";}
  				if(lc==3){kate.Text += "SC";}
@@ -176,7 +180,7 @@ namespace LT_8NS1
 		     	// happens later if ir is already 0 from the packing block.
 		     	int chs = -1;
 				kate.SOCDispSet(0);
-				if (kate.ShowDialog() == DialogResult.OK && kate.GetsetofcDat(-1) == 0) {
+				if (kate.ShowDialog() == DialogResult.OK && kate.GetsetofcDat(-1) == 0 && iifg == 0) {
 					DelayMSec(500);
 					int[] timbf=new int[6];
 					SetCommand(0x01);                    // 測定条件書込み

@@ -888,12 +888,12 @@ Skip:
 
 		private void ltcMeasConSMenuI_Click(object sender, EventArgs e)
 		{
-			LtCondiSet();
+			LtCondiSet(0);
 		}
 
 		private void toolB1CondSetBut_Click(object sender, EventArgs e)
 		{
-			LtCondiSet();
+			LtCondiSet(0);
 		}
 
 		private void ltcDataSaveMenuI_Click(object sender, EventArgs e)
@@ -1358,66 +1358,7 @@ Skip:
 		// 計測した条件の表示（文書の Docum_byte を LtCondiSet と同じに表示、書込みなし）
 		private void graMeasuCMenuI_Click(object sender, EventArgs e)
 		{
-			try {
-				int lb, lc, la;
-				double da;
-				string sa0 = "", sa1 = "", sa2 = "";
-				la = TByteuiInt(Docum_byte, 86);				// 測定系
-				lc = la & 0x3f;								// 測定アダプター
-				if (lc == 10) {
-					SetofLT2Co kate = new SetofLT2Co(this, 1); lb = T4BytetiInt(Docum_byte, 96);
-					kate.Text += "  No." + string.Format("{0:D4}", lb);
-					kate.Setsetlt2Str(1, SetBCDtoTSt(Docum_byte, 0));
-					kate.Setsetlt2Str(0, SetBCDtoTSt(Docum_byte, 7));
-					lc = TByteuiInt(Docum_byte, 48); da = (double)0.001 * (double)lc; sa0 = da.ToString() + ",";
-					lc = TByteuiInt(Docum_byte, 50); da = (double)0.001 * (double)lc; sa0 += da.ToString();
-					kate.Setsetlt2Str(2, sa0);
-					kate.Setsetlt2Int(0, Docum_byte[14]); kate.Setsetlt2Int(1, Docum_byte[15]);
-					kate.Setsetlt2Int(2, Docum_byte[17]); kate.Setsetlt2Int(3, Docum_byte[16]);
-					kate.Setsetlt2Int(4, TByteuiInt(Docum_byte, 88)); kate.Setsetlt2Int(5, TByteuiInt(Docum_byte, 90));
-					kate.Setsetlt2Int(6, TByteuiInt(Docum_byte, 92)); kate.Setsetlt2Int(7, la);
-					kate.Setsetlt2Int(8, T4BytetiInt(Docum_byte, 100));
-					for (lb = 0; lb < 8; lb++) {
-						kate.Setsetlt2Int(lb + 10, TByteuiInt(Docum_byte, ((lb * 2) + 32)));
-						kate.Setsetlt2Int(lb + 18, TByteuiInt(Docum_byte, ((lb * 2) + 104)));
-					}
-					kate.SLT2DisSet(0);
-					kate.ShowDialog();
-					kate.Dispose();
-				} else if ((lc > 0) && (lc < 6)) {
-					SetofCond kate = new SetofCond(this, 1); lb = T4BytetiInt(Docum_byte, 96);
-					if (lc == 1) { kate.Text += "SA"; }
-					if (lc == 2) { kate.Text += "SB"; }
-					if (lc == 3) { kate.Text += "SC"; }
-					kate.Text += string.Format("{0:D4}", lb);
-					kate.SetsetofcInt(10, la);
-					kate.SetsetofcStr(1, SetBCDtoTSt(Docum_byte, 0));
-					kate.SetsetofcStr(0, SetBCDtoTSt(Docum_byte, 7));
-					for (lb = 0; lb < 8; lb++) {
-						lc = TByteuiInt(Docum_byte, ((lb * 2) + 48)); da = (double)0.001 * (double)lc; sa0 += da.ToString();
-						la = TBytetiInt(Docum_byte, ((lb * 2) + 64)); da = (double)0.001 * (double)la; sa2 = sa2 + da.ToString() + ",";
-						sa1 += SubBcdtstri(Docum_byte[lb + 22]);
-						if (lb < 7) { sa0 += ","; sa1 += ","; }
-					}
-					lc = TBytetiInt(Docum_byte, 80); da = (double)0.1 * (double)lc; sa2 += da.ToString();
-					kate.SetsetofcStr(2, sa0); kate.SetsetofcStr(3, sa1); kate.SetsetofcStr(4, sa2);
-					kate.SetsetofcInt(0, Docum_byte[14]); kate.SetsetofcInt(1, Docum_byte[15]);
-					kate.SetsetofcInt(2, Docum_byte[16]); kate.SetsetofcInt(3, Docum_byte[17]);
-					kate.SetsetofcInt(4, Docum_byte[82]); kate.SetsetofcInt(5, TBytetiInt(Docum_byte, 84));
-					kate.SetsetofcInt(6, TByteuiInt(Docum_byte, 88)); kate.SetsetofcInt(7, TByteuiInt(Docum_byte, 90)); kate.SetsetofcInt(8, TByteuiInt(Docum_byte, 92));
-					kate.SetsetofcInt(9, TByteuiInt(Docum_byte, 94));
-					kate.SetsetofcInt(11, T4BytetiInt(Docum_byte, 100));
-					for (lb = 0; lb < 8; lb++) {
-						kate.SetsetofcInt(lb + 12, TByteuiInt(Docum_byte, ((lb * 2) + 32)));
-						kate.SetsetofcInt(lb + 20, TByteuiInt(Docum_byte, ((lb * 2) + 104)));
-					}
-					kate.SOCDispSet(0);
-					kate.ShowDialog();
-					kate.Dispose();
-				}
-			} catch (Exception EX) {
-				MessageBox.Show("Error1033: " + EX.Message);
-			}
+			LtCondiSet(1);
 		}
 
 		// リアルタイムの条件表示（LtRealTiStat が文書に記憶した条件）
