@@ -952,9 +952,32 @@ namespace LT_8NS1
     }
 
 		// 登録センサーのＲ－Ｔ表 sel 0:表番号 1:開始温度(10℃単位) 2:10℃毎の行数
+		// The sensors' own R-T tables are not in the sources; this holds only the ranges the code
+		// names. rtsuc_hyou: per table { start in tens of ℃, n rows of 10 ℃ }, which SenserDisp
+		// shows as start*10 ～ (start+n-2)*10 ℃. Table 0 is the widest range SetTempRT takes (19
+		// rows from -80 ℃); 1 to 7 are the LT-ST probes of SetofLT2Co's list (LT-ST06 from -30 ℃,
+		// tables go in 10 ℃ steps). rtsuc_bang: the table number of each model, one entry per entry
+		// of setcomb2MItm's lists 0 to 12 (new int[n]: n models, all on table 0).
+		private static readonly int[,] rtsuc_hyou = {
+			{-8, 20},	// -80～100℃
+			{-7, 11},	// LT-ST03 -70～ +20℃
+			{-5, 11},	// LT-ST04 -50～ +40℃
+			{-3, 14},	// LT-ST06 -25～ +90℃
+			{0, 14},	// LT-ST08  0～120℃
+			{3, 14},	// LT-ST11 30～150℃
+			{6, 11},	// LT-ST14 60～150℃
+			{9, 8}		// LT-ST15 90～150℃
+		};
+		private static readonly int[][] rtsuc_bang = {
+			new int[4], new int[6], new int[66], new int[79],
+			new int[] {1, 2, 0, 0, 0, 0, 3, 4, 5, 6, 7, 0},	// 日機装サーモ: LT-ST03, 04, 06, 08, 11, 14, 15
+			new int[58], new int[96], new int[6], new int[14], new int[101], new int[116], new int[186], new int[113]
+		};
+
 		public int rtsuchitdat(int ikin, int iid, int isel)
 		{
-			throw new NotImplementedException();
+			if (isel == 0) return rtsuc_bang[ikin][iid];
+			return rtsuc_hyou[iid, isel - 1];
 		}
 
 		// .rttファイルの初期ディレクトリ

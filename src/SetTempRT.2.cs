@@ -227,13 +227,21 @@ namespace LT_8NS1
 			}
 		}
 		//テキストボックスの値消し
-		private void rtsuchitSet(){
-			throw new NotImplementedException();
-		}
 		private void rttexclea(){
 			for(int i=0;i<19;i++){
 				labelt[i].Text="";
 				textb[i].Text="";
+			}
+		}
+		//------ 登録センサーのＲ－Ｔ表の温度表示
+		private void rtsuchitSet(){
+			rttexclea();
+			int it=mainWind.rtsuchitdat(setprtcomB1.SelectedIndex,isprt_ida2,0);
+			int i0=mainWind.rtsuchitdat(setprtcomB1.SelectedIndex,it,1);
+			int in1=mainWind.rtsuchitdat(setprtcomB1.SelectedIndex,it,2);
+			// The rows SenserDisp's range covers: start to start+(n-2), in 10℃ steps.
+			for(int i=0;i<in1-1 && i<19;i++){
+				labelt[i].Text=((i0+i)*10).ToString()+"℃";
 			}
 		}
 		//------ センサー設定のチェック表示の切り替え、ラベル表示設定
@@ -706,7 +714,7 @@ namespace LT_8NS1
 								textb[ix].Text=stdas[ix];
 							}
 							//----------- ファイル名、ディレクトリ保存
-							ix=opfiDlg.FileName.LastIndexOf('\\');
+							ix=opfiDlg.FileName.LastIndexOf(Path.DirectorySeparatorChar);
 							strc=opfiDlg.FileName.Remove(0,ix+1);
 							RegistryCon.SetRegData("SetRTL8S","SaveFiNa",strc);
 							strg=opfiDlg.FileName.Remove(ix,opfiDlg.FileName.Length-ix);
@@ -751,7 +759,7 @@ namespace LT_8NS1
 					}
 					if(bover){
 						icount=1;
-						ix=svfiDlg.FileName.LastIndexOf('\\');
+						ix=svfiDlg.FileName.LastIndexOf(Path.DirectorySeparatorChar);
 						strf=svfiDlg.FileName.Remove(0,ix+1);
 						RegistryCon.SetRegData("SetRTL8S","SaveFiNa",strf);
 						strd=svfiDlg.FileName.Remove(ix,svfiDlg.FileName.Length-ix);

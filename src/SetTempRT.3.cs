@@ -20,7 +20,7 @@ namespace LT_8NS1
                                 "GE Sensing", "U.S. Sensor", "Vishay BCcomp", ""};
             // Entry count shown for each isprt_iver value; 13 lists every name in buff except the
             // trailing empty string.
-            int[] nw = new int[] { 13, 0, 0 };
+            int[] nw = new int[] { 13, 13, 0 };
             @as = new string[] { "", "" };
             bi = new string[] { "素子互換式サーミスタ", "" };
             bn = new string[] { "ＴＨ０３シリーズ", "ＴＨ０５シリーズ", "ＴＮ０５シリーズ", "ＴＨ１１シリーズ",

@@ -1444,7 +1444,7 @@ namespace LT_8NS1
             }
             else
             {
-                if ((this.isensd[ichan] & 57344) == 16384)
+                if ((this.isensd[ichan] & 49152) == 16384)
                 {
                     strf1 = this.mainWind.GetDRTRead(ichan);
                     // The stored range is passed in shifted: -4 on the high byte and +8 on the low

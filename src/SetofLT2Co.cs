@@ -706,7 +706,7 @@ namespace LT_8NS1
 				SOCDispSub(ichan);
 				return;
 			}
-			if ((isensd[ichan] & 0xe000) == 0x4000)
+			if ((isensd[ichan] & 0xc000) == 0x4000)
 			{
 				stmp = mainWind.GetDRTRead(ichan);
 				// Device values are stored offset by 8 (low byte) and 4 (high byte); the reverse

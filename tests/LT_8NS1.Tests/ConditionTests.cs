@@ -218,6 +218,32 @@ namespace LT_8NS1.Tests
 		}
 
 		[Fact]
+		public void AnInvalidRangeResetsBothHalvesOfTheSensorPair()
+		{
+			WithLogger(Eight.Replace("channel 1 0x4000 0xFB0B", "channel 1 0x0001 600"), () => {
+				using (LT_8NS1Parent main = new LT_8NS1Parent()) {
+					main.Show();
+					string shown = null;
+					int code = 0, range = 0;
+					Ui.Answer<SetofCond>(d => {
+						shown = Ui.Field<TextBox[]>(d, "textb1")[0].Text;
+						Ui.Press(d, "setofcbutOK");
+					});
+					Ui.Click(main, "ltcMeasConSMenuI");
+					Ui.Answer<SetofCond>(d => {   // what the logger got
+						code = d.GetsetofcDat(12);
+						range = d.GetsetofcDat(20);
+						Ui.Press(d, "setofcbutCancel");
+					});
+					Ui.Click(main, "ltcMeasConSMenuI");
+					Assert.Equal("NKｻｰﾓ:３０ＫΩ: 0～120℃", shown);
+					Assert.Equal(4, code);
+					Assert.Equal(7, range);
+				}
+			});
+		}
+
+		[Fact]
 		public void AMeasuringLoggerOrNoneIsRefusedWithTheProgramsMessages()
 		{
 			WithLogger(Eight + "measuring 1\n", () => {
