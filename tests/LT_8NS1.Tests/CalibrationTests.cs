@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using FTD2XX_NET;
 using Xunit;
@@ -44,24 +43,12 @@ namespace LT_8NS1.Tests
 		static void Conditions(LT_8NS1Parent main, int twoPoint, int reference, int targets, string low, string high)
 		{
 			File.Delete(main.MaiGetFilDef(9));
-			Type reg = typeof(LT_8NS1Parent).Assembly.GetType("LT_8NS1.RegistryCon");
-			Action<string, object> set = (n, v) => reg.GetMethod("SetRegData", new[] { typeof(string), typeof(string), v.GetType() })
-				.Invoke(null, new object[] { "DprfTL8S", n, v });
+			Action<string, object> set = (n, v) => Ui.Reg("SetRegData", "DprfTL8S", n, v);
 			set("radselet", twoPoint);
 			set("convchan", reference);
 			set("kouschan", targets);
 			set("gosalowt", low);
 			set("gosahigt", high);
-		}
-
-		static void Until(Func<bool> done)
-		{
-			DateTime end = DateTime.Now.AddSeconds(90);
-			while (!done() && DateTime.Now < end) {
-				Application.DoEvents();
-				Thread.Sleep(10);
-			}
-			Assert.True(done());
 		}
 
 		static string Label(DispStopB stop)
@@ -109,11 +96,11 @@ namespace LT_8NS1.Tests
 				Ui.Click(main, "ltctemproofMenuI");
 				DispStopB stop = main.DiStopB;
 				Assert.Equal(1, main.main_sffg[120]);
-				Until(() => Label(stop) == "基準温度: 0.250℃");
+				Assert.True(Ui.Until(() => Label(stop) == "基準温度: 0.250℃", 90000));
 				Ui.Press(stop, "disstobbut1");   // 低 温
-				Until(() => Label(stop) == "基準温度: 80.125℃" && Ui.Field<Button>(stop, "disstobbut1").Enabled);
+				Assert.True(Ui.Until(() => Label(stop) == "基準温度: 80.125℃" && Ui.Field<Button>(stop, "disstobbut1").Enabled, 90000));
 				Ui.Press(stop, "disstobbut1");   // 高 温
-				Until(() => main.main_sffg[120] == 0);
+				Assert.True(Ui.Until(() => main.main_sffg[120] == 0, 90000));
 				Assert.Contains("温度センサーの校正が終了しました。", Ui.Messages());
 
 				byte[] f = FTDI.LastFrame(0x77);
@@ -162,7 +149,7 @@ namespace LT_8NS1.Tests
 				Ui.Messages();
 				Ui.Click(main, "ltctemproofMenuI");
 				Ui.Press(main.DiStopB, "disstobbut1");   // 校 正
-				Until(() => main.main_sffg[120] == 0);
+				Assert.True(Ui.Until(() => main.main_sffg[120] == 0, 90000));
 				Assert.Null(FTDI.LastFrame(0x77));
 
 				Ui.Click(main, "ltctemproofMenuI");   // nothing stored: neither button usable

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -40,18 +39,7 @@ namespace LT_8NS1.Tests
 		// Answers the next message box with the given button.
 		internal static void AnswerMessage(DialogResult r)
 		{
-			typeof(Ui).GetMethod("Answer", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] {
-				(Func<Form, bool>)(f => f.GetType().Name == "MessageBoxForm"),
-				(Action<Form>)(f => { f.DialogResult = r; f.Close(); }) });
-		}
-
-		// Runs act from the dialog's own message loop once the answer that calls this has
-		// returned, so that the message boxes act opens can be answered in turn (the answering
-		// timer does not tick again while an answer runs). Answers for a later dialog of the same
-		// type are queued only after the earlier one has closed, or they would answer it.
-		internal static void Later(Form d, Action act)
-		{
-			d.BeginInvoke(act);
+			Ui.Answer(f => f.GetType().Name == "MessageBoxForm", f => { f.DialogResult = r; f.Close(); });
 		}
 
 		[Fact]
@@ -122,12 +110,10 @@ namespace LT_8NS1.Tests
 					bool clearEnabled = true;
 					Ui.Answer<SetofCond>(d => {
 						AnswerMessage(DialogResult.Yes);
-						Later(d, () => {
-							Ui.Field<TextBox>(d, "setofctexB2").Text = "2031/02/03 04:05:06";
-							Ui.Press(d, "setofcbut9");           // 時計の設定
-							Ui.Press(d, "setofcbut10");          // メモリー初期
-							Ui.Press(d, "setofcbutCancel");
-						});
+						Ui.Field<TextBox>(d, "setofctexB2").Text = "2031/02/03 04:05:06";
+						Ui.Press(d, "setofcbut9");           // 時計の設定
+						Ui.Press(d, "setofcbut10");          // メモリー初期
+						Ui.Press(d, "setofcbutCancel");
 					});
 					Ui.Click(main, "ltcMeasConSMenuI");
 					Ui.Answer<SetofCond>(d => {
@@ -156,10 +142,8 @@ namespace LT_8NS1.Tests
 						Ui.Field<ComboBox>(d, "setofccomB1").SelectedIndex = 12;   // 5分
 						Ui.Field<TextBox[]>(d, "textb2")[2].Text = "2.25";
 						AnswerMessage(DialogResult.Yes);
-						Later(d, () => {
-							Ui.Press(d, "setofcdefbut");         // 記憶
-							Ui.Press(d, "setofcbutCancel");
-						});
+						Ui.Press(d, "setofcdefbut");         // 記憶
+						Ui.Press(d, "setofcbutCancel");
 					});
 					Ui.Click(main, "ltcMeasConSMenuI");
 				}
@@ -175,10 +159,8 @@ namespace LT_8NS1.Tests
 						rate = d.GetsetofcDat(0);
 						cable = d.GetsetofcStr(2);
 						AnswerMessage(DialogResult.No);
-						Later(d, () => {
-							Ui.Press(d, "setofcdefbut");         // 記憶 → いいえ: forget them
-							Ui.Press(d, "setofcbutCancel");
-						});
+						Ui.Press(d, "setofcdefbut");         // 記憶 → いいえ: forget them
+						Ui.Press(d, "setofcbutCancel");
 					});
 					Ui.Click(main, "ltcMeasConSMenuI");
 					Assert.True(green);

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -8,13 +7,6 @@ namespace LT_8NS1.Tests
 {
 	public class DataFileTests
 	{
-		// RegistryCon is internal to the program.
-		static object Reg(string name, params object[] args)
-		{
-			Type[] ts = Array.ConvertAll(args, a => a.GetType());
-			return typeof(LT_8NS1Parent).Assembly.GetType("LT_8NS1.RegistryCon").GetMethod(name, ts).Invoke(null, args);
-		}
-
 		static string NewDir()
 		{
 			string d = Path.Combine(Path.GetTempPath(), "lt8df_" + Guid.NewGuid().ToString("N"));
@@ -50,20 +42,6 @@ namespace LT_8NS1.Tests
 			m.doc_arrayl4.Clear(); m.doc_arrayl4.Add(""); m.doc_arrayl4.Add("A\nマーク");
 			m.ALWrite(3, m.doc_arrayl3);
 			m.ALWrite(4, m.doc_arrayl4);
-		}
-
-		// Answers the next OpenFileDialog/SaveFileDialog (under Mono a form of its own) with a file name.
-		static void AnswerFile(string path)
-		{
-			Ui.Answer<Form>(f => {
-				FieldInfo fo = null;
-				foreach (FieldInfo fi in f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
-					if (typeof(CommonDialog).IsAssignableFrom(fi.FieldType)) fo = fi;
-				FileDialog fd = (FileDialog)fo.GetValue(f);
-				const BindingFlags all = BindingFlags.Instance | BindingFlags.NonPublic;
-				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", all).GetValue(fd)).Text = path;
-				((Button)typeof(FileDialog).GetField("openSaveButton", all).GetValue(fd)).PerformClick();
-			});
 		}
 
 		static void AssertLoaded(LT_8NS1Parent m, string path, string mark)
@@ -137,23 +115,23 @@ namespace LT_8NS1.Tests
 			using (LT_8NS1Parent w = new LT_8NS1Parent()) { MakeDocument(w, doc, 5); MakeDocument(w, plain, 5); }
 			File.Delete(plain + "_mak"); File.Delete(plain + "_mam");
 			File.WriteAllText(bad, "this is no document");
-			Reg("SetRegData", "OpenFL8S", "SavDiret", d);
-			Reg("SetRegData", "MainL8S", "GrafRecn", 1);      // rebuild the views saved with it: none, so one graph
+			Ui.Reg("SetRegData", "OpenFL8S", "SavDiret", d);
+			Ui.Reg("SetRegData", "MainL8S", "GrafRecn", 1);      // rebuild the views saved with it: none, so one graph
 			using (LT_8NS1Parent m = new LT_8NS1Parent()) {
 				m.Show();
-				AnswerFile(doc);
+				Ui.AnswerFile(doc);
 				Ui.Click(m, "filOpenMenuI");
 				AssertLoaded(m, doc, "A\nマーク");
 				Assert.IsType<ViewGraf>(Assert.Single(m.MdiChildren));
 				Assert.Equal(doc, Ui.Field<ToolStripMenuItem>(m, "filRefile1MenuI").Tag);
-				Assert.Equal(d, Reg("GetRegData", "OpenFL8S", "SavDiret"));
+				Assert.Equal(d, Ui.Reg("GetRegData", "OpenFL8S", "SavDiret"));
 
-				AnswerFile(plain);                             // no marks: none left from the last one
+				Ui.AnswerFile(plain);                          // no marks: none left from the last one
 				Ui.Click(m, "toolB1OpenBut");
 				Assert.Equal(plain, m.Docum_savnam);
 				Assert.Empty(m.doc_arrayl3);
 
-				AnswerFile(bad);
+				Ui.AnswerFile(bad);
 				Ui.AnswerMessage();
 				Ui.Click(m, "filOpenMenuI");
 				Assert.Contains(Ui.Messages(), s => s.Contains("開けません"));
@@ -167,7 +145,7 @@ namespace LT_8NS1.Tests
 		{
 			string d = NewDir(), doc = Path.Combine(d, "orig.ls8"), cop = Path.Combine(d, "copy.ls8");
 			File.WriteAllText(cop + "_tim", "old list of another document");
-			Reg("SetRegData", "MainL8S", "GrafRecn", 1);
+			Ui.Reg("SetRegData", "MainL8S", "GrafRecn", 1);
 			using (LT_8NS1Parent m = new LT_8NS1Parent()) {
 				m.Show();
 				MakeDocument(m, doc, 5);
@@ -175,7 +153,7 @@ namespace LT_8NS1.Tests
 				m.filMenuSet(1);
 				m.doc_arrayl4[1] = "B\n変更";
 				m.docdis_int[203] = 1;                   // a mark changed in a view, not yet written
-				AnswerFile(cop);
+				Ui.AnswerFile(cop);
 				Ui.Click(m, "filSaveMenuI");
 				Assert.Equal(cop, m.Docum_savnam);
 				Assert.Equal(File.ReadAllBytes(doc + "_eeu"), File.ReadAllBytes(cop + "_eeu"));
@@ -195,8 +173,8 @@ namespace LT_8NS1.Tests
 		[Fact]
 		public void TogglesAreKeptAndTheTitleFollowsThePathOption()
 		{
-			Reg("SetRegData", "MainL8S", "GrafRecn", 0);
-			Reg("SetRegData", "MainL8S", "TitlPath", 0);
+			Ui.Reg("SetRegData", "MainL8S", "GrafRecn", 0);
+			Ui.Reg("SetRegData", "MainL8S", "TitlPath", 0);
 			using (LT_8NS1Parent m = new LT_8NS1Parent()) {
 				m.Docum_savnam = Path.Combine(Path.GetTempPath(), "t.ls8");
 				Assert.Equal("t.ls8", m.GetDocm_FileNa());

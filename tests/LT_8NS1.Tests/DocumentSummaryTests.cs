@@ -91,7 +91,7 @@ namespace LT_8NS1.Tests
 				for (int i = 17; i < 26; i++) main.Docum_int[194 + i] = 0x10101 * i;
 				string[] rs = { "600", "45", "5", "2000", "-100" };
 				for (int i = 0; i < 5; i++) main.doc_Headary[5 + i] = rs[i];
-				SetReg("RealTi8S", "ScrollDa", 77);
+				Ui.Reg("SetRegData", "RealTi8S", "ScrollDa", 77);
 				int[] got = new int[14];
 				string[] gots = new string[5];
 				Ui.Answer<RealTimeM>(d => {
@@ -104,7 +104,7 @@ namespace LT_8NS1.Tests
 				Assert.Equal(ri, new[] { got[0], got[1], got[2], got[3], got[4] });
 				for (int i = 17; i < 26; i++) Assert.Equal(0x10101 * i, got[i - 12]);
 				Assert.Equal(rs, gots);
-				Assert.Equal(77, GetReg("RealTi8S", "ScrollDa"));
+				Assert.Equal(77, Ui.Reg("GetRegData", "RealTi8S", "ScrollDa", -1));
 				Assert.Equal(0, main.main_sffg[106]);
 			}
 		}
@@ -113,7 +113,7 @@ namespace LT_8NS1.Tests
 		public void AverageCoefficientIsSavedAndWeightsTheAverage()
 		{
 			using (LT_8NS1Parent main = NewDocument(dir, 10)) {
-				for (int i = 0; i < 8; i++) SetReg("Averag8S", "AveragT" + i, "1");
+				for (int i = 0; i < 8; i++) Ui.Reg("SetRegData", "Averag8S", "AveragT" + i, "1");
 				bool[] on = new bool[8];
 				Ui.Answer<AvergCoef>(d => {
 					TextBox[] tb = Ui.Field<TextBox[]>(d, "avgcotexB");

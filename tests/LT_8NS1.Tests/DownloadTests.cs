@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -34,17 +33,6 @@ namespace LT_8NS1.Tests
 			string d = AppDomain.CurrentDomain.BaseDirectory;
 			while (!Directory.Exists(Path.Combine(d, "stubs"))) d = Path.GetDirectoryName(d.TrimEnd('/'));
 			return d;
-		}
-
-		// Answers the next file dialog (Mono's FileDialog form) with a file name and its OK button.
-		internal static void AnswerFile(string path)
-		{
-			Ui.Answer<Form>(f => {
-				const BindingFlags nb = BindingFlags.Instance | BindingFlags.NonPublic;
-				object fd = f.GetType().GetField("owner", nb).GetValue(f);
-				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", nb).GetValue(fd)).Text = path;
-				((Button)typeof(FileDialog).GetField("openSaveButton", nb).GetValue(fd)).PerformClick();
-			});
 		}
 
 		internal static double[] Doubles(string path)
@@ -85,7 +73,7 @@ namespace LT_8NS1.Tests
 				using (LT_8NS1Parent main = new LT_8NS1Parent()) {
 					main.Show();
 					main.main_chk1 = 2;                                 // 記録時テキストファイルを作成
-					AnswerFile(doc);
+					Ui.AnswerFile(doc);
 					Ui.Answer<ConSavTxet>(d => {
 						Ui.Field<CheckBox>(d, "cosvtxtchek1").Checked = true;     // heading row
 						Ui.Field<CheckBox>(d, "cosvtxtchek2").Checked = false;    // .txt
@@ -141,7 +129,7 @@ namespace LT_8NS1.Tests
 				using (LT_8NS1Parent main = new LT_8NS1Parent()) {
 					main.Show();
 					main.main_chk1 = 0;
-					AnswerFile(doc);
+					Ui.AnswerFile(doc);
 					Ui.Click(main, "toolB1DataSavBut");
 
 					Assert.Equal(0, main.main_sffg[120]);
@@ -176,7 +164,7 @@ namespace LT_8NS1.Tests
 				using (LT_8NS1Parent main = new LT_8NS1Parent()) {
 					main.Show();
 					main.main_chk1 = 0;
-					AnswerFile(doc);
+					Ui.AnswerFile(doc);
 					Ui.Click(main, "ltcDataSaveMenuI");
 
 					Assert.Equal(0, main.main_sffg[120]);
@@ -200,7 +188,7 @@ namespace LT_8NS1.Tests
 				using (LT_8NS1Parent main = new LT_8NS1Parent()) {
 					main.Show();
 					Environment.SetEnvironmentVariable("LOGGER_STANDIN", null);
-					AnswerFile(Path.Combine(dir, "none.ls8"));
+					Ui.AnswerFile(Path.Combine(dir, "none.ls8"));
 					Ui.AnswerMessage();
 					Ui.Click(main, "ltcDataSaveMenuI");
 					Assert.Contains("ＬＴ－２００Ｓを接続してください。", Ui.Messages());
@@ -211,7 +199,7 @@ namespace LT_8NS1.Tests
 					main.main_sffg[120] = 0;
 
 					StandIn(dir, null, "model 2\nmeasuring 1\nclock 2024-05-20 14:30:00\n");
-					AnswerFile(Path.Combine(dir, "busy.ls8"));
+					Ui.AnswerFile(Path.Combine(dir, "busy.ls8"));
 					Ui.AnswerMessage();
 					Ui.Click(main, "ltcDataSaveMenuI");
 					Assert.Contains("計測中で接続できません。", Ui.Messages());

@@ -53,29 +53,21 @@ namespace LT_8NS1.Tests
 			return main;
 		}
 
-		// RegistryCon.SetRegData (the class is internal to the program)
-		public static void Reg(string key, string name, object val)
-		{
-			typeof(LT_8NS1Parent).Assembly.GetType("LT_8NS1.RegistryCon")
-				.GetMethod("SetRegData", new[] { typeof(string), typeof(string), val.GetType() })
-				.Invoke(null, new[] { key, name, val });
-		}
-
 		// The registry values the graph dialog starts from (a new graph has no stored settings).
 		public static void GraphDefaults(string width)
 		{
-			Reg("DisNGL8S", "TimeSele", 0);
-			Reg("DisNGL8S", "PeMTChek", 0x13);
-			Reg("DisNGL8S", "ConditNu", 0x1ff);
-			Reg("DisNGL8S", "DiapDKet", 0x202);
-			Reg("DisNGL8S", "SubMenue", 0);
-			Reg("DisNGL8S", "DispStar", "0");
-			Reg("DisNGL8S", "DispEndp", width);
-			Reg("DisNGL8S", "SeDiStar", "40");
-			Reg("DisNGL8S", "SeDiEndp", "0");
-			Reg("DisNGL8S", "SeVoStar", "1000");
-			Reg("DisNGL8S", "SeVoEndp", "0");
-			for (int i = 0; i < 8; i++) Reg("Averag8S", "AveragT" + i, "1");
+			Ui.Reg("SetRegData", "DisNGL8S", "TimeSele", 0);
+			Ui.Reg("SetRegData", "DisNGL8S", "PeMTChek", 0x13);
+			Ui.Reg("SetRegData", "DisNGL8S", "ConditNu", 0x1ff);
+			Ui.Reg("SetRegData", "DisNGL8S", "DiapDKet", 0x202);
+			Ui.Reg("SetRegData", "DisNGL8S", "SubMenue", 0);
+			Ui.Reg("SetRegData", "DisNGL8S", "DispStar", "0");
+			Ui.Reg("SetRegData", "DisNGL8S", "DispEndp", width);
+			Ui.Reg("SetRegData", "DisNGL8S", "SeDiStar", "40");
+			Ui.Reg("SetRegData", "DisNGL8S", "SeDiEndp", "0");
+			Ui.Reg("SetRegData", "DisNGL8S", "SeVoStar", "1000");
+			Ui.Reg("SetRegData", "DisNGL8S", "SeVoEndp", "0");
+			for (int i = 0; i < 8; i++) Ui.Reg("SetRegData", "Averag8S", "AveragT" + i, "1");
 		}
 
 		public static ViewGraf OpenGraph(LT_8NS1Parent main, string width)
@@ -133,10 +125,10 @@ namespace LT_8NS1.Tests
 			ViewGraf g = TestDoc.OpenGraph(main, "300");
 			Ui.Click(g, "ngrconmenI7");			// マークの設定/削除
 			float x0 = Ui.Field<float>(g, "m_NgcVXSiz"), dp = Ui.Field<float>(g, "m_NgcVXDpP");
-			TestDoc.Reg("CalMPL8S", "CalSelC1", 0);
+			Ui.Reg("SetRegData", "CalMPL8S", "CalSelC1", 0);
 			Ui.Answer<CalMouPek>(d => { Ui.Field<TextBox>(d, "calmopktexB2").Text = "N"; Ui.Press(d, "calmopkbutOK1"); });
 			Ui.Call(g, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, (int)(x0 + 74 * dp + 0.5f), 100, 0));
-			TestDoc.Reg("CalMPL8S", "CalSelC1", 1);	// the mark nearest the click, 標記の変更
+			Ui.Reg("SetRegData", "CalMPL8S", "CalSelC1", 1);	// the mark nearest the click, 標記の変更
 			Ui.Answer<CalMouPek>(d => { Ui.Field<TextBox>(d, "calmopktexB2").Text = "Z"; Ui.Press(d, "calmopkbutOK1"); });
 			Ui.Call(g, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, (int)(x0 + 31 * dp + 0.5f), 100, 0));
 			// the main window's closing keeps the changed marks (closing the graph itself needs a printer under Mono)

@@ -9,10 +9,10 @@ namespace LT_8NS1.Tests
 		// shows the chooser (answered by act) and moves to the chosen place.
 		static long Jump(LT_8NS1Parent main, ViewGraf g, string item, System.Action<MTJampC> act)
 		{
-			TestDoc.Reg("MaTiJL8S", "MaTiSel0", 0);
-			TestDoc.Reg("MaTiJL8S", "MaTiCon0", 0);
-			TestDoc.Reg("MaTiJL8S", "MaTiSel1", 0);
-			TestDoc.Reg("MaTiJL8S", "MaTiCon1", 0);
+			Ui.Reg("SetRegData", "MaTiJL8S", "MaTiSel0", 0);
+			Ui.Reg("SetRegData", "MaTiJL8S", "MaTiCon0", 0);
+			Ui.Reg("SetRegData", "MaTiJL8S", "MaTiSel1", 0);
+			Ui.Reg("SetRegData", "MaTiJL8S", "MaTiCon1", 0);
 			Ui.Answer(act);
 			Ui.Click(main, item);
 			g.Update();

@@ -1,9 +1,7 @@
 // The 製造 menu's four jig items against the logger stand-in, checking the frame it received.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using FTD2XX_NET;
 using Xunit;
@@ -28,11 +26,7 @@ namespace LT_8NS1.Tests
 		{
 			Environment.SetEnvironmentVariable("LOGGER_STANDIN", saved);
 			File.Delete(file);
-			// A guard answer for a message box that must not appear is not left for other tests.
-			FieldInfo q = typeof(Ui).GetField("answers", BindingFlags.Static | BindingFlags.NonPublic);
-			((ICollection)q.GetValue(null)).GetType().GetMethod("Clear").Invoke(q.GetValue(null), null);
-			Timer t = (Timer)typeof(Ui).GetField("timer", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-			if (t != null) t.Stop();
+			Ui.Forget();   // a guard answer for a message box that must not appear is not left for other tests
 		}
 
 		static int S16(byte[] f, int o) { return (short)(f[o] | f[o + 1] << 8); }
@@ -64,7 +58,7 @@ namespace LT_8NS1.Tests
 				// The dialog refuses an empty entry and stays open.
 				Ui.Answer<manufseve>(d => {
 					for (int i = 0; i < 21; i++) Ui.Field<TextBox>(d, "manufstextB" + (i + 1)).Text = i == 4 ? "" : v[i].ToString();
-					d.BeginInvoke((Action)(() => Ui.Press(d, "manufsbutOK")));
+					Ui.Press(d, "manufsbutOK");
 				});
 				Ui.AnswerMessage();
 				Ui.Answer<manufseve>(d => {

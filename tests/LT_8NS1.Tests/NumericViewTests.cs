@@ -45,22 +45,16 @@ namespace LT_8NS1.Tests
 			}
 		}
 
-		// The program's own RegistryCon.SetRegData (the class is internal).
-		static void Reg(string grp, string name, object v)
-		{
-			typeof(LT_8NS1Parent).Assembly.GetType("LT_8NS1.RegistryCon").GetMethod("SetRegData", new[] { typeof(string), typeof(string), v.GetType() }).Invoke(null, new[] { grp, name, v });
-		}
-
 		static void NumericRegistry()
 		{
-			Reg("DisNuL8S", "DispSele", 50 << 8);
-			Reg("DisNuL8S", "DispKeta", 8);
-			Reg("DisNuL8S", "DiapDKet", 2 + (1 << 8));
-			Reg("DisNuL8S", "DnumTime", 1);
-			Reg("DisNuL8S", "Dispchch", 0x1ff);
-			Reg("DisNuL8S", "FontSize", 90);
-			Reg("DisNuL8S", "PointTim", "0");
-			for (int i = 0; i < 8; i++) Reg("Averag8S", "AveragT" + i, "1");
+			Ui.Reg("SetRegData", "DisNuL8S", "DispSele", 50 << 8);
+			Ui.Reg("SetRegData", "DisNuL8S", "DispKeta", 8);
+			Ui.Reg("SetRegData", "DisNuL8S", "DiapDKet", 2 + (1 << 8));
+			Ui.Reg("SetRegData", "DisNuL8S", "DnumTime", 1);
+			Ui.Reg("SetRegData", "DisNuL8S", "Dispchch", 0x1ff);
+			Ui.Reg("SetRegData", "DisNuL8S", "FontSize", 90);
+			Ui.Reg("SetRegData", "DisNuL8S", "PointTim", "0");
+			for (int i = 0; i < 8; i++) Ui.Reg("SetRegData", "Averag8S", "AveragT" + i, "1");
 		}
 
 		// Opens 数値表示 through the menu, the conditions dialog answered with the time column on in seconds.
@@ -228,10 +222,10 @@ namespace LT_8NS1.Tests
 				Array.Copy(s, 0, main.m_readbf, 18, 9);
 				Assert.Equal(500, main.main_GetAvDat(5, 18));
 				try {
-					for (int i = 0; i < 8; i++) Reg("Averag8S", "AveragT" + i, i == 1 ? "2" : "1");
+					for (int i = 0; i < 8; i++) Ui.Reg("SetRegData", "Averag8S", "AveragT" + i, i == 1 ? "2" : "1");
 					Assert.Equal((10 + 2 * 20 + 40) / 4.0, main.main_GetAvDat(9, 18), 9);
 				} finally {
-					Reg("Averag8S", "AveragT1", "1");
+					Ui.Reg("SetRegData", "Averag8S", "AveragT1", "1");
 				}
 				Directory.Delete(dir, true);
 			}
@@ -240,10 +234,9 @@ namespace LT_8NS1.Tests
 		[Fact]
 		public void PrintPageDialogClosesWithOKOnlyForAPageInRange()
 		{
-			Reg("DisPrL8S", "PageSetd", 1);
+			Ui.Reg("SetRegData", "DisPrL8S", "PageSetd", 1);
 			using (GetPriPage gpp = new GetPriPage(1, 3)) {
-				// The range message is shown from OK, which runs after the answer so that its own answer can come.
-				Ui.Answer<GetPriPage>(d => { Ui.Field<TextBox>(d, "getpriptexB1").Text = "9"; d.BeginInvoke((Action)(() => Ui.Press(d, "getpripbutOK"))); });
+				Ui.Answer<GetPriPage>(d => { Ui.Field<TextBox>(d, "getpriptexB1").Text = "9"; Ui.Press(d, "getpripbutOK"); });   // out of range: a message
 				Ui.AnswerMessage();
 				Ui.Answer<GetPriPage>(d => { Ui.Field<TextBox>(d, "getpriptexB1").Text = "2"; Ui.Press(d, "getpripbutOK"); });
 				Assert.Equal(DialogResult.OK, gpp.ShowDialog());

@@ -2,7 +2,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -10,24 +9,10 @@ namespace LT_8NS1.Tests
 {
 	public class RealTimeTests
 	{
-		static bool Pump(Func<bool> until, int ms)
-		{
-			DateTime end = DateTime.Now.AddMilliseconds(ms);
-			while (!until() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(10); }
-			return until();
-		}
-
-		// The program's registry (RegistryCon is internal).
-		static object Reg(string method, params object[] args)
-		{
-			Type rc = typeof(LT_8NS1Parent).Assembly.GetType("LT_8NS1.RegistryCon");
-			return rc.GetMethod(method, args.Select(a => a.GetType()).ToArray()).Invoke(null, args);
-		}
-
 		static void Options(int text, int skip)
 		{
-			Reg("SetRegData", "MainL8S", "TextSave", text);
-			Reg("SetRegData", "MainL8S", "RealSkip", skip);
+			Ui.Reg("SetRegData", "MainL8S", "TextSave", text);
+			Ui.Reg("SetRegData", "MainL8S", "RealSkip", skip);
 		}
 
 		[Fact]
@@ -42,7 +27,7 @@ namespace LT_8NS1.Tests
 					main.Show();
 					Ui.Click(main, "ltcTextSaveMenuI");                      // 記録時テキストファイルを作成 on
 					Assert.True(Ui.Field<ToolStripMenuItem>(main, "ltcTextSaveMenuI").Checked);
-					DownloadTests.AnswerFile(doc);
+					Ui.AnswerFile(doc);
 					Ui.Answer<ConSavTxet>(d => {
 						Ui.Field<CheckBox>(d, "cosvtxtchek1").Checked = true;
 						Ui.Field<CheckBox>(d, "cosvtxtchek2").Checked = false;
@@ -56,10 +41,10 @@ namespace LT_8NS1.Tests
 					});
 					Ui.Click(main, "ltcRealTimeMenuI");
 					Assert.Equal(1, main.main_sffg[120]);
-					Assert.True(Pump(() => main.Docum_long[0] >= 3, 15000));
+					Assert.True(Ui.Until(() => main.Docum_long[0] >= 3, 15000));
 					Assert.StartsWith("Point: ", Ui.Field<Label>(main.DiStopB, "label2").Text);
 					Ui.Press(main.DiStopB, "disstobbut1");
-					Assert.True(Pump(() => main.main_sffg[120] == 0, 5000));
+					Assert.True(Ui.Until(() => main.main_sffg[120] == 0, 5000));
 
 					Assert.Empty(Ui.Messages());
 					Assert.False(main.DiStopB.Visible);
@@ -106,12 +91,12 @@ namespace LT_8NS1.Tests
 					for (int i = 0; i < 5; i++) main.main_Setdefstr(i, strs[i]);
 					def8 = main.MaiGetFilDef(8);
 					main.MaidispWritDef(8);
-					DownloadTests.AnswerFile(doc);
+					Ui.AnswerFile(doc);
 					Ui.Click(main, "toolB1RealMBut");                         // no RealTimeM dialog
-					Assert.True(Pump(() => main.Docum_long[0] >= 5, 10000));
+					Assert.True(Ui.Until(() => main.Docum_long[0] >= 5, 10000));
 					Assert.Equal(1, main.Docum_int[2]);
 					Ui.Press(main.DiStopB, "disstobbut1");
-					Assert.True(Pump(() => main.main_sffg[120] == 0, 5000));
+					Assert.True(Ui.Until(() => main.main_sffg[120] == 0, 5000));
 
 					int n = (int)main.Docum_long[0];
 					double[] data = DownloadTests.Doubles(doc + "_eeu");
@@ -121,7 +106,7 @@ namespace LT_8NS1.Tests
 						for (int c = 0; c < 8; c++) Assert.Equal(rows[r][c], data[r * 9 + 1 + c], 6);
 					}
 					Ui.Click(main, "ltcRealCSkipMenuI");                      // off again, and kept off
-					Assert.Equal(0, Reg("GetRegData", "MainL8S", "RealSkip", -1));
+					Assert.Equal(0, Ui.Reg("GetRegData", "MainL8S", "RealSkip", -1));
 					Assert.Equal(0, main.main_chk1 & 4);
 				}
 			} finally {
@@ -147,7 +132,7 @@ namespace LT_8NS1.Tests
 					main.myFtdiDevice.GetRxBytesAvailable(ref q);
 					Assert.Equal(0u, q);
 					Ui.Call(main, "SetLTRealCab", 0, (byte)0x34);            // the two-channel logger streams 16-byte frames
-					Assert.True(Pump(() => { main.myFtdiDevice.GetRxBytesAvailable(ref q); return q >= 40; }, 3000));
+					Assert.True(Ui.Until(() => { main.myFtdiDevice.GetRxBytesAvailable(ref q); return q >= 40; }, 3000));
 					Assert.Equal(-3, main.RealkoDatasav());                  // 40 bytes end off the frame's checksum
 					main.main_Setsffg(117, 0);
 					Ui.Call(main, "SetLTRealCab", 4, (byte)0xab);

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -28,35 +27,6 @@ namespace LT_8NS1.Tests
 			Ui.Call(c, "OnClick", EventArgs.Empty);
 		}
 
-		// Answers the next file dialog with path, pressing its Open/Save button.
-		static void AnswerFileDialog(string path)
-		{
-			typeof(Ui).GetMethod("Answer", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] {
-				(Func<Form, bool>)(f => f.GetType().Name == "DialogForm"),
-				(Action<Form>)(f => {
-					object fd = Ui.Field<object>(f, "owner");
-					const BindingFlags all = BindingFlags.Instance | BindingFlags.NonPublic;
-					((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", all).GetValue(fd)).Text = path;
-					((Button)typeof(FileDialog).GetField("openSaveButton", all).GetValue(fd)).PerformClick();
-				}) });
-		}
-
-		// SetTempRT's registry value name in group SetRTL8S (RegistryCon is internal).
-		static string Setting(string name)
-		{
-			return (string)Registry("GetRegData", typeof(string), typeof(string)).Invoke(null, new object[] { "SetRTL8S", name });
-		}
-
-		static void Setting(string name, string value)
-		{
-			Registry("SetRegData", typeof(string), typeof(string), typeof(string)).Invoke(null, new object[] { "SetRTL8S", name, value });
-		}
-
-		static MethodInfo Registry(string method, params Type[] args)
-		{
-			return typeof(LT_8NS1Parent).Assembly.GetType("LT_8NS1.RegistryCon").GetMethod(method, args);
-		}
-
 		[Fact]
 		public void AUserTableWrittenToChannel3ReadsBackInANewDialog()
 		{
@@ -76,18 +46,16 @@ namespace LT_8NS1.Tests
 							for (int i = 0; i < v.Length; i++) Ui.Field<TextBox[]>(t, "textb")[i].Text = v[i];
 							Ui.Press(t, "setprtbutOK");
 						});
-						ConditionTests.Later(d, () => {
-							Ui.Press(d, "setofcbut3");
-							shown = Ui.Field<TextBox[]>(d, "textb1")[2].Text;
-							Ui.Answer<SetTempRT>(t => {   // a new dialog, filled from the logger's table
-								back = Column(t, "textb", 7);
-								start = t.setprtcomB3.SelectedIndex;
-								range = t.setprtcomB4.SelectedIndex;
-								Ui.Press(t, "setprtbutCancel");
-							});
-							Ui.Press(d, "setofcbut3");
-							Ui.Press(d, "setofcbutCancel");
+						Ui.Press(d, "setofcbut3");
+						shown = Ui.Field<TextBox[]>(d, "textb1")[2].Text;
+						Ui.Answer<SetTempRT>(t => {   // a new dialog, filled from the logger's table
+							back = Column(t, "textb", 7);
+							start = t.setprtcomB3.SelectedIndex;
+							range = t.setprtcomB4.SelectedIndex;
+							Ui.Press(t, "setprtbutCancel");
 						});
+						Ui.Press(d, "setofcbut3");
+						Ui.Press(d, "setofcbutCancel");
 					});
 					Ui.Click(main, "ltcMeasConSMenuI");
 					Assert.Equal("独自ﾃｰﾌﾞﾙ: 20～70℃", shown);
@@ -114,16 +82,14 @@ namespace LT_8NS1.Tests
 							Ui.Press(t, "setprtbut1");   // Ｂ定数から作成
 							Ui.Press(t, "setprtbutOK");
 						});
-						ConditionTests.Later(d, () => {
-							Ui.Press(d, "setofcbut4");
-							shown = Ui.Field<TextBox[]>(d, "textb1")[3].Text;
-							Ui.Answer<SetTempRT>(t => {
-								coef = t.GetsetprtStr(0);
-								Ui.Press(t, "setprtbutCancel");
-							});
-							Ui.Press(d, "setofcbut4");
-							Ui.Press(d, "setofcbutCancel");
+						Ui.Press(d, "setofcbut4");
+						shown = Ui.Field<TextBox[]>(d, "textb1")[3].Text;
+						Ui.Answer<SetTempRT>(t => {
+							coef = t.GetsetprtStr(0);
+							Ui.Press(t, "setprtbutCancel");
 						});
+						Ui.Press(d, "setofcbut4");
+						Ui.Press(d, "setofcbutCancel");
 					});
 					Ui.Click(main, "ltcMeasConSMenuI");
 					Assert.Equal("Ｂ定数", shown);
@@ -146,11 +112,9 @@ namespace LT_8NS1.Tests
 							Ui.Field<ListBox>(o, "oththrlisB1").SelectedIndex = 0;   // LT-ST03
 							Ui.Press(o, "oththrbutOK");
 						});
-						ConditionTests.Later(d, () => {
-							Ui.Press(d, "setofcbut3");
-							probe = Ui.Field<TextBox[]>(d, "textb1")[2].Text;
-							Ui.Press(d, "setofcbutCancel");
-						});
+						Ui.Press(d, "setofcbut3");
+						probe = Ui.Field<TextBox[]>(d, "textb1")[2].Text;
+						Ui.Press(d, "setofcbutCancel");
 					});
 					Ui.Click(main, "ltcMeasConSMenuI");
 					Assert.Equal("ＪＩＳ:６ｋΩ(０℃): -80～100℃", ch1);     // no range in the sources: the widest
@@ -177,10 +141,8 @@ namespace LT_8NS1.Tests
 							rows = Column(t, "labelt", 14);
 							Ui.Press(t, "setprtbutCancel");
 						});
-						ConditionTests.Later(d, () => {
-							Ui.Press(d, "setofcbut1");
-							Ui.Press(d, "setofcbutCancel");
-						});
+						Ui.Press(d, "setofcbut1");
+						Ui.Press(d, "setofcbutCancel");
 					});
 					Ui.Click(main, "ltcMeasConSMenuI");
 					Assert.Empty(Ui.Messages());
@@ -197,8 +159,8 @@ namespace LT_8NS1.Tests
 			string dir = Path.Combine(Path.GetTempPath(), "lt8ns1-rtt-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(dir);
 			string file = Path.Combine(dir, "probe.rtt");
-			Setting("SavDiret", dir);   // the file dialogs start in the folder of the last .rtt file
-			Setting("SaveFiNa", "");
+			Ui.Reg("SetRegData", "SetRTL8S", "SavDiret", dir);   // the file dialogs start in the folder of the last .rtt file
+			Ui.Reg("SetRegData", "SetRTL8S", "SaveFiNa", "");
 			try {
 				ConditionTests.WithLogger(Sensors, () => {
 					using (LT_8NS1Parent main = new LT_8NS1Parent()) {
@@ -213,34 +175,28 @@ namespace LT_8NS1.Tests
 								t.setprtcomB4.SelectedIndex = 0;
 								string[] v = { "90000", "52000", "31000", "19000" };
 								for (int i = 0; i < v.Length; i++) Ui.Field<TextBox[]>(t, "textb")[i].Text = v[i];
-								AnswerFileDialog(file);
-								ConditionTests.Later(t, () => {
-									Ui.Press(t, "setprtbut7");   // 外部ファイル記録
-									Ui.Press(t, "setprtbutCancel");
-								});
+								Ui.AnswerFile(file);
+								Ui.Press(t, "setprtbut7");   // 外部ファイル記録
+								Ui.Press(t, "setprtbutCancel");
 							});
-							ConditionTests.Later(d, () => {
-								Ui.Press(d, "setofcbut1");
-								Ui.Answer<SetTempRT>(t => {   // a new dialog: load it
-									Tick(Ui.Field<CheckBox>(t, "setprtcheckB2"));
-									AnswerFileDialog(file);
-									ConditionTests.Later(t, () => {
-										Ui.Press(t, "setprtbut6");   // 外部ファイル読込
-										back = Column(t, "textb", 5);
-										start = t.setprtcomB3.SelectedIndex;
-										Ui.Press(t, "setprtbutCancel");
-									});
-								});
-								Ui.Press(d, "setofcbut1");
-								Ui.Press(d, "setofcbutCancel");
+							Ui.Press(d, "setofcbut1");
+							Ui.Answer<SetTempRT>(t => {   // a new dialog: load it
+								Tick(Ui.Field<CheckBox>(t, "setprtcheckB2"));
+								Ui.AnswerFile(file);
+								Ui.Press(t, "setprtbut6");   // 外部ファイル読込
+								back = Column(t, "textb", 5);
+								start = t.setprtcomB3.SelectedIndex;
+								Ui.Press(t, "setprtbutCancel");
 							});
+							Ui.Press(d, "setofcbut1");
+							Ui.Press(d, "setofcbutCancel");
 						});
 						Ui.Click(main, "ltcMeasConSMenuI");
 						Assert.Empty(Ui.Messages());
 						Assert.Equal(new[] { "90000", "52000", "31000", "19000", "" }, back);
 						Assert.Equal(5, start);
-						Assert.Equal(dir, Setting("SavDiret"));   // the folder it starts in next time
-						Assert.Equal("probe.rtt", Setting("SaveFiNa"));
+						Assert.Equal(dir, Ui.Reg("GetRegData", "SetRTL8S", "SavDiret"));   // the folder it starts in next time
+						Assert.Equal("probe.rtt", Ui.Reg("GetRegData", "SetRTL8S", "SaveFiNa"));
 					}
 				});
 			} finally {

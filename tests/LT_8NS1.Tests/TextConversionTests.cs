@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -63,35 +62,6 @@ namespace LT_8NS1.Tests
 			return main;
 		}
 
-		// Answers the next file dialog (under Mono a CommonDialog.DialogForm) with a name and type.
-		internal static void AnswerFileDialog(string path, int itype)
-		{
-			MethodInfo m = typeof(Ui).GetMethod("Answer", BindingFlags.NonPublic | BindingFlags.Static, null,
-				new[] { typeof(Func<Form, bool>), typeof(Action<Form>) }, null);
-			Func<Form, bool> match = f => f.GetType().Name == "DialogForm";
-			Action<Form> act = f => {
-				BindingFlags bf = BindingFlags.Instance | BindingFlags.NonPublic;
-				object fd = f.GetType().GetField("owner", bf).GetValue(f);
-				((ComboBox)typeof(FileDialog).GetField("fileTypeComboBox", bf).GetValue(fd)).SelectedIndex = itype;
-				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", bf).GetValue(fd)).Text = path;
-				((Button)typeof(FileDialog).GetField("openSaveButton", bf).GetValue(fd)).PerformClick();
-			};
-			m.Invoke(null, new object[] { match, act });
-		}
-
-		// RegistryCon is internal to the program: its SetRegData/GetRegData through reflection.
-		internal static void SetReg(string grp, string name, object v)
-		{
-			Type reg = typeof(LT_8NS1Parent).Assembly.GetType("LT_8NS1.RegistryCon");
-			reg.GetMethod("SetRegData", new[] { typeof(string), typeof(string), v.GetType() }).Invoke(null, new[] { grp, name, v });
-		}
-
-		internal static int GetReg(string grp, string name)
-		{
-			Type reg = typeof(LT_8NS1Parent).Assembly.GetType("LT_8NS1.RegistryCon");
-			return (int)reg.GetMethod("GetRegData", new[] { typeof(string), typeof(string), typeof(int) }).Invoke(null, new object[] { grp, name, -1 });
-		}
-
 		[Fact]
 		public void TextConversionWritesTheChosenRangeToACsvWithHeadingAndTime()
 		{
@@ -99,13 +69,13 @@ namespace LT_8NS1.Tests
 				File.Delete(main.MaiGetFilDef(0));
 				// What the dialog's OK saved last time: seconds, csv, 計測時刻, heading; 2 / 4 decimals;
 				// channels 1, 2, 5 and the average; range 10..29 s.
-				SetReg("ConvTL8S", "CalVBase", 1 | 1 << 4 | 7 << 8 | 0x1000);
-				SetReg("ConvTL8S", "Decimpoi", 2 | 4 << 8);
-				SetReg("ConvTL8S", "convchan", 0x113);
-				SetReg("ConvTL8S", "CalTimSt", "10");
-				SetReg("ConvTL8S", "CalTimEd", "29");
-				SetReg("Averag8S", "AveragT0", "1");
-				SetReg("Averag8S", "AveragT1", "3");
+				Ui.Reg("SetRegData", "ConvTL8S", "CalVBase", 1 | 1 << 4 | 7 << 8 | 0x1000);
+				Ui.Reg("SetRegData", "ConvTL8S", "Decimpoi", 2 | 4 << 8);
+				Ui.Reg("SetRegData", "ConvTL8S", "convchan", 0x113);
+				Ui.Reg("SetRegData", "ConvTL8S", "CalTimSt", "10");
+				Ui.Reg("SetRegData", "ConvTL8S", "CalTimEd", "29");
+				Ui.Reg("SetRegData", "Averag8S", "AveragT0", "1");
+				Ui.Reg("SetRegData", "Averag8S", "AveragT1", "3");
 				string outf = Path.Combine(dir, "out.csv");
 				bool[] shown = new bool[4];
 				Ui.Answer<ConvertText>(d => {
@@ -113,9 +83,9 @@ namespace LT_8NS1.Tests
 					shown[1] = Ui.Field<TextBox>(d, "covtxttexB2").Text == "10" && Ui.Field<TextBox>(d, "covtxttexB3").Text == "29";
 					shown[2] = Ui.Field<CheckBox>(d, "covtxtchkch5").Checked && Ui.Field<CheckBox>(d, "covtxtchkch9").Checked && !Ui.Field<CheckBox>(d, "covtxtchkch3").Checked;
 					shown[3] = Ui.Field<CheckBox>(d, "covtxtchek1").Checked;
-					AnswerFileDialog(outf, 1);
-					// after this answer returns, so that the timer can answer the file dialog
-					d.BeginInvoke((Action)(() => { Ui.Press(d, "covtxtbut1"); Ui.Press(d, "covtxtbutOK"); }));
+					Ui.AnswerFile(outf, 1);
+					Ui.Press(d, "covtxtbut1");
+					Ui.Press(d, "covtxtbutOK");
 				});
 				Ui.Click(main, "dapTextConvMenuI");
 
@@ -132,7 +102,7 @@ namespace LT_8NS1.Tests
 					Assert.Equal(Ch5(r).ToString("F4"), c[3]);
 					Assert.Equal(((Ch1(r) + 3 * Ch2(r)) / 4).ToString("F2"), c[4]);
 				}
-				Assert.Equal(0x113, GetReg("ConvTL8S", "convchan"));
+				Assert.Equal(0x113, Ui.Reg("GetRegData", "ConvTL8S", "convchan", -1));
 			}
 		}
 
