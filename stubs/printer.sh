@@ -1,5 +1,6 @@
-# Source this before the tests: starts a private CUPS server with one PostScript queue that
-# prints to /dev/null, so that the views' page setup, preview and printing have a printer.
+# The printer stand-in: a private CUPS server with one PostScript queue that prints to /dev/null,
+# so that the views' page setup, preview and printing have a printer. Source it before the tests,
+# or before the program starts on a machine with no printer.
 # Needs the Debian packages cups-daemon, cups-client and cups-ppdc.
 LT8_CUPS=$(mktemp -d /tmp/lt8cups.XXXXXX)
 mkdir -p "$LT8_CUPS/spool" "$LT8_CUPS/cache" "$LT8_CUPS/state" "$LT8_CUPS/tmp" "$LT8_CUPS/log" "$LT8_CUPS/ppd"
