@@ -1194,7 +1194,7 @@ namespace LT_8NS1
 			mtj.SetmatjapInt(0, RegistryCon.RegGetMaTiJap(isel == 3 ? 2 : 0));
 			mtj.SetmatjapInt(1, RegistryCon.RegGetMaTiJap(isel == 3 ? 3 : 1));
 			mtj.MaTiJampSet();
-			if (mtj.ShowDialog() == DialogResult.OK && mtj.GetmatjapDat(-1) == 0) {
+			if (mtj.ShowDialog() == DialogResult.OK && mtj.GetmatjapDat(-1) == 0 && mtj.GetmatjapDat(0) >= 0) {	// 空の一覧では移動しない
 				lret = GetDoc_AryLon13(mtj.GetmatjapDat(0), isel);
 			}
 			mtj.Dispose();

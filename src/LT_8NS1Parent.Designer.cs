@@ -397,6 +397,7 @@ namespace LT_8NS1
             this.graCondSMenuI.Name = "graCondSMenuI";
             this.graCondSMenuI.Size = new System.Drawing.Size(204, 22);
             this.graCondSMenuI.Text = "表示条件の変更(&H)...";
+            this.graCondSMenuI.Click += new System.EventHandler(this.graCondSMenuI_Click);
             // 
             // ltcontrolMenuItem
             // 

@@ -1300,6 +1300,14 @@ Skip:
 			ActiveMdiChild.Update();
 		}
 
+		private void graCondSMenuI_Click(object sender, EventArgs e)
+		{
+			if (ActiveMdiChild != null) {		// 表示条件の変更
+				main_sffg[116] = 3;
+				ActiveMdiChild.Invalidate();
+			}
+		}
+
 		private void toolB1PrintBut_Click(object sender, EventArgs e)
 		{
 			main_sffg[116] = 16;				// 一ページ印刷

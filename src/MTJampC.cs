@@ -103,17 +103,18 @@ namespace LT_8NS1
 			// point when the text is read back.
 			commen=commen.Trim(cha2);
 			str24=commen+"\n"+comtxt;
-			if(irw==1){
+			// With no row selected (an empty list) nothing is written, and the boxes clear.
+			if(irw==1 && imtjp_itmn>=0){
 				// List row n is entry n, the same entry whose position the row shows.
 				mainWind.SetDoc_AryStr24(imtjp_itmn,(imtjp_sele+1),str24);
 				mainWind.SetDoc_Dint(200+imtjp_sele,1);
 			}
-			else if(irw==2){
+			else if(irw==2 && matjaplistB1.SelectedIndex>=0){
 				mainWind.SetDoc_AryStr24(matjaplistB1.SelectedIndex,(imtjp_sele+1),str24);
 				mainWind.SetDoc_Dint(200+imtjp_sele,1);
 			}
 			if(irw<2){
-				str24=mainWind.GetDoc_AryStr24(matjaplistB1.SelectedIndex,(imtjp_sele+1));
+				str24=matjaplistB1.SelectedIndex<0 ? null : mainWind.GetDoc_AryStr24(matjaplistB1.SelectedIndex,(imtjp_sele+1));
 				// An empty or null entry clears both boxes rather than leaving the previous item's
 				// text.
 				if(str24==null || str24.Length<1){

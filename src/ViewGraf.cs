@@ -2392,7 +2392,6 @@ namespace LT_8NS1
 			grfg.DrawLine(pen, 0, m_NgcVCuUp, m_vgrfCliS.Width - vScrollBar1.Width, m_NgcVCuUp);
 			grfg.ResetTransform();
 			fnt.Dispose();
-			grfg.Dispose();
 		}
 
 		/// <summary>

@@ -1564,7 +1564,6 @@ namespace LT_8NS1
 			}
 			grf.ResetTransform();			// スケーリングのリセット
 			fontMS95.Dispose();
-			grf.Dispose();
 		}
 
 		private void printDocument1_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)

@@ -55,6 +55,27 @@ namespace LT_8NS1.Tests
 			}
 		}
 
+		// A document with one recording and no marks: both jumps open an empty chooser, with no
+		// error, and OK leaves the view where it was.
+		[Fact]
+		public void BothJumpsOnADocumentWithoutMarksOrRecordingsOpenAnEmptyChooser()
+		{
+			using (LT_8NS1Parent main = TestDoc.Open(300)) {
+				foreach (System.Collections.ArrayList al in new[] { main.doc_arrayl1, main.doc_arrayl2, main.doc_arrayl3, main.doc_arrayl4 }) al.Clear();
+				ViewGraf g = TestDoc.OpenGraph(main, "100");
+				foreach (string item in new[] { "graMarkJMenuI", "graMuJReJMenuI" }) {
+					long start = Jump(main, g, item, d => {
+						Assert.Empty(Ui.Field<ListBox>(d, "matjaplistB1").Items);
+						Assert.Equal("", Ui.Field<TextBox>(d, "matjaptexB1").Text);
+						Ui.Press(d, "matjapbutOK");
+					});
+					Assert.Equal(0, start);
+				}
+				Assert.Empty(Ui.Messages());
+				Assert.Empty(main.doc_arrayl4);
+			}
+		}
+
 		[Fact]
 		public void CancelLeavesTheViewWhereItWas()
 		{

@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -141,6 +143,98 @@ namespace LT_8NS1.Tests
 				Assert.Equal(new[] { "00000", "21.00", "22.00", "23.00", "100.0", "22.00" }, Row(view, 0));
 				Assert.Equal(new[] { "00004", "21.40", "22.40", "23.40", "104.0", "22.40" }, Row(view, 4));
 				Directory.Delete(dir, true);
+			}
+		}
+
+		// 表示条件の変更 in the main menu opens the conditions of the active view, numeric or graph;
+		// with no view it does nothing.
+		[Fact]
+		public void MenuConditionsOpenTheDialogOfTheActiveView()
+		{
+			using (LT_8NS1Parent main = new LT_8NS1Parent()) {
+				main.Show();
+				Ui.Click(main, "graCondSMenuI");
+				string dir = MakeDoc(main, 2);
+				ViewText1 view = OpenView(main);
+				Ui.Answer<DisNumSCon>(d => {
+					Ui.Field<ComboBox>(d, "disnumcomB3").SelectedIndex = 2;
+					Ui.Press(d, "disnumbutOK");
+				});
+				Ui.Click(main, "graCondSMenuI");
+				view.Update();
+				Assert.Equal(2, Ui.Field<int>(view, "m_viewTimB"));
+				ViewGraf g = TestDoc.OpenGraph(main, "100");
+				bool asked = false;
+				Ui.Answer<DisNGRSCon>(d => { asked = true; Ui.Press(d, "disngrbutCancel"); });
+				Ui.Click(main, "graCondSMenuI");
+				g.Update();
+				Assert.True(asked);
+				Assert.Equal(0, main.main_sffg[116]);
+				Directory.Delete(dir, true);
+			}
+		}
+
+		static int PrintedJobs()
+		{
+			ProcessStartInfo psi = new ProcessStartInfo("lpstat", "-W completed -o") { RedirectStandardOutput = true, UseShellExecute = false };
+			using (Process p = Process.Start(psi)) {
+				string s = p.StandardOutput.ReadToEnd();
+				p.WaitForExit();
+				return s.Split('\n').Count(l => l.Trim().Length > 0);
+			}
+		}
+
+		// 印刷 of a two-page numeric view (its menu item, the print dialog answered with OK) and 印刷
+		// of a graph (toolbar) reach the print queue of stubs/printer.sh, and the views go on drawing.
+		[Fact]
+		public void PrintingTheNumericPagesAndTheGraphReachesThePrintQueue()
+		{
+			using (LT_8NS1Parent main = new LT_8NS1Parent()) {
+				main.Show();
+				string dir = MakeDoc(main, 2);
+				int before = PrintedJobs();
+				ViewText1 view = OpenView(main);                  // 60 points at 50 rows a page
+				Ui.Answer(f => f.GetType().Name == "DialogForm", f => Ui.Field<Button>(Ui.Field<object>(f, "owner"), "accept_button").PerformClick());
+				Ui.Click(view, "menuFPrit");
+				ViewGraf g = TestDoc.OpenGraph(main, "100");
+				Ui.Click(main, "toolB1PrintBut");
+				Assert.True(Ui.Until(() => PrintedJobs() == before + 2, 20000));
+				Assert.Empty(Ui.Messages());
+				view.Refresh();
+				g.Refresh();
+				Assert.Equal(new[] { "00001", "0.5", "21.10", "22.10", "23.10", "101.0", "22.10" }, Row(view, 1));
+				Directory.Delete(dir, true);
+			}
+		}
+
+		// What the numeric and jump dialogs store comes back in the next one: both numeric columns
+		// (データ数 and 時間) and the jump unit 時刻.
+		[Fact]
+		public void CheckedColumnsAndTheJumpUnitComeBackInTheNextDialog()
+		{
+			using (LT_8NS1Parent main = TestDoc.Open(300)) {
+				ViewText1 view = OpenView(main);                  // データ数 from the registry, 時間 checked
+				bool[] shown = null;
+				Ui.Answer<DisNumSCon>(d => {
+					shown = new[] { Ui.Field<CheckBox>(d, "disnumchek1").Checked, Ui.Field<CheckBox>(d, "disnumchek2").Checked };
+					Ui.Press(d, "disnumbutCancel");
+				});
+				Ui.Click(main, "graNumerMenuI");
+				Assert.Equal(new[] { true, true }, shown);
+				Ui.Answer<MTJampC>(d => {
+					Ui.Field<ComboBox>(d, "matjapcomB1").SelectedIndex = 5;
+					Ui.Press(d, "matjapbutOK");
+				});
+				Ui.Click(main, "graMarkJMenuI");
+				view.Update();
+				int unit = -1;
+				Ui.Answer<MTJampC>(d => {
+					unit = Ui.Field<ComboBox>(d, "matjapcomB1").SelectedIndex;
+					Ui.Press(d, "matjapbutCancel");
+				});
+				Ui.Click(main, "graMarkJMenuI");
+				view.Update();
+				Assert.Equal(5, unit);
 			}
 		}
 
