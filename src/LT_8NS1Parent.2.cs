@@ -663,6 +663,7 @@ namespace LT_8NS1
 		private void datsvreIni1(string filn,byte[] bc3r)
         {
           int lb;
+          DocViewClose();                           // それまでの文書を閉じる
           // All per-document arrays are cleared, and doc_Headary is refilled with 128 empty
           // strings so that indexes 5 to 9 set later are valid.
           for(lb=0;lb<256;lb++){Docum_int[lb]=0;}
@@ -675,6 +676,8 @@ namespace LT_8NS1
    		   String ki = filn.Remove(la, (filn.Length - la));
 		   RegistryCon.SetRegData("OpenFL8S","SavDiret",ki);     // 次回はこのディレクトリから
           Docum_savnam=filn;                        // 記憶文書に表示	
+          ClrDoc_AryLon13All(1);                    // 記録の先頭とマークはロガーから読んだものだけ
+          ClrDoc_AryLon13All(3);
           filItemAdd(filn,0);    // file下部の名称追加  datsIni1()(名称で記憶するだけ)
           // This must run before the channel-count check below, because it sets Docum_long[120]
           // from the word at offset 86.

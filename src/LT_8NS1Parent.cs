@@ -1085,11 +1085,18 @@ Skip:
 			}
 		}
 
-		// 文書を開いて表示
-		private void DocFileOpen(string filn)
+		// 開いている文書のビューを閉じ（表示条件はその文書に記憶）、変更されたマークを書込む
+		private void DocViewClose()
 		{
 			foreach (Form fm in MdiChildren) fm.Close();
 			DocMarkSave();
+			idiscoun[1] = idiscoun[2] = 0;
+		}
+
+		// 文書を開いて表示
+		private void DocFileOpen(string filn)
+		{
+			DocViewClose();
 			Docum_savnam = filn;
 			if (FReadd(0, 0, 0, 0, 0) < 0) {
 				MessageBox.Show("ＬＴ－２００Ｓのデータファイルを開けません。\n" + filn);
@@ -1103,7 +1110,6 @@ Skip:
 			InitDocmSet(0);
 			filItemAdd(filn, 0);
 			filMenuSet(1);
-			idiscoun[1] = idiscoun[2] = 0;
 			string[] sdis = filGrafrecMenuI.Checked ? Directory.GetFiles(Path.GetDirectoryName(filn), Path.GetFileName(filn) + "_dis?_*") : new string[0];
 			Array.Sort(sdis);
 			foreach (string sfn in sdis) {                         // 文書と記憶したビューを再構成

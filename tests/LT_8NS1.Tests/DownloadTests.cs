@@ -180,6 +180,45 @@ namespace LT_8NS1.Tests
 			}
 		}
 
+		// A download over an open document takes its place: the old graph closes (its settings kept
+		// under its own name, its changed marks written), and the new document has one graph and only
+		// what the logger gave: no recording starts of the old one, no marks.
+		[Fact]
+		public void DownloadOverAnOpenDocumentClosesItsViewsAndKeepsNoneOfItsLists()
+		{
+			string dir = NewDir(), old = Environment.GetEnvironmentVariable("LOGGER_STANDIN");
+			try {
+				StandIn(dir, "logger8.txt");
+				string two = Path.Combine(dir, "two.ls8");
+				using (LT_8NS1Parent main = new LT_8NS1Parent()) {
+					main.Show();
+					main.main_chk1 = 0;
+					Ui.AnswerFile(two);
+					Ui.Click(main, "ltcDataSaveMenuI");                  // two recordings
+					main.doc_arrayl3.AddRange(new object[] { 0L, 10L, 31L });   // a mark, as the graph sets it
+					main.doc_arrayl4.AddRange(new object[] { "", "M\nmark", "" });
+					main.docdis_int[203] = 1;
+					Ui.AnswerFile(two);
+					Ui.Click(main, "filOpenMenuI");
+					Assert.Equal(3, main.doc_arrayl3.Count);
+
+					StandIn(NewDir(), null, "model 1\nclock 2024-05-20 14:30:00\nchannel 1 0x0001 0\nrecord 2024-05-20 10:00:00 3\n1\n2\n3\n");
+					Ui.AnswerFile(Path.Combine(dir, "one8.ls8"));
+					Ui.Click(main, "ltcDataSaveMenuI");
+
+					Assert.Empty(Ui.Messages());
+					ViewGraf g = Assert.Single(main.MdiChildren.OfType<ViewGraf>());
+					Assert.StartsWith("1:", g.Text);
+					Assert.True(File.Exists(two + "_dis2_1"));
+					Assert.Empty(main.doc_arrayl1);
+					Assert.Empty(main.doc_arrayl3);
+					Assert.Empty(main.doc_arrayl4);
+				}
+			} finally {
+				Environment.SetEnvironmentVariable("LOGGER_STANDIN", old);
+			}
+		}
+
 		[Fact]
 		public void DownloadIsRefusedWithoutALoggerAndWhileMeasuring()
 		{
