@@ -114,7 +114,7 @@ namespace LT_8NS1
             this.helpMenuItem,
             this.manufactMenuI});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
-            this.menuStrip1.MdiWindowListItem = this.dispMenuItem;
+            this.menuStrip1.MdiWindowListItem = this.windowMenuItem;
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(876, 24);
             this.menuStrip1.TabIndex = 1;

@@ -310,8 +310,8 @@ Skip:
 				main_sffg[120] = 0;
 				Outd:
 				DelayMSec(10);
-				// The closing command always goes to the device, including after an error jump, so
-				// the logger leaves download mode.
+				// The closing command always goes to the device, including after an error jump or
+				// an exception (below), so the logger leaves download mode.
 				GetLTDataSav(0, 0x8000);
 				EGCommClose(0, 0);
 			}//foo_try
@@ -319,6 +319,8 @@ Skip:
 			{
 				MessageBox.Show("Error1014: " + er.Message);
 				ig = 1;
+				GetLTDataSav(0, 0x8000);
+				EGCommClose(0, 0);
 			}//fin_try
 			if (ig > 0) main_sffg[120] = -2;
 			if (ierr == 1) main_sffg[120] = -1;
@@ -669,6 +671,8 @@ Skip:
 			{
 				MessageBox.Show("Error1012: " + er.Message);
 				ig = 1;
+				GetLTDataSav(0, 0x8000);
+				EGCommClose(0, 0);
 			}//fin_try
 			if (ig > 0) main_sffg[120] = -2;
 			if (ierr == 1) main_sffg[120] = -1;

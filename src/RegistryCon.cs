@@ -547,10 +547,9 @@ namespace LT_8NS1
             try
             {
                 string sstt = @"Software\Local AppWizard-Generated Applications\LT_8NS1\" + st1;
-                RegistryKey regkR;
-                if ((regkR = regk.OpenSubKey(sstt, false)) != null)
+                using (RegistryKey regkR = regk.OpenSubKey(sstt, false))
                 {
-                    idef = (int)regkR.GetValue(st2, idef);
+                    if (regkR != null) idef = (int)regkR.GetValue(st2, idef);
                 }
                 return idef;
             }
@@ -569,10 +568,9 @@ namespace LT_8NS1
             try
             {
                 string sstt = @"Software\Local AppWizard-Generated Applications\LT_8NS1\" + st1;
-                RegistryKey regkR;
-                if ((regkR = regk.OpenSubKey(sstt, false)) != null)
+                using (RegistryKey regkR = regk.OpenSubKey(sstt, false))
                 {
-                    string sdef = (string)regkR.GetValue(st2);
+                    string sdef = regkR == null ? null : (string)regkR.GetValue(st2);
                     if (sdef != null) return sdef;
                 }
                 return "";
@@ -592,11 +590,10 @@ namespace LT_8NS1
             try
             {
                 string sstt = @"Software\Local AppWizard-Generated Applications\LT_8NS1\" + st1;
-                regk.CreateSubKey(sstt);
+                regk.CreateSubKey(sstt).Close();
 
-                RegistryKey regkR;
-                regkR = regk.OpenSubKey(sstt, true);
-                regkR.SetValue(st2, ida);
+                using (RegistryKey regkR = regk.OpenSubKey(sstt, true))
+                    regkR.SetValue(st2, ida);
             }
             catch
             {
@@ -607,11 +604,10 @@ namespace LT_8NS1
             try
             {
                 string sstt = @"Software\Local AppWizard-Generated Applications\LT_8NS1\" + st1;
-                regk.CreateSubKey(sstt);
+                regk.CreateSubKey(sstt).Close();
 
-                RegistryKey regkR;
-                regkR = regk.OpenSubKey(sstt, true);
-                regkR.SetValue(st2, sda);
+                using (RegistryKey regkR = regk.OpenSubKey(sstt, true))
+                    regkR.SetValue(st2, sda);
             }
             catch
             {

@@ -132,6 +132,12 @@ namespace LT_8NS1
 				{
 					components.Dispose();
 				}
+				// 描画用のイメージ、フォント、ブラシ、ペン
+				foreach (IDisposable idis in new IDisposable[] { grfxBm, grfbitmap, m_vgrfFont, m_vgrfCurF,
+					brush, rbrush, gbrush, abrush, mbrush, wbrush, pen, mpen, rpen, bpen, dpen, tmpen })
+				{
+					if (idis != null) idis.Dispose();
+				}
 			}
 			base.Dispose( disposing );
 		}
@@ -1172,6 +1178,7 @@ namespace LT_8NS1
 			iregrns = 65536 / uix;
 
 			iloop = 0;
+			if (tmpen != null) tmpen.Dispose();
 			tmpen = new Pen(Color.Black);
 			if (m_NgcMaxch > 0)
 			{
@@ -1236,6 +1243,7 @@ namespace LT_8NS1
 						if (iloop != iv)
 						{
 							iloop = iv;
+							if (tmpen != null) tmpen.Dispose();
 							tmpen = new Pen(RegistryCon.RegGetIntoCol(iloop));
 						}
 						lw = 0;
@@ -2365,6 +2373,7 @@ namespace LT_8NS1
 				printDocument1.PrinterSettings = mainWind.maiprnset;
 				PPD.Document = printDocument1;
 				PPD.ShowDialog();
+				PPD.Dispose();
 				m_vgrfinif = 2;
 				Invalidate();
 			}
@@ -2611,6 +2620,7 @@ namespace LT_8NS1
 						RectangleF	rtwr = new RectangleF(20, 0, fiw, m_vgrDSize.Height);
 						iz = (int)((m_NgcVdyfl * 2 - 2) / m_vgrDSize.Height);
 						icol = 0;
+						if (tmpen != null) tmpen.Dispose();
 						tmpen = new Pen(RegistryCon.RegGetIntoCol(icol));				//戻す
 						for (iv = 0; iv < m_NgcMaxch; iv++)
 						{
@@ -2662,6 +2672,7 @@ namespace LT_8NS1
 							if (icol != iv2)
 							{
 								icol = iv2;
+								if (tmpen != null) tmpen.Dispose();
 								tmpen = new Pen(RegistryCon.RegGetIntoCol(icol));
 							}
 							m_vgrfPoi[iw].Y = m_grfreadd[iw, iv];

@@ -119,6 +119,34 @@ namespace LT_8NS1.Tests
 			}
 		}
 
+		// A text file that cannot be written ends the download with its message, and the logger still
+		// gets the closing command and the port is closed.
+		[Fact]
+		public void ADownloadThatFailsOnItsTextFileStillEndsTheLoggersDownloadAndClosesThePort()
+		{
+			string dir = NewDir(), old = Environment.GetEnvironmentVariable("LOGGER_STANDIN");
+			try {
+				StandIn(dir, "logger8.txt");
+				Directory.CreateDirectory(Path.Combine(dir, "dl8TEXT.txt"));
+				using (LT_8NS1Parent main = new LT_8NS1Parent()) {
+					main.Show();
+					main.main_chk1 = 2;
+					Ui.AnswerFile(Path.Combine(dir, "dl8.ls8"));
+					Ui.Answer<ConSavTxet>(d => Ui.Press(d, "cosvtxtbutOK"));
+					Ui.AnswerMessage();
+					Ui.Click(main, "ltcDataSaveMenuI");
+
+					Assert.Contains(Ui.Messages(), m => m.StartsWith("Error1012: "));
+					Assert.Empty(main.MdiChildren);
+					byte[] last = FTD2XX_NET.FTDI.LastFrame(0x66);
+					Assert.Equal(0x8000, last[8] | last[9] << 8);
+					Assert.False(Ui.Field<FTD2XX_NET.FTDI>(main, "myFtdiDevice").IsOpen);
+				}
+			} finally {
+				Environment.SetEnvironmentVariable("LOGGER_STANDIN", old);
+			}
+		}
+
 		[Fact]
 		public void TwoChannelDownloadFromTheToolbarWritesEachRecording()
 		{
