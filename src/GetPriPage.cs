@@ -108,18 +108,17 @@ namespace LT_8NS1
             label2.Text = ista + " ～ " + iend;
 
             // The stored page is reused only when it lies inside the current range; otherwise it
-            // falls back to 1, even when ista is above 1.
+            // falls back to the first page, ista.
             prinpa_page = RegistryCon.GetRegData("DisPrL8S", "PageSetd",1);
             if (prinpa_page < ista || prinpa_page > iend)
-                prinpa_page = 1;
+                prinpa_page = ista;
 
             getpriptexB1.Text = prinpa_page.ToString();
         }
 
         private void getpripbutOK_Click(object sender, System.EventArgs e)
         {
-            // prinpa_page holds the last text that parsed as an integer, so non-numeric input
-            // leaves the previous value and passes this check.
+            // Non-numeric input has set prinpa_page below the range, so it fails this check.
             if (prinpa_page < pri_ista || prinpa_page > pri_iend) {
                 MessageBox.Show("設定が範囲外です。");
                 return;
@@ -133,10 +132,11 @@ namespace LT_8NS1
         private void getpriptexB1_TextChanged(object sender, EventArgs e)
         {
             try {
-                // Unparsable text is ignored and prinpa_page keeps its prior value.
                 prinpa_page = Convert.ToInt32(getpriptexB1.Text);
             }
             catch {
+                // Unparsable text counts as out of range, so OK rejects it.
+                prinpa_page = pri_ista - 1;
             }
         }
     }

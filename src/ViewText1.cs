@@ -89,6 +89,11 @@ namespace LT_8NS1
 				{
 					components.Dispose();
 				}
+				brush.Dispose();
+				rbrush.Dispose();
+				dbrush.Dispose();
+				pen.Dispose();
+				m_viewFont.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -368,6 +373,8 @@ namespace LT_8NS1
 			if(i < 30 || i > 1000){
 				i = 90;
 			}
+			if(m_viewFont != null){
+				m_viewFont.Dispose();}
 			m_viewFont = new Font(vt1dis_stri[0],i / 10.0f);
 		}
 		// 表示初期化
@@ -512,8 +519,6 @@ namespace LT_8NS1
 					m_viewinif = 0;
 				}
 				vScrollBar1.Value = DocSetScrVal(vt1dis_long[0],vt1dis_long[1]);
-				// The paint graphics are disposed here, so nothing after this may draw with grf.
-				grf.Dispose();
 			}
 		}
 		// 行数の計算
@@ -1165,13 +1170,17 @@ namespace LT_8NS1
 							try{
 								double dda = Convert.ToDouble(vt1dis_stdc.ToString());
 								j = ViewText1_1DataWr(dda);
-							}catch{}
+							}catch{
+								MessageBox.Show("正しく書き込めません");
+								j = 0;
+							}
 						}
 					}
 					if(e.KeyData == Keys.Down || e.KeyData == Keys.Return){
 						// Step when the cursor runs off the bottom: half a screen, and at least 1.
-						// j is 1 after a successful write, and 0 if the write failed and Return
-						// was pressed, which leaves the cursor where it is.
+						// j is 1 after a successful write, and 0 if the typed text is not a number
+						// or the write failed and Return was pressed, which leaves the cursor where
+						// it is.
 						int imax = m_viewmxLi / 2 * j;
 						if(imax == 0){
 							imax = 1;
@@ -1533,6 +1542,7 @@ namespace LT_8NS1
 				if(m_viewPrPa > 3){
 					m_viewPrPa = 3;}
 				printPrev.ShowDialog();
+				printPrev.Dispose();
 				m_viewinif = -1;
 				this.Invalidate();
 			}

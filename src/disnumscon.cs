@@ -475,6 +475,8 @@ namespace LT_8NS1
 				}
 				catch
 				{
+					MessageBox.Show("表示桁数は３～３０にして下さい。") ;
+					disnumtexB2.Text = idisn_Tket.ToString() ;
 				}
 			}
 		}
@@ -674,8 +676,10 @@ namespace LT_8NS1
 
 				long	rrr ;
 				// In the time-of-day unit the current text is turned into a position and that
-				// record is read, so the picker opens at the time now shown.
+				// record is read, so the picker opens at the time now shown. An unresolvable
+				// text opens no picker.
 				rrr = mainWind.DocGetDisPoi(disnumtexB5.Text,5,0);
+				if( rrr < -600000 )  return ;
 				mainWind.FReadd(1,0,rrr*mainWind.GetDocm_Hint(3),1,0) ;
 				datid = mainWind.Doc_DaTiD(mainWind.GetDocm_readdb(0)) ;
 
