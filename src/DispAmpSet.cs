@@ -119,7 +119,9 @@ namespace LT_8NS1
 					return;
 				}
 
-				amsArWSuc();
+				if ( !amsArWSuc()) {
+					return;
+				}
 
 				mainWind.AmpDWrite( idiss_idis, idiss_inub, disams_int, ams_arrayl0);	// 指定の条件設定（温度記憶）
 
@@ -166,7 +168,7 @@ namespace LT_8NS1
 		// ------------------------------------------------------------------------
 		//	選択条件をユニットへ記憶
 		// ------------------------------------------------------------------------
-		private void amsArWSuc()
+		private bool amsArWSuc()
 		{
 			try
 			{
@@ -217,12 +219,20 @@ namespace LT_8NS1
 						idel = 1;
 					}
 					else {
-						return;
+						return true;
 					}
 				}
 
+				// The range is converted before anything is removed, so a value that is not a
+				// number leaves the stored records as they are.
+				double dda = 0, ddb = 0;
+				if ( idel==0) {
+					dda = System.Convert.ToDouble(disamstexB4.Text);
+					ddb = System.Convert.ToDouble(disamstexB5.Text);
+				}
+
 				// The count is cleared before removal so the counts still match the list if the
-				// user chose to delete or the range text fails to convert.
+				// user chose to delete.
 				disams_int[idiss_Kiro] = 0;
 				disams_int[100] = GetdisamsDat(0);
 
@@ -238,11 +248,8 @@ namespace LT_8NS1
 				}
 
 				if ( idel==1) {
-					return;
+					return true;
 				}
-
-				double dda = System.Convert.ToDouble(disamstexB4.Text);
-				double ddb = System.Convert.ToDouble(disamstexB5.Text);
 
 				bool fsi = false;
 				// If higher-numbered conditions follow, the new records are inserted in place to
@@ -285,7 +292,9 @@ namespace LT_8NS1
 			catch ( System.Exception e)
 			{
 				System.Windows.Forms.MessageBox.Show("設定した値が違います。"+ e.Message);
+				return false;
 			}
+			return true;
 		}	// ---[ end of private void amsArWSuc ]---
 
 		// ------------------------------------------------------------------------

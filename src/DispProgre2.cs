@@ -700,9 +700,8 @@ namespace LT_8NS1
         int i;
         int jk = 0;
 
-        // The cast truncates toward zero before the range test, so 10.9 passes as 10 and -10.9 as
-        // -10; only values whose integer part is beyond ±10 are rejected.
-        if (iv < -10 || iv > 10)
+        // The value itself is tested, so 10.5 and -10.5 are rejected.
+        if (dv < -10 || dv > 10)
         {
           MessageBox.Show("誤差の範囲は±１０℃以内にしてください。");
           return;
@@ -712,7 +711,7 @@ namespace LT_8NS1
         {
           dv = Convert.ToDouble(disproftextB2.Text);
           iv = (int)dv;
-          if (iv < -10 || iv > 10)
+          if (dv < -10 || dv > 10)
           {
             MessageBox.Show("誤差の範囲は±１０℃以内にしてください。");
             return;

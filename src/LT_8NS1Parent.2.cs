@@ -123,11 +123,11 @@ namespace LT_8NS1
 						ltC3t[((lb*2)+92)]=((byte)(la&0x00ff));
 					  	ltC3t[((lb*2)+93)]=((byte)((la&0xff00)>>8));
 						if(kano.Length > lb){
-							// The text value is scaled by 1000 and truncated, so "1.5" becomes
-							// 1500. Bits above 16 are lost, and a non-numeric entry throws, which
-							// is caught by the outer handler.
+							// The text value is scaled by 1000 and rounded, so "1.5" becomes
+							// 1500 and "1.005" 1005. Bits above 16 are lost, and a non-numeric
+							// entry throws, which is caught by the outer handler.
 							da=Convert.ToDouble(kano[lb])*(double)1000;    
-							la=(int)da;                                        
+							la=(int)Math.Round(da);                                        
 						  	ltC3t[((lb*2)+54)]=((byte)(la&0x00ff));
 					  		ltC3t[((lb*2)+55)]=((byte)((la&0xff00)>>8));  
 						}
@@ -220,20 +220,20 @@ namespace LT_8NS1
 					  	ltC3t[((lb*2)+93)]=((byte)((lc&0xff00)>>8));
 						if(kano.Length > lb){
 							da=Convert.ToDouble(kano[lb])*(double)1000;    
-							lc=(int)da;                                        
+							lc=(int)Math.Round(da);                                        
 						  	ltC3t[((lb*2)+54)]=((byte)(lc&0x00ff));
 					  		ltC3t[((lb*2)+55)]=((byte)((lc&0xff00)>>8));  
 						}
 						if(hyuu.Length > lb){
 							da=Convert.ToDouble(hyuu[lb])*(double)1000;    
-							lc=(int)da;                                        
+							lc=(int)Math.Round(da);                                        
 						  	ltC3t[((lb*2)+70)]=((byte)(lc&0x00ff));
 					  		ltC3t[((lb*2)+71)]=((byte)((lc&0xff00)>>8));  
 						}
 					}
 					if(hyuu.Length>8){
 						da=Convert.ToDouble(hyuu[8])*(double)10;    
-						lc=(int)da;                                        
+						lc=(int)Math.Round(da);                                        
 						ltC3t[86]=((byte)(lc&0x00ff));
 					  	ltC3t[87]=((byte)((lc&0xff00)>>8));  
 					}

@@ -680,6 +680,7 @@ namespace LT_8NS1
 							strg=readseq.ReadString();
 						}
 						catch{
+							strg=null;
 						}
 						if(strg!=null && strg.Length>=4){
 							icount=1;

@@ -72,6 +72,31 @@ namespace LT_8NS1.Tests
 		}
 
 		[Fact]
+		public void CableValuesKeepTheirLastDigitWhenTheDialogIsAcceptedUnchanged()
+		{
+			WithLogger(Two, () => {
+				using (LT_8NS1Parent main = new LT_8NS1Parent()) {
+					main.Show();
+					string cable = null;
+					Ui.Answer<SetofLT2Co>(d => {
+						Ui.Field<TextBox>(d, "setlt2texB21").Text = "1.005";   // x1000 is 1004.9999999999999
+						Ui.Field<TextBox>(d, "setlt2texB22").Text = "2.01";
+						Ui.Press(d, "setlt2butOK");
+					});
+					Ui.Click(main, "toolB1CondSetBut");
+					Ui.Answer<SetofLT2Co>(d => Ui.Press(d, "setlt2butOK"));   // shown from the logger, unchanged
+					Ui.Click(main, "toolB1CondSetBut");
+					Ui.Answer<SetofLT2Co>(d => {
+						cable = d.Getsetlt2Str(2);
+						Ui.Press(d, "setlt2butCancel");
+					});
+					Ui.Click(main, "toolB1CondSetBut");
+					Assert.Equal("1.005,2.01", cable);
+				}
+			});
+		}
+
+		[Fact]
 		public void TwoChannelConditionsChangedInTheDialogAreWrittenToTheLogger()
 		{
 			WithLogger(Two, () => {

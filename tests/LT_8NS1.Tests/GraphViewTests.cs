@@ -205,5 +205,34 @@ namespace LT_8NS1.Tests
 				das.Dispose();
 			}
 		}
+
+		[Fact]
+		public void ARangeThatIsNotANumberLeavesTheStoredConditionAndFails()
+		{
+			using (LT_8NS1Parent main = TestDoc.Open(300)) {
+				ViewGraf g = TestDoc.OpenGraph(main, "300");
+				int item = Ui.Field<int>(g, "m_vgrfitem"), flag = 0;
+				int[] ia = new int[102];
+				ia[1] = 1;
+				ia[100] = 1 + (1 << 8);   // condition 1: channel 1 from 30 to 10
+				ArrayList al = new ArrayList { 1.0, 0.0, 30.0, 10.0, 0.0 };
+				main.AmpDWrite(1, item, ia, al);
+				Ui.Messages();
+				Ui.Answer<DispAmpSet>(d => {
+					Ui.Field<TextBox>(d, "disamstexB4").Text = "3O";
+					Ui.AnswerMessage();
+					Ui.Press(d, "disamsbutOK");
+					flag = d.GetdisamsDat(-1);
+				});
+				Ui.Click(g, "ngrconmenI5");   // チャンネルごとの表示条件
+				int[] back = new int[102];
+				ArrayList bl = new ArrayList();
+				Assert.Equal(5, main.AmpDRead(1, item, back, bl, 0));
+				Assert.Equal(ia, back);
+				Assert.Equal(al.ToArray(), bl.ToArray());
+				Assert.Equal(-1, flag);
+				Assert.StartsWith("設定した値が違います。", Assert.Single(Ui.Messages()));
+			}
+		}
 	}
 }
