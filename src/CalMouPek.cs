@@ -313,8 +313,8 @@ namespace LT_8NS1
 		{
 			try
 			{
-				// Stash the new-mark text before switching. A bad position throws and is silently
-				// ignored, so the mode does not change.
+				// Stash the new-mark text before switching. A bad position throws, the mode does not
+				// change, and the controls are shown again in new-mark mode.
 				if ((this.idmpk_dach & 1) == 0)
 				{
 					this.sdmpk_stem = this.calmopktexB2.Text;
@@ -325,6 +325,7 @@ namespace LT_8NS1
 			}
 			catch
 			{
+				this.CalMoPekSet();
 			}
 		}
 	}

@@ -436,7 +436,7 @@ namespace LT_8NS1
 			try {
 				int ivx;
 				string sdse = "";
-				string sdss = RegistryCon.GetRegData("ConvTL8S", "SavFiNam");
+				string sdss = RegistryCon.GetRegData(icvtx_isel > 0 ? "RealTxCv" : "ConvTL8S", "SavFiNam");
 				SaveFileDialog savefl = new SaveFileDialog();
 				// FilterIndex is 1-based: text kind 0 selects the .txt filter (1), CSV selects
 				// filter 2.
@@ -506,20 +506,19 @@ namespace LT_8NS1
 		/// </summary>
 		private void covtxtcomB3_SelectionChangeCommitted(object sender, System.EventArgs e)
 		{
-			long lpoi;
+			long lpoi, lpoe;
 			// The texts are parsed in the old unit icvtx_olds, then rewritten in the new unit from
-			// the data point they select. An unreadable text stops the change and leaves
-			// icvtx_olds as it was.
+			// the data point they select. An unreadable text stops the change before either text
+			// is rewritten and leaves icvtx_olds as it was.
 			lpoi = mainWind.DocGetDisPoi(covtxttexB2.Text, icvtx_olds, 0);
-			if (lpoi < -600000) return;
+			lpoe = mainWind.DocGetDisPoi(covtxttexB3.Text, icvtx_olds, mainWind.GetDocm_Hlong(0) - 1);
+			if (lpoi < -600000 || lpoe < -600000) return;
 			// Loads the point at lpoi times the GetDocm_Hint(3) stride so that GetDocm_readdb(0)
 			// holds its value for the conversion.
 			mainWind.FReadd(1, 0, lpoi * mainWind.GetDocm_Hint(3), 1, 0);
 			covtxttexB2.Text = mainWind.Doc_TimDob(lpoi, mainWind.GetDocm_readdb(0), covtxtcomB3.SelectedIndex);
-			lpoi = mainWind.DocGetDisPoi(covtxttexB3.Text, icvtx_olds, mainWind.GetDocm_Hlong(0) - 1);
-			if (lpoi < -600000) return;
-			mainWind.FReadd(1, 0, lpoi * mainWind.GetDocm_Hint(3), 1, 0);
-			covtxttexB3.Text = mainWind.Doc_TimDob(lpoi, mainWind.GetDocm_readdb(0), covtxtcomB3.SelectedIndex);
+			mainWind.FReadd(1, 0, lpoe * mainWind.GetDocm_Hint(3), 1, 0);
+			covtxttexB3.Text = mainWind.Doc_TimDob(lpoe, mainWind.GetDocm_readdb(0), covtxtcomB3.SelectedIndex);
 			icvtx_olds = covtxtcomB3.SelectedIndex;
 
 			covtxttexB5.Text = "";
@@ -585,6 +584,8 @@ namespace LT_8NS1
 				// 時刻選択時
 				long lpoi;
 				lpoi = mainWind.DocGetDisPoi(covtxttexB2.Text, 5, 0);
+				// An unreadable text opens the dialog at the recording start.
+				if (lpoi < -600000) lpoi = 0;
 				mainWind.FReadd(1, 0, lpoi * mainWind.GetDocm_Hint(3), 1, 0);
 				dtstr = mainWind.Doc_DaTiD(mainWind.GetDocm_readdb(0));
 				TimeDSet dlg = new TimeDSet(dtstr);
@@ -607,6 +608,8 @@ namespace LT_8NS1
 				// 時刻選択時
 				long lpoi;
 				lpoi = mainWind.DocGetDisPoi(covtxttexB3.Text, 5, 0);
+				// An unreadable text opens the dialog at the recording end.
+				if (lpoi < -600000) lpoi = mainWind.GetDocm_Hlong(0) - 1;
 				mainWind.FReadd(1, 0, lpoi * mainWind.GetDocm_Hint(3), 1, 0);
 				dtedd = mainWind.Doc_DaTiD(mainWind.GetDocm_readdb(0));
 				TimeDSet dlg = new TimeDSet(dtedd);

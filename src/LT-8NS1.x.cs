@@ -435,8 +435,8 @@ namespace LT_8NS1
 			if(km0==0 && km1==0){km1=Romu-1;}//１行ダブる
 			double dmxmi=0;//最大、最小、平均の処理
 			//ファイルの用意
-			FileStream fs = new System.IO.FileStream(docdis_stri[2], FileMode.Create,FileAccess.Write);
-			StreamWriter sw = new StreamWriter(fs);
+			using(FileStream fs = new System.IO.FileStream(docdis_stri[2], FileMode.Create,FileAccess.Write))
+			using(StreamWriter sw = new StreamWriter(fs)){
 			string ssttr="";
 			// Bit 0x1000 requests a header row of channel names, with column 9 shown as "Average".
 			if((docdis_int[0] & 0x1000)==0x1000){
@@ -476,8 +476,7 @@ namespace LT_8NS1
 				// Roml is the 1-based count of rows written, passed in for the time stamp column.
 				sw.Write(DocDaTimeSt(Setdl,Setds,0,Romu,Roml)+ssttr);
 			}//データ読み終了
-			sw.Close();
-			fs.Close();
+			}
 			if(imo==0){main_sffg[120]=0;}
 			}catch(Exception EX){
 				MessageBox.Show("Error1019: "+EX.Message);

@@ -89,8 +89,7 @@ namespace LT_8NS1
         public TimeDSet(DateTime dat)
         {
             InitializeComponent();
-            // datim is returned unchanged by GetTimedsDat if the dialog is cancelled or parsing
-            // fails.
+            // datim is returned unchanged by GetTimedsDat if the dialog is cancelled.
             datim = dat;
             this.dateTimePicker2.Format = DateTimePickerFormat.Time;
             this.dateTimePicker1.Value = datim;
@@ -109,36 +108,13 @@ namespace LT_8NS1
 
         private void datetset()
         {
-            //      2007年11月26日
-            //      0:14:19
-            string time = this.dateTimePicker2.Text;
-            // Picker 2 text like "0:14:19" splits into hour, minute, second; a format without two
-            // colons throws here.
-            string[] time2 = time.Split(':');
-            string dashiset1;
-            // Parses the long-date text of picker 1, e.g. "2007年11月26日": removing 5 chars drops
-            // "2007年", then the trailing "日" is cut, leaving "11月26".
-            string dashiset2 = dateTimePicker1.Text.Remove(0, 5);//11月26日
-            dashiset2 = dashiset2.Remove(dashiset2.Length - 1, 1);
-            int getgtsu = dashiset2.IndexOf("月");
-            // Text before "月" is the month ("11"); the remainder after it becomes the day ("26").
-            string dayset2 = dashiset2.Remove(getgtsu, dashiset2.Length - getgtsu);
-            dashiset2 = dashiset2.Remove(0, getgtsu + 1);
-            int[] setdati = new int[6];
-            // The year is taken as the first 4 characters, so only four-digit years in this layout
-            // parse.
-            dashiset1 = dateTimePicker1.Text.Remove(4, dateTimePicker1.Text.Length - 4);//2007年
-            setdati[0] = Convert.ToInt32(time2[2]);//second
-            setdati[1] = Convert.ToInt32(time2[1]);//minute
-            setdati[2] = Convert.ToInt32(time2[0]);//hour
-            setdati[3] = Convert.ToInt32(dashiset2);//day
-            setdati[4] = Convert.ToInt32(dayset2);//month
-            setdati[5] = Convert.ToInt32(dashiset1);//year
-            // Only the DateTime constructor is guarded; Convert failures above are not caught and
-            // leave datim unchanged.
+            // The date is taken from picker 1's value and the time of day from picker 2's, so the
+            // culture's date and time text layouts do not matter.
+            DateTime dval = this.dateTimePicker1.Value;
+            DateTime tval = this.dateTimePicker2.Value;
             try
             {
-                datim = new DateTime(setdati[5], setdati[4], setdati[3], setdati[2], setdati[1], setdati[0]);
+                datim = new DateTime(dval.Year, dval.Month, dval.Day, tval.Hour, tval.Minute, tval.Second);
             }
             catch (Exception ex)
             {

@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -125,6 +127,83 @@ namespace LT_8NS1.Tests
 
 				Assert.Empty(Ui.Messages());
 				Assert.Equal("40\t" + Ch1(40).ToString("F1") + "\t" + Ch5(40).ToString("F2") + "\r\n", File.ReadAllText(outf));
+			}
+		}
+
+		// A unit change with an end the old unit cannot read changes neither text; once the end is
+		// put right, the change rewrites both and OK converts the range they name.
+		[Fact]
+		public void UnitChangeWithAnUnreadableEndLeavesBothTextsInTheOldUnit()
+		{
+			using (LT_8NS1Parent main = NewDocument(dir, 100)) {
+				File.Delete(main.MaiGetFilDef(0));
+				Ui.Reg("SetRegData", "ConvTL8S", "CalVBase", 0);
+				Ui.Reg("SetRegData", "ConvTL8S", "Decimpoi", 1);
+				Ui.Reg("SetRegData", "ConvTL8S", "convchan", 1);
+				Ui.Reg("SetRegData", "ConvTL8S", "CalTimSt", "10");
+				Ui.Reg("SetRegData", "ConvTL8S", "CalTimEd", "0:29");
+				string outf = Path.Combine(dir, "unit.txt");
+				string[] shown = new string[4];
+				Ui.Answer<ConvertText>(d => {
+					ComboBox cb = Ui.Field<ComboBox>(d, "covtxtcomB3");
+					TextBox st = Ui.Field<TextBox>(d, "covtxttexB2"), ed = Ui.Field<TextBox>(d, "covtxttexB3");
+					cb.SelectedIndex = 5;		// 時刻: "0:29" is no point number
+					Ui.Call(cb, "OnSelectionChangeCommitted", EventArgs.Empty);
+					shown[0] = st.Text;
+					shown[1] = ed.Text;
+					ed.Text = "29";
+					Ui.Call(cb, "OnSelectionChangeCommitted", EventArgs.Empty);
+					shown[2] = st.Text;
+					shown[3] = ed.Text;
+					Ui.AnswerFile(outf, 0);
+					Ui.Press(d, "covtxtbut1");
+					Ui.Press(d, "covtxtbutOK");
+				});
+				Ui.Click(main, "dapTextConvMenuI");
+
+				Assert.Equal(new[] { "10", "0:29", main.main_GetStartDaTi().AddSeconds(10).ToString(), main.main_GetStartDaTi().AddSeconds(29).ToString() }, shown);
+				string[] lines = File.ReadAllText(outf).Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+				Assert.Equal(20, lines.Length);
+				Assert.Equal(Ch1(10).ToString("F1"), lines[0]);
+				Assert.Equal(Ch1(29).ToString("F1"), lines[19]);
+			}
+		}
+
+		// The time-of-day box's date and time dialog, under a culture with another long date layout
+		// and one with a 12-hour clock: its 設定 gives the date of the first picker and the time of
+		// the second.
+		[Fact]
+		public void TimeDialogTakesThePickedDateAndTimeUnderOtherCultures()
+		{
+			CultureInfo keep = Thread.CurrentThread.CurrentCulture;
+			CultureInfo ja12 = (CultureInfo)new CultureInfo("ja-JP").Clone();
+			ja12.DateTimeFormat.LongTimePattern = "h:mm:ss tt";
+			try {
+				using (LT_8NS1Parent main = NewDocument(dir, 100)) {
+					File.Delete(main.MaiGetFilDef(0));
+					Ui.Reg("SetRegData", "ConvTL8S", "CalVBase", 5);
+					Ui.Reg("SetRegData", "ConvTL8S", "CalTimSt", "");
+					Ui.Reg("SetRegData", "ConvTL8S", "CalTimEd", "");
+					DateTime want = new DateTime(2024, 5, 7, 18, 30, 15);
+					foreach (CultureInfo c in new[] { new CultureInfo("en-US"), ja12 }) {
+						Thread.CurrentThread.CurrentCulture = c;
+						string shown = null;
+						Ui.Answer<ConvertText>(d => {
+							Ui.Answer<TimeDSet>(t => {
+								Ui.Field<DateTimePicker>(t, "dateTimePicker1").Value = want.Date;
+								Ui.Field<DateTimePicker>(t, "dateTimePicker2").Value = new DateTime(2024, 5, 6, 18, 30, 15);
+								Ui.Press(t, "timedsbutOK");
+							});
+							Ui.Call(Ui.Field<TextBox>(d, "covtxttexB2"), "OnClick", EventArgs.Empty);
+							shown = Ui.Field<TextBox>(d, "covtxttexB2").Text;
+							Ui.Press(d, "covtxtbutCancel");
+						});
+						Ui.Click(main, "dapTextConvMenuI");
+						Assert.Equal(want.ToString(), shown);
+					}
+				}
+			} finally {
+				Thread.CurrentThread.CurrentCulture = keep;
 			}
 		}
 
