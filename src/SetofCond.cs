@@ -1143,9 +1143,9 @@ namespace LT_8NS1
                             {
                                 j3 = 2;
                             }
-                            // In layouts 2 and 4, channels 1 to 4 and 5 to 8 use different units,
+                            // In layouts 2 and 5, channels 1 to 4 and 5 to 8 use different units,
                             // so a pair may not cross that boundary.
-                            if (j3 == 0 && (this.isofc_kisu == 2 || this.isofc_kisu == 4))
+                            if (j3 == 0 && (this.isofc_kisu == 2 || this.isofc_kisu == 5))
                             {
                                 if (j1 <= 4 && j2 >= 5)
                                 {
@@ -1186,19 +1186,18 @@ namespace LT_8NS1
             }
             if (this.setofcchek3.Checked)
             {
-                try
+                // Parsing is only a test and the result is discarded. Each box that fails is reset.
+                for (ii = 0; ii < 9; ii++)
                 {
-                    // Parsing is only a test and the result is discarded. The first failure resets
-                    // that box and stops the loop.
-                    for (ii = 0; ii < 9; ii++)
+                    try
                     {
                         retd = Convert.ToDouble(this.textb4[ii].Text);
                     }
-                }
-                catch
-                {
-                    MessageBox.Show("ＤＣ出力の数値に変換できない値は０にします。");
-                    this.textb4[ii].Text = "0";
+                    catch
+                    {
+                        MessageBox.Show("ＤＣ出力の数値に変換できない値は０にします。");
+                        this.textb4[ii].Text = "0";
+                    }
                 }
             }
             return 0;
@@ -1326,6 +1325,13 @@ namespace LT_8NS1
         {
             if (this.isofc_inif == 1)
             {
+                // The sensors picked in the channel combos are stored first, so the redraw keeps
+                // them.
+                int wid;
+                for (wid = 0; wid < 8; wid++)
+                {
+                    this.isensd[wid] = this.SOCsensSet(wid);
+                }
                 this.SOCDtimSet();
                 this.SOCDispSub();
             }
@@ -1364,6 +1370,13 @@ namespace LT_8NS1
         {
             if (this.isofc_inif == 1)
             {
+                // The sensors picked in the channel combos are stored first, so the redraw keeps
+                // them.
+                int wid;
+                for (wid = 0; wid < 8; wid++)
+                {
+                    this.isensd[wid] = this.SOCsensSet(wid);
+                }
                 this.SOCDtimSet();
                 this.SOCDispSub();
             }

@@ -250,6 +250,58 @@ namespace LT_8NS1.Tests
 			});
 		}
 
+		// Layout 4: eight thermocouple channels; layout 5: four thermocouples and four voltages.
+		[Fact]
+		public void ADifferencePairMayNotMixTemperatureAndVoltage()
+		{
+			int[] accepted = new int[2];
+			Ui.Messages();
+			try {
+				for (int kisu = 4; kisu <= 5; kisu++) {
+					WithLogger(Eight.Replace("model 2", "model " + kisu).Replace("0x4000 0xFB0B", "1 0"), () => {
+						using (LT_8NS1Parent main = new LT_8NS1Parent()) {
+							main.Show();
+							Ui.Answer<SetofCond>(d => {
+								Ui.Field<TextBox[]>(d, "textb3")[0].Text = "1-5";
+								Ui.Press(d, "setofcbutOK");
+								accepted[kisu - 4] = d.GetsetofcDat(-1);
+							});
+							if (kisu == 5) Ui.AnswerMessage();
+							Ui.Click(main, "ltcMeasConSMenuI");
+						}
+					});
+				}
+			} finally {
+				Ui.Forget();
+			}
+			Assert.Equal(new[] { 0, -1 }, accepted);
+			Assert.Equal(new[] { "差分は同じ単位同士にしてください。" }, Ui.Messages());
+		}
+
+		[Fact]
+		public void SensorsPickedInTheCombosOutliveAnIntervalOrSyncChange()
+		{
+			WithLogger(Eight.Replace("model 2", "model 4").Replace("0x4000 0xFB0B", "1 0"), () => {
+				using (LT_8NS1Parent main = new LT_8NS1Parent()) {
+					main.Show();
+					int ch1 = 0, ch2 = 0;
+					Ui.Answer<SetofCond>(d => {
+						ComboBox[] combos = Ui.Field<ComboBox[]>(d, "combbo");
+						combos[0].SelectedIndex = 6;                              // JIS-E
+						Ui.Field<ComboBox>(d, "setofccomB1").SelectedIndex = 9;   // 1分
+						combos[1].SelectedIndex = 5;                              // JIS-J
+						Ui.Field<CheckBox>(d, "setofcchek2").Checked = true;      // 外部同期計測
+						ch1 = d.GetsetofcDat(12);
+						ch2 = d.GetsetofcDat(13);
+						Ui.Press(d, "setofcbutCancel");
+					});
+					Ui.Click(main, "ltcMeasConSMenuI");
+					Assert.Equal(7, ch1);
+					Assert.Equal(6, ch2);
+				}
+			});
+		}
+
 		[Fact]
 		public void AMeasuringLoggerOrNoneIsRefusedWithTheProgramsMessages()
 		{
