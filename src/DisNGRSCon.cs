@@ -863,6 +863,8 @@ namespace LT_8NS1
 			if(disngrcomB1.SelectedIndex == 5)
 			{
 				long lol=mainWind.DocGetDisPoi(disngrtexB1.Text ,5,0);
+				// An unreadable text opens the picker at the recording start.
+				if(lol < -600000) lol=0;
 				mainWind.FReadd(1, 0,(long)(lol*mainWind.GetDocm_Hint(3)), 1, 0);
 				datid = mainWind.Doc_DaTiD(mainWind.GetDocm_readdb(0));
 				TimeDSet ft2=new TimeDSet(datid);

@@ -677,9 +677,9 @@ namespace LT_8NS1
 				long	rrr ;
 				// In the time-of-day unit the current text is turned into a position and that
 				// record is read, so the picker opens at the time now shown. An unresolvable
-				// text opens no picker.
+				// text opens it at the recording start.
 				rrr = mainWind.DocGetDisPoi(disnumtexB5.Text,5,0);
-				if( rrr < -600000 )  return ;
+				if( rrr < -600000 )  rrr = 0 ;
 				mainWind.FReadd(1,0,rrr*mainWind.GetDocm_Hint(3),1,0) ;
 				datid = mainWind.Doc_DaTiD(mainWind.GetDocm_readdb(0)) ;
 

@@ -208,26 +208,19 @@ namespace LT_8NS1.Tests
 		}
 
 		// What the numeric and jump dialogs store comes back in the next one: both numeric columns
-		// (データ数 and 時間) and the jump unit 時刻. In 時刻, a start text that is no time opens no picker.
+		// (データ数 and 時間) and the jump unit 時刻.
 		[Fact]
 		public void CheckedColumnsAndTheJumpUnitComeBackInTheNextDialog()
 		{
 			using (LT_8NS1Parent main = TestDoc.Open(300)) {
 				ViewText1 view = OpenView(main);                  // データ数 from the registry, 時間 checked
 				bool[] shown = null;
-				bool picker = false;
 				Ui.Answer<DisNumSCon>(d => {
 					shown = new[] { Ui.Field<CheckBox>(d, "disnumchek1").Checked, Ui.Field<CheckBox>(d, "disnumchek2").Checked };
-					Ui.Field<ComboBox>(d, "disnumcomB3").SelectedIndex = 5;
-					Ui.Field<TextBox>(d, "disnumtexB5").Text = "abc";
-					Ui.Answer<TimeDSet>(t => { picker = true; Ui.Press(t, "timedsbutCancel"); });
-					Ui.Call(d, "disnumtexB5_Click", d, EventArgs.Empty);
-					Ui.Forget();
 					Ui.Press(d, "disnumbutCancel");
 				});
 				Ui.Click(main, "graNumerMenuI");
 				Assert.Equal(new[] { true, true }, shown);
-				Assert.False(picker);
 				Ui.Answer<MTJampC>(d => {
 					Ui.Field<ComboBox>(d, "matjapcomB1").SelectedIndex = 5;
 					Ui.Press(d, "matjapbutOK");

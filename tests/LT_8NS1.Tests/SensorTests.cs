@@ -42,7 +42,7 @@ namespace LT_8NS1.Tests
 							Tick(Ui.Field<CheckBox>(t, "setprtcheckB2"));   // 独自のＲ－Ｔテーブルを作成
 							t.setprtcomB3.SelectedIndex = 10;               // from 20℃
 							t.setprtcomB4.SelectedIndex = 2;                // 50℃: six rows
-							string[] v = { "12000", "8000", "5400", "3700", "2600", "1850" };
+							string[] v = { "12000", "8000", "5400", "3700", "2048.006", "1850" };
 							for (int i = 0; i < v.Length; i++) Ui.Field<TextBox[]>(t, "textb")[i].Text = v[i];
 							Ui.Press(t, "setprtbutOK");
 						});
@@ -59,7 +59,7 @@ namespace LT_8NS1.Tests
 					});
 					Ui.Click(main, "ltcMeasConSMenuI");
 					Assert.Equal("独自ﾃｰﾌﾞﾙ: 20～70℃", shown);
-					Assert.Equal(new[] { "12000.000", "8000.000", "5400.000", "3700.000", "2600.000", "1850.000", "" }, back);
+					Assert.Equal(new[] { "12000.000", "8000.000", "5400.000", "3700.000", "2048.006", "1850.000", "" }, back);
 					Assert.Equal(10, start);
 					Assert.Equal(2, range);
 					Assert.Empty(Ui.Messages());
