@@ -696,7 +696,7 @@ namespace LT_8NS1
       try
       {
         double dv = Convert.ToDouble(disproftextB1.Text);
-        int iv = (int)dv;
+        int iv;
         int i;
         int jk = 0;
 
@@ -710,7 +710,6 @@ namespace LT_8NS1
         if (idprf_rads == 1)
         {
           dv = Convert.ToDouble(disproftextB2.Text);
-          iv = (int)dv;
           if (dv < -10 || dv > 10)
           {
             MessageBox.Show("誤差の範囲は±１０℃以内にしてください。");
