@@ -166,17 +166,17 @@ namespace LT_8NS1
 			// ldmpk_lstp stays -1 and no existing mark is offered.
 			if (this.idmpk_kipp > 0 && this.idmpk_kipp < this.mainWind.GetDoc_ArrayC(3))
 			{
-				long num = this.mainWind.GetDoc_AryLon13(this.idmpk_kipp - 1, 3);
-				long num2 = this.mainWind.GetDoc_AryLon13(this.idmpk_kipp, 3);
+				long lprev = this.mainWind.GetDoc_AryLon13(this.idmpk_kipp - 1, 3);
+				long lmark = this.mainWind.GetDoc_AryLon13(this.idmpk_kipp, 3);
 				// Snap to the earlier mark when the search hit the last entry, or when the earlier
 				// one is at least as close. A tie goes to the earlier mark, but only when the
 				// found index is above 1.
-				if (this.idmpk_kipp == this.mainWind.GetDoc_ArrayC(3) - 1 || (this.idmpk_kipp > 1 && num2 - lstp >= lstp - num))
+				if (this.idmpk_kipp == this.mainWind.GetDoc_ArrayC(3) - 1 || (this.idmpk_kipp > 1 && lmark - lstp >= lstp - lprev))
 				{
-					num2 = num;
+					lmark = lprev;
 					this.idmpk_kipp--;
 				}
-				this.ldmpk_lstp = num2;
+				this.ldmpk_lstp = lmark;
 				this.sdmpk_sthy = this.mainWind.GetDoc_AryStr24(this.idmpk_kipp, 4).Split('\n')[0];
 			}
 			this.idmpk_dach = RegistryCon.GetRegData("CalMPL8S", "CalSelC1", 0);
@@ -231,8 +231,8 @@ namespace LT_8NS1
 			if (indx == 1 && (this.idmpk_dach & 1) == 1)
 			{
 				// The comment of the existing mark is kept when its label is changed.
-				string[] array = this.mainWind.GetDoc_AryStr24(this.idmpk_kipp, 4).Split(new char[] { '\n' }, 2);
-				return array.Length > 1 ? array[1] : "";
+				string[] slines = this.mainWind.GetDoc_AryStr24(this.idmpk_kipp, 4).Split(new char[] { '\n' }, 2);
+				return slines.Length > 1 ? slines[1] : "";
 			}
 			return "";
 		}

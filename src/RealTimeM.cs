@@ -106,7 +106,7 @@ namespace LT_8NS1
 
 		public RealTimeM(LT_8NS1Parent mainWin, int iksu, int iifg)
 		{
-			string[] array = new string[12]
+			string[] intv_str = new string[12]
 			{
 				"　　１秒", "　　２秒", "　　３秒", "　　５秒", "　１０秒", "　２０秒", "　３０秒", "　　１分", "　　２分", "　　３分",
 				"　　５分", ""
@@ -140,7 +140,7 @@ namespace LT_8NS1
 				realtimcomB1.Items.Clear();
 				for (int i = 0; i < 11; i++)
 				{
-					realtimcomB1.Items.Add(array[i]);
+					realtimcomB1.Items.Add(intv_str[i]);
 				}
 				for (int j = 2; j < 8; j++)
 				{
@@ -210,29 +210,29 @@ namespace LT_8NS1
 
 		public void SetrealtiInt(int indx, int idat)
 		{
-			int num;
+			int ival;
 			if (indx == 0)
 			{
-				num = idat & 0xFF;
+				ival = idat & 0xFF;
 				if (ireat_kisu == 10)
 				{
-					if (num > 2)
+					if (ival > 2)
 					{
-						num -= 3;
+						ival -= 3;
 					}
-					num = ((num <= 10) ? num : 1);
+					ival = ((ival <= 10) ? ival : 1);
 				}
 				else
 				{
-					if (num > 0)
+					if (ival > 0)
 					{
-						num--;
+						ival--;
 					}
-					num = ((num <= 12) ? num : 3);
+					ival = ((ival <= 12) ? ival : 3);
 				}
-				realtimcomB1.SelectedIndex = num;
-				num = (idat & 0xF00) >> 8;
-				realtimcomB2.SelectedIndex = num;
+				realtimcomB1.SelectedIndex = ival;
+				ival = (idat & 0xF00) >> 8;
+				realtimcomB2.SelectedIndex = ival;
 			}
 			if (indx == 1)
 			{
@@ -249,10 +249,10 @@ namespace LT_8NS1
 			}
 			if (indx == 2)
 			{
-				num = idat & 0xFF;
-				ireat_Nket = ((num <= 3) ? num : 3);
-				num = (idat & 0xFF00) >> 8;
-				ireat_NVke = ((num <= 10) ? num : 3);
+				ival = idat & 0xFF;
+				ireat_Nket = ((ival <= 3) ? ival : 3);
+				ival = (idat & 0xFF00) >> 8;
+				ireat_NVke = ((ival <= 10) ? ival : 3);
 			}
 			if (indx == 3)
 			{
@@ -276,11 +276,11 @@ namespace LT_8NS1
 
 		public void RealTimSet(int idef)
 		{
-			int num = 8;
-			int num2 = 1;
+			int ichn = 8;
+			int ibit = 1;
 			if (ireat_kisu == 10)
 			{
-				num = 2;
+				ichn = 2;
 			}
 			if (idef == 0)
 			{
@@ -308,11 +308,11 @@ namespace LT_8NS1
 			for (int i = 0; i < 8; i++)
 			{
 				chebox[i].Checked = false;
-				if ((ireat_chch & num2) != 0 && i < num)
+				if ((ireat_chch & ibit) != 0 && i < ichn)
 				{
 					chebox[i].Checked = true;
 				}
-				num2 <<= 1;
+				ibit <<= 1;
 			}
 			realtimchkch9.Checked = false;
 			if (mainWind.GetTempVolt(8) == 1)
@@ -362,35 +362,35 @@ namespace LT_8NS1
 			{
 				return ireat_nflg;
 			}
-			int num = 0;
-			int num2 = 1;
+			int ival = 0;
+			int ibit = 1;
 			if (indx == 0)
 			{
-				num = realtimcomB1.SelectedIndex + 1;
+				ival = realtimcomB1.SelectedIndex + 1;
 				if (ireat_kisu == 10)
 				{
-					num = realtimcomB1.SelectedIndex + 3;
+					ival = realtimcomB1.SelectedIndex + 3;
 				}
-				num += realtimcomB2.SelectedIndex << 8;
-				return num;
+				ival += realtimcomB2.SelectedIndex << 8;
+				return ival;
 			}
 			if (indx == 1)
 			{
 				if (realtimchek1.Checked)
 				{
-					num = 256;
+					ival = 256;
 				}
 				if (realtimchek2.Checked)
 				{
-					num |= 0x200;
+					ival |= 0x200;
 				}
-				return num;
+				return ival;
 			}
 			if (indx == 2)
 			{
-				num = ireat_Nket;
-				num += ireat_NVke << 8;
-				return num;
+				ival = ireat_Nket;
+				ival += ireat_NVke << 8;
+				return ival;
 			}
 			if (indx == 3)
 			{
@@ -399,9 +399,9 @@ namespace LT_8NS1
 				{
 					if (chebox[i].Checked)
 					{
-						ireat_chch |= num2;
+						ireat_chch |= ibit;
 					}
-					num2 <<= 1;
+					ibit <<= 1;
 				}
 				return ireat_chch;
 			}
@@ -423,15 +423,15 @@ namespace LT_8NS1
 			{
 				return;
 			}
-			long num = 0L;
+			long lxcount = 0L;
 			try
 			{
-				num = Convert.ToInt64(realtimtexB7.Text);
+				lxcount = Convert.ToInt64(realtimtexB7.Text);
 			}
 			catch
 			{
 			}
-			if (num < 10)
+			if (lxcount < 10)
 			{
 				MessageBox.Show("横軸のデータ数が少なすぎます。");
 			}
@@ -439,21 +439,21 @@ namespace LT_8NS1
 			{
 				if (realtimtexB1.Enabled)
 				{
-					int num2 = 0;
+					int ierr = 0;
 					try
 					{
-						double num3 = Convert.ToDouble(realtimtexB1.Text);
-						double num4 = Convert.ToDouble(realtimtexB2.Text);
-						if (num4 >= num3)
+						double dup = Convert.ToDouble(realtimtexB1.Text);
+						double ddown = Convert.ToDouble(realtimtexB2.Text);
+						if (ddown >= dup)
 						{
-							num2 = 1;
+							ierr = 1;
 						}
 					}
 					catch
 					{
-						num2 = 2;
+						ierr = 2;
 					}
-					if (num2 > 0)
+					if (ierr > 0)
 					{
 						MessageBox.Show("温度の指定または範囲が違います。");
 						return;
@@ -466,21 +466,21 @@ namespace LT_8NS1
 				}
 				if (realtimtexB3.Enabled)
 				{
-					int num2 = 0;
+					int ierr = 0;
 					try
 					{
-						double num5 = Convert.ToDouble(realtimtexB3.Text);
-						double num6 = Convert.ToDouble(realtimtexB4.Text);
-						if (num6 >= num5)
+						double dup = Convert.ToDouble(realtimtexB3.Text);
+						double ddown = Convert.ToDouble(realtimtexB4.Text);
+						if (ddown >= dup)
 						{
-							num2 = 1;
+							ierr = 1;
 						}
 					}
 					catch
 					{
-						num2 = 2;
+						ierr = 2;
 					}
-					if (num2 > 0)
+					if (ierr > 0)
 					{
 						MessageBox.Show("電圧の指定または範囲が違います。");
 						return;
@@ -554,10 +554,10 @@ namespace LT_8NS1
 			}
 			try
 			{
-				int num = Convert.ToInt32(realtimtexB5.Text);
-				if (num != ireat_Nket && num >= 0 && num <= 3)
+				int ival = Convert.ToInt32(realtimtexB5.Text);
+				if (ival != ireat_Nket && ival >= 0 && ival <= 3)
 				{
-					ireat_Nket = num;
+					ireat_Nket = ival;
 				}
 			}
 			catch
@@ -573,8 +573,8 @@ namespace LT_8NS1
 			}
 			try
 			{
-				int num = Convert.ToInt32(realtimtexB5.Text);
-				if (num < 0 || num > 3)
+				int ival = Convert.ToInt32(realtimtexB5.Text);
+				if (ival < 0 || ival > 3)
 				{
 					MessageBox.Show("小数点以下の桁数は０～３にして下さい。");
 					realtimtexB5.Text = ireat_Nket.ToString();
@@ -593,10 +593,10 @@ namespace LT_8NS1
 			}
 			try
 			{
-				int num = Convert.ToInt32(realtimtexB6.Text);
-				if (num != ireat_NVke && num >= 0 && num <= 10)
+				int ival = Convert.ToInt32(realtimtexB6.Text);
+				if (ival != ireat_NVke && ival >= 0 && ival <= 10)
 				{
-					ireat_NVke = num;
+					ireat_NVke = ival;
 				}
 			}
 			catch
@@ -612,8 +612,8 @@ namespace LT_8NS1
 			}
 			try
 			{
-				int num = Convert.ToInt32(realtimtexB6.Text);
-				if (num < 0 || num > 10)
+				int ival = Convert.ToInt32(realtimtexB6.Text);
+				if (ival < 0 || ival > 10)
 				{
 					MessageBox.Show("小数点以下の桁数は０～１０にして下さい。");
 					realtimtexB6.Text = ireat_NVke.ToString();
@@ -632,10 +632,10 @@ namespace LT_8NS1
 			}
 			try
 			{
-				int num = Convert.ToInt32(realtimtexB8.Text);
-				if (num != ireat_sclb && num >= 10 && num <= 90)
+				int ival = Convert.ToInt32(realtimtexB8.Text);
+				if (ival != ireat_sclb && ival >= 10 && ival <= 90)
 				{
-					ireat_sclb = num;
+					ireat_sclb = ival;
 				}
 			}
 			catch
@@ -651,8 +651,8 @@ namespace LT_8NS1
 			}
 			try
 			{
-				int num = Convert.ToInt32(realtimtexB8.Text);
-				if (num < 10 || num > 90)
+				int ival = Convert.ToInt32(realtimtexB8.Text);
+				if (ival < 10 || ival > 90)
 				{
 					MessageBox.Show("スクロール量は１０～９０％にして下さい。");
 					realtimtexB8.Text = ireat_sclb.ToString();
