@@ -65,8 +65,8 @@ namespace LT_8NS1
 				kate.Text += "  No."+string.Format("{0:D4}", lb);
 				kate.Setsetlt2Str(1,SetBCDtoTSt(ltC3r, 0));
 				kate.Setsetlt2Str(0,SetBCDtoTSt(ltC3r, 7));
-				lc=TByteuiInt(ltC3r, 48);da=(double)0.001*(double)lc;sa0=da.ToString()+",";
-				lc=TByteuiInt(ltC3r, 50);da=(double)0.001*(double)lc;sa0+=da.ToString();
+				lc=TByteuiInt(ltC3r, 48);da=0.001*lc;sa0=da.ToString()+",";
+				lc=TByteuiInt(ltC3r, 50);da=0.001*lc;sa0+=da.ToString();
 				kate.Setsetlt2Str(2,sa0);
 				kate.Setsetlt2Int(0,ltC3r[14]);kate.Setsetlt2Int(1,ltC3r[15]);
 				kate.Setsetlt2Int(2,ltC3r[17]);kate.Setsetlt2Int(3,ltC3r[16]);
@@ -126,7 +126,7 @@ namespace LT_8NS1
 							// The text value is scaled by 1000 and rounded, so "1.5" becomes
 							// 1500 and "1.005" 1005. Bits above 16 are lost, and a non-numeric
 							// entry throws, which is caught by the outer handler.
-							da=Convert.ToDouble(kano[lb])*(double)1000;    
+							da=Convert.ToDouble(kano[lb])*1000;    
 							la=(int)Math.Round(da);                                        
 						  	ltC3t[((lb*2)+54)]=((byte)(la&0x00ff));
 					  		ltC3t[((lb*2)+55)]=((byte)((la&0xff00)>>8));  
@@ -156,15 +156,15 @@ namespace LT_8NS1
 				kate.SetsetofcStr(1,SetBCDtoTSt(ltC3r, 0));
 				kate.SetsetofcStr(0,SetBCDtoTSt(ltC3r, 7));
 				for(lb=0;lb<8;lb++){
-					lc=TByteuiInt(ltC3r, ((lb*2)+48));da=(double)0.001*(double)lc;sa0+=da.ToString();
+					lc=TByteuiInt(ltC3r, ((lb*2)+48));da=0.001*lc;sa0+=da.ToString();
 					// This string collects eight signed values scaled by 0.001 plus a ninth value
 					// from offset 80 scaled by 0.1. When written back, index 8 of this string is
 					// scaled by 10 and goes to bytes 86 and 87.
-					la=TBytetiInt(ltC3r, ((lb*2)+64));da=(double)0.001*(double)la;sa2=sa2+da.ToString()+",";
+					la=TBytetiInt(ltC3r, ((lb*2)+64));da=0.001*la;sa2=sa2+da.ToString()+",";
 					sa1+=SubBcdtstri(ltC3r[lb+22]);
 					if(lb<7){sa0+=",";sa1+=",";}
 				}
-				lc=TBytetiInt(ltC3r, 80);da=(double)0.1*(double)lc;sa2+=da.ToString();
+				lc=TBytetiInt(ltC3r, 80);da=0.1*lc;sa2+=da.ToString();
 				kate.SetsetofcStr(2,sa0);kate.SetsetofcStr(3,sa1);kate.SetsetofcStr(4,sa2);
 				kate.SetsetofcInt(0,ltC3r[14]);kate.SetsetofcInt(1,ltC3r[15]);
 				kate.SetsetofcInt(2,ltC3r[16]);kate.SetsetofcInt(3,ltC3r[17]);
@@ -219,20 +219,20 @@ namespace LT_8NS1
 						ltC3t[((lb*2)+92)]=((byte)(lc&0x00ff));
 					  	ltC3t[((lb*2)+93)]=((byte)((lc&0xff00)>>8));
 						if(kano.Length > lb){
-							da=Convert.ToDouble(kano[lb])*(double)1000;    
+							da=Convert.ToDouble(kano[lb])*1000;    
 							lc=(int)Math.Round(da);                                        
 						  	ltC3t[((lb*2)+54)]=((byte)(lc&0x00ff));
 					  		ltC3t[((lb*2)+55)]=((byte)((lc&0xff00)>>8));  
 						}
 						if(hyuu.Length > lb){
-							da=Convert.ToDouble(hyuu[lb])*(double)1000;    
+							da=Convert.ToDouble(hyuu[lb])*1000;    
 							lc=(int)Math.Round(da);                                        
 						  	ltC3t[((lb*2)+70)]=((byte)(lc&0x00ff));
 					  		ltC3t[((lb*2)+71)]=((byte)((lc&0xff00)>>8));  
 						}
 					}
 					if(hyuu.Length>8){
-						da=Convert.ToDouble(hyuu[8])*(double)10;    
+						da=Convert.ToDouble(hyuu[8])*10;    
 						lc=(int)Math.Round(da);                                        
 						ltC3t[86]=((byte)(lc&0x00ff));
 					  	ltC3t[87]=((byte)((lc&0xff00)>>8));  
@@ -561,7 +561,7 @@ namespace LT_8NS1
           if (ftStatus == FTD2XX_NET.FTDI.FT_STATUS.FT_OK) {
               // A frame must start with 0x99 0x99 and have type 0x11 at byte 4. Otherwise the
               // buffer is realigned and -2 is returned.
-              if ((ltC3r[0] == (byte)0x99)&&(ltC3r[1] == (byte)0x99)&&(ltC3r[4] == (byte)0x11)) { 
+              if ((ltC3r[0] == 0x99)&&(ltC3r[1] == 0x99)&&(ltC3r[4] == 0x11)) { 
                 rii=0;
 			    for(rtm=0;rtm < chb;rtm++){
                   rii+=ltC3r[rtm];
@@ -577,7 +577,7 @@ namespace LT_8NS1
 					 // 4*channel.
 					 rii=ltC3r[rio+3];rii=rii<<8;rii+=ltC3r[rio+2]; rii=rii<<8;rii+=ltC3r[rio+1]; rii=rii<<8;rii+=ltC3r[rio];
 					 m_doubbf[rtm]=(double)rii;        
-                     if (GetTempVolt(rtm) == 1) {m_doubbf[rtm]*=(double)0.001;}// 温度の場合
+                     if (GetTempVolt(rtm) == 1) {m_doubbf[rtm]*=0.001;}// 温度の場合
                      else {m_doubbf[rtm] *= Docum_doub[rtm+51];            }    // 最小桁係数だけ
 				  }
 				  // The acknowledgement is sent only after a valid frame has been decoded. Return

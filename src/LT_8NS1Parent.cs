@@ -62,7 +62,7 @@ namespace LT_8NS1
 			ltcTextSaveMenuI.Checked = (main_chk1 & 2) == 2; ltcRealCSkipMenuI.Checked = (main_chk1 & 4) == 4;
 		}
 
-		// Data Logger? //
+		// 計測データの読み込み（２チャンネル機）
 		public void GetDaSavLT2Sub()
 		{
 			int ierr = 0, ig = 0;
@@ -333,7 +333,7 @@ Skip:
 			ProgForm.DisProstrsta(1);
 		}
 
-		// Data Logger? //
+		// 計測データの読み込み（８チャンネル機）
 		public void GetDataSaveSub()
 		{
 			int ierr = 0, ig = 0;
@@ -883,7 +883,7 @@ Skip:
 				m_wridbf[j0] = iotp;
 				// When bits 13 to 15 of the channel setting equal 001, the channel's own scale
 				// from Docum_doub is applied; otherwise the raw value is taken in thousandths.
-				if((Docum_long[i0 + 101] & (long)0xe000) == 0x2000)
+				if((Docum_long[i0 + 101] & 0xe000) == 0x2000)
 					m_wridbf[j0] *= Docum_doub[i0 + 51];
 				else
 					m_wridbf[j0]*=0.001;
