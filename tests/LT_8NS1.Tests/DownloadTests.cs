@@ -1,4 +1,4 @@
-// 計測データの読み込み (issue 10): the logger's memory, served by the stand-in, read into documents.
+// 計測データの読み込み: the logger's memory, served by the stand-in, read into documents.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,4 +1,4 @@
-// リアルタイムモニター (issue 13): the logger's stream into a live graph, a new document and a text log.
+// リアルタイムモニター: the logger's stream into a live graph, a new document and a text log.
 using System;
 using System.IO;
 using System.Linq;
