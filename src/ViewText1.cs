@@ -536,12 +536,12 @@ namespace LT_8NS1
 						m_viewCliS.Width = printDocument1.DefaultPageSettings.PaperSize.Height
 							- (int)(vt1marg.Left / 2.54f);	// 印刷範囲の計算
 						m_viewCliS.Height = printDocument1.DefaultPageSettings.PaperSize.Width
-							- (int)((float)vt1marg.Top / 2.54f + 20.0f);	// 印刷範囲の計算
+							- (int)(vt1marg.Top / 2.54f + 20.0f);	// 印刷範囲の計算
 					}else{
 						m_viewCliS.Width = printDocument1.DefaultPageSettings.PaperSize.Width
 							- (int)(vt1marg.Left / 2.54f);	// 印刷範囲の計算
 						m_viewCliS.Height = printDocument1.DefaultPageSettings.PaperSize.Height
-							- (int)((float)vt1marg.Top / 2.54f + 20.0f);	// 印刷範囲の計算
+							- (int)(vt1marg.Top / 2.54f + 20.0f);	// 印刷範囲の計算
 					}
 				}else{
 					m_viewCliS = ClientSize;
@@ -756,12 +756,12 @@ namespace LT_8NS1
 				m_viewMrkn = mainWind.DocMakSearM(lpoi,m_viewMrkn);
 			}
 			if(m_viewMrkn > 0){
-				int m_viewMend = mainWind.DocMakSearM(lpoi + m_viewmxLi,m_viewMrkn);
+				int imend = mainWind.DocMakSearM(lpoi + m_viewmxLi,m_viewMrkn);
 				// Keeps the end index two below the mark array count given by GetDoc_ArrayC(3).
-				if(m_viewMend >= mainWind.GetDoc_ArrayC(3) - 1){
-					m_viewMend = mainWind.GetDoc_ArrayC(3) - 2;}
-				if(m_viewMrkn <= m_viewMend){
-					for(i=m_viewMrkn;i<=m_viewMend;i++){
+				if(imend >= mainWind.GetDoc_ArrayC(3) - 1){
+					imend = mainWind.GetDoc_ArrayC(3) - 2;}
+				if(m_viewMrkn <= imend){
+					for(i=m_viewMrkn;i<=imend;i++){
 						// Rows 0 and 1 of the grid are the two heading lines, so data row j shows
 						// point lpoi + j - 2. Marks outside rows 2..m_viewmxLi-1 are dropped.
 						ikiB = (int)(mainWind.GetDoc_AryLon13(i,3) - lpoi) + 2;
@@ -814,8 +814,8 @@ namespace LT_8NS1
 			if((vt1dis_int[3] & 2) != 0){
 				ikiA = vt1dis_int[40] + 1;
 				// Row stride in the finished body: all channel cells plus the time column (ikiA =
-				// its width + 1). The point column adds its own width at 767 before the stride is
-				// reused.
+				// its width + 1). The point column adds its own width in the block below before the
+				// stride is reused.
 				i = m_viewDiCn * (vt1dis_int[1] + 1) + ikiA;
 				for(j=2;j<m_viewmxLi;j++){
 					if(lpoi + j - 2 < vt1dis_long[1]){
@@ -906,8 +906,7 @@ namespace LT_8NS1
 		{
 			if(mainWind.main_Getsffg(120) == 0){
 				int sikfg = 0;
-				MouseButtons mBtn = Control.MouseButtons;
-				if(mBtn == MouseButtons.Left){
+				if(Control.MouseButtons == MouseButtons.Left){
 					if(e.Type == ScrollEventType.LargeIncrement || e.Type == ScrollEventType.SmallIncrement){
 						sikfg = 1;
 						if(e.Type == ScrollEventType.SmallIncrement){
@@ -929,7 +928,7 @@ namespace LT_8NS1
 					sikfg = 1;
 					// Inverse of DocSetScrVal: thumb 475 with 1000 points gives start 500. Both
 					// must keep the same 950 scale or the thumb drifts from the shown row.
-					vt1dis_long[0] = (long)(((double)vt1dis_long[1] * (double)e.NewValue) / 950.0);
+					vt1dis_long[0] = (long)(((double)vt1dis_long[1] * e.NewValue) / 950.0);
 				}
 				if(sikfg == 1){				// 表示変更
 					// Keeps at least half a screen of rows on view at the end of the data, then
@@ -950,7 +949,7 @@ namespace LT_8NS1
 				// Maps a start point onto the 0..999 thumb range with 950 as full scale, so the
 				// last point lands near 950 and never at the bar's end. Example: start 500 of 1000
 				// points gives 475.
-				int i = (int)(((double)lscp * 950.0) / (double)lbmx);
+				int i = (int)((lscp * 950.0) / lbmx);
 				i = i < 0 ? 0 : i;
 				i = i > 999 ? 999 : i;
 				return i;
@@ -982,8 +981,7 @@ namespace LT_8NS1
 			if(mainWind.main_Getsffg(120) == 0){
 				int sikfg = 0;
 				int i;
-				MouseButtons mBtn = Control.MouseButtons;
-				if(mBtn == MouseButtons.Left){
+				if(Control.MouseButtons == MouseButtons.Left){
 					if(e.Type == ScrollEventType.LargeIncrement || e.Type == ScrollEventType.SmallIncrement){
 						if(vt1dis_int[9] < m_viewmxCh - 1 && m_viewHscn < m_viewChnu - 1){
 							sikfg = 1;			// 画面を新しくする
@@ -1000,8 +998,8 @@ namespace LT_8NS1
 					}
 				}
 				if(e.Type == ScrollEventType.ThumbPosition){
-					// Inverse of 605 on the 0..450 scale. It is then held below m_viewChnu-1 so at
-					// least two channels stay on view.
+					// Inverse of the hScrollBar1 thumb setting on the 0..450 scale. It is then held below
+					// m_viewChnu-1 so at least two channels stay on view.
 					m_viewHscn = m_viewChnu * e.NewValue / 450;
 					if(m_viewHscn >= m_viewChnu - 1){m_viewHscn = m_viewChnu - 2;}
 					if(m_viewHscn < 0){m_viewHscn = 0;}
@@ -1068,12 +1066,12 @@ namespace LT_8NS1
 		private void ViewText1_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			if(mainWind.main_Getsffg(120) == 0){
-				int xpos,ypos;
+				int xpos,iwid;
 				if(m_viewmflg == 1){					// マトリクスの処理
 					Graphics grf = this.CreateGraphics();
 					xpos = (int)(vt1dis_Mxp[m_viewmXpo - 1] + 1.5f);
-					ypos = (int)(vt1dis_Mxp[m_viewmXpo] + 1.5f) - xpos;
-					grf.FillRectangle(dbrush,(int)xpos,(int)(m_viewFHig * m_viewmYpo + 1.5f),ypos,(int)(m_viewFHig + 0.5f));
+					iwid = (int)(vt1dis_Mxp[m_viewmXpo] + 1.5f) - xpos;
+					grf.FillRectangle(dbrush,xpos,(int)(m_viewFHig * m_viewmYpo + 1.5f),iwid,(int)(m_viewFHig + 0.5f));
 					grf.Dispose();
 					vt1dis_stdc.Length = 0;
 				}
@@ -1208,7 +1206,7 @@ namespace LT_8NS1
 						j = (int)(vt1dis_Mxp[m_viewmXpo] + 1.5f) - i;
 						int k = (int)(m_viewFHig * m_viewmYpo + 1.5f);
 						Graphics grf = this.CreateGraphics();
-						grf.FillRectangle(dbrush,(int)i,(int)k,j,(int)(m_viewFHig + 0.5f));
+						grf.FillRectangle(dbrush,i,k,j,(int)(m_viewFHig + 0.5f));
 						grf.DrawString(vt1dis_stdc.ToString(),m_viewFont,brush,new Point(i,k));
 						grf.Dispose();
 					}
@@ -1275,7 +1273,7 @@ namespace LT_8NS1
 			}else{
 				// Page n starts at point (n-1) times rows per page. A negative ipoi prints from
 				// the current view.
-				lgg = (long)(ipoi - 1) * (long)(m_viewLipP);
+				lgg = (long)(ipoi - 1) * m_viewLipP;
 			}
 			ViewText1_CalmxLi(lgg,1,grf,fnt,iwi,ihi);		// 行数
 		}
@@ -1357,7 +1355,7 @@ namespace LT_8NS1
 		private void numcondition(int ifg)
 		{
 			try{
-				DisNumSCon dscon = new DisNumSCon(mainWind,1,(long)(vt1dis_long[0]));
+				DisNumSCon dscon = new DisNumSCon(mainWind,1,vt1dis_long[0]);
 				int i;
 				for(i=0;i<8;i++){
 					dscon.SetdisnumInt(i,vt1dis_int[i]);
@@ -1553,7 +1551,7 @@ namespace LT_8NS1
 			Graphics grf = e.Graphics;						// 描画用オブジェクト
 			Font fontMS95 = new System.Drawing.Font("ＭＳ ゴシック",9.8f);	// フォント
 
-			grf.TranslateTransform((float)vt1marg.Left / 2.54f,(float)vt1marg.Top / 2.54f);
+			grf.TranslateTransform(vt1marg.Left / 2.54f,vt1marg.Top / 2.54f);
 			String s = this.Text;
 			if(printDocument1.PrinterSettings.MaximumPage > 1){
 				s += "     Page " + m_viewPrSP + "/" + printDocument1.PrinterSettings.MaximumPage;
