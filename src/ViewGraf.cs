@@ -615,7 +615,7 @@ namespace LT_8NS1
 			int	iw;
 			int	uix = mainWind.GetDocm_Hint(3);
 
-			if (mainWind.GetDocm_Hlong(1) == 2)		//测定状态
+			if (mainWind.GetDocm_Hlong(1) == 2)		//測定状態
 			{
 				timer1.Enabled = false;
 				// On closing during a live run, the samples that are still only in memory since
@@ -630,11 +630,11 @@ namespace LT_8NS1
 					}
 					mainWind.FWritd(1, 0, 0, iw, vewgrf_long[3] * uix);
 				}
-				mainWind.SetDocm_Hlong(1, 1);			//测定终了
+				mainWind.SetDocm_Hlong(1, 1);			//測定終了
 				mainWind.RealSaveSub2( );
 				mainWind.GetEndbutchk(1);				//終了ボタン変更
 				MessageBox.Show(" リアルタイムを記録して終了します。");
-			}  //连续测定
+			}  //連続測定
 			// State 3 stops Resize and VisibleChanged from saving or redrawing while the form
 			// closes.
 			m_vgrfiflg = 3;
@@ -656,9 +656,8 @@ namespace LT_8NS1
 				vewgrf_int[12] = this.Width;
 				vewgrf_int[13] = this.Height;
 			}
-			iw = 5;
 			// Records 5 in the high byte of vewgrf_int[14].
-			vewgrf_int[14] += iw << 8;
+			vewgrf_int[14] += 5 << 8;
 
 			vewgrf_int[15] = grfmarg.Top + (grfmarg.Bottom << 16);
 			vewgrf_int[16] = grfmarg.Left + (grfmarg.Right << 16);	//margin
@@ -792,7 +791,7 @@ namespace LT_8NS1
 			}
 		}
 		/// <summary>
-		/// すみ
+		/// 表示範囲の再計算と描画
 		/// </summary>
 		private void VGraf_CalmxLi(Graphics grf)
 		{
@@ -837,8 +836,7 @@ namespace LT_8NS1
 			double	dcu;
 			float	fiw, fcuy, fccy = m_vgrfCliS.Height - 8 - m_vgrCuSiz.Height / 2;
 			grf.FillRectangle(gbrush, 0, m_NgcVCuUp, m_vgrfCliS.Width - 33, m_vgrfCliS.Height - m_NgcVCuUp);
-			long	lks = m_NgcVSDiv, licu;
-			lks = vewgrf_long[1] / lks;
+			long	lks = vewgrf_long[1] / m_NgcVSDiv, licu;
 			lks = (lks < 1 ? 1 : lks);
 			long	lst = (long)Gridstartg(1);
 
@@ -976,8 +974,7 @@ namespace LT_8NS1
 				m_vgrfCuP[2].X = m_vgrfCuP[0].X - 8;
 				grf.FillPolygon(mbrush, m_vgrfCuP);
 			}
-			SizeF	csz = new SizeF(10f, 10f);
-			csz = grf.MeasureString(RegistryCon.RegGetTimUni(m_vgrfTimB, 1), m_vgrfCurF);
+			SizeF	csz = grf.MeasureString(RegistryCon.RegGetTimUni(m_vgrfTimB, 1), m_vgrfCurF);
 			fiw = m_vgrfCliS.Width - 18 - csz.Width;
 			grf.FillRectangle(gbrush, fiw, fccy, csz.Width, csz.Height);
 			grf.DrawString(RegistryCon.RegGetTimUni(m_vgrfTimB, 1), m_vgrfCurF, brush, fiw, fccy);
@@ -1051,7 +1048,6 @@ namespace LT_8NS1
 		private void VGraf_DrowS(Graphics grf)
 		{                                                                         
 			int iw = 0, iv, iv1, iv2, idaa = 0;
-			int uix = mainWind.GetDocm_Hint(3);
 			if (m_vgrfinif == 2)
 			{
 				mainWind.Doc_IniOpSu(vewgrf_long[1]);
@@ -1059,7 +1055,7 @@ namespace LT_8NS1
 				{
 					vewgrf_int[iw + 31] = mainWind.GetDoc_Dint(iw + 101);
 				}
-				NGCSetCS(grf);					//计算各种参数
+				NGCSetCS(grf);					//各種パラメータの計算
 				grf_arrayl1.Clear();
 				grf_arrayl4.Clear();
 				grf_arrayl11.Clear();
@@ -1126,8 +1122,8 @@ namespace LT_8NS1
 			if ((vewgrf_int[1] & 0xF0) != 0 && iv >= 0)
 			{
 				iv2 = mainWind.DocMakSearM(vewgrf_long[1] + vewgrf_long[0], iv);
-				// Limits the upper mark index to one below the last entry. The list appears to
-				// keep a leading 0 and a trailing end-of-data entry around the real marks; the
+				// Limits the upper mark index to one below the last entry. The list keeps a
+				// leading 0 and a trailing end-of-data entry around the real marks; the
 				// three inserts in ViewGraf_MouseDown build that form.
 				if ( iv2 >= mainWind.GetDoc_ArrayC(3) - 1)
                 {
@@ -1158,7 +1154,7 @@ namespace LT_8NS1
             m_vgrFcufg = 1;							//表示
 		}
 		/// <summary>
-		/// 注
+		/// グラフ線の描画
 		/// </summary>
 		private void GraphD(Graphics grf)
 		{
@@ -1234,7 +1230,6 @@ namespace LT_8NS1
 							iv = 0;
 						}
 					}  //lw loop
-					iw = 0;
 					for (iw = 0; iw < m_NgcMaxch; iw++)
 					{
 						iv = (int)grf_arrayl4[iw * 3 + 2];
@@ -1473,12 +1468,12 @@ namespace LT_8NS1
 
 					sw = "mV";
 					fl1 = m_NgcVXSiz - ficu * sw.Length - 5;
-					fccy += m_vgrDSize.Height * 1;
+					fccy += m_vgrDSize.Height;
 					grf.DrawString(sw, m_vgrfFont, brush, fl1, fccy);
 
 					sw = string.Format(m_vgrvmojv, m_vgrfavLo);
 					fl1 = m_NgcVXSiz - ficu * sw.Length - 2;
-					fccy = m_NgcVCuUp - m_vgrDSize.Height - 0;
+					fccy = m_NgcVCuUp - m_vgrDSize.Height;
 					grf.DrawString(sw, m_vgrfFont, brush, fl1, fccy);
 
 					sw = string.Format(m_vgrvmojt, m_vgrfamLo);
@@ -1488,7 +1483,7 @@ namespace LT_8NS1
 
 					sw = "℃";
 					fl1 = m_NgcVXSiz - ficu * Encoding.Unicode.GetByteCount(sw) - 5;
-					fccy -= m_vgrDSize.Height * 1;
+					fccy -= m_vgrDSize.Height;
 					grf.DrawString(sw, m_vgrfFont, brush, fl1, fccy);
 					if (m_NgcVTDiv > 1)
 					{
@@ -1522,7 +1517,7 @@ namespace LT_8NS1
 					fl1 = m_NgcVXSiz - ficu * sw.Length - 2;
 					grf.DrawString(sw, m_vgrfFont, brush, fl1, 2);
 
-					fccy = m_NgcVCuUp - m_vgrDSize.Height - 0;
+					fccy = m_NgcVCuUp - m_vgrDSize.Height;
 					if (m_vgrfKisu == 3)
 					{
 						sw = string.Format(m_vgrvmojv, m_vgrfavLo);
@@ -1660,9 +1655,9 @@ namespace LT_8NS1
 
 			// Keeps the band height above zero so that VGraf_DrowSSub and the label row counts
 			// never divide by zero on a tiny window.
-			if (m_NgcVdyfl < (float)0.00001)
+			if (m_NgcVdyfl < 0.00001f)
 			{
-				m_NgcVdyfl = (float)0.00001;
+				m_NgcVdyfl = 0.00001f;
 			}
 			m_vgrDSize = grf.MeasureString("1234567890", m_vgrfFont);			//サイズ計測
 			m_vgrCuSiz = grf.MeasureString("1234567890", m_vgrfCurF);			//サイズ計測
@@ -1759,8 +1754,7 @@ namespace LT_8NS1
 				long	jw2 = vewgrf_long[1] / 10;
 
 				// 左マウスでつまんだ時だけ反応する
-				MouseButtons mouseButtons = Control.MouseButtons;
-				if (mouseButtons == MouseButtons.Left)
+				if (Control.MouseButtons == MouseButtons.Left)
 				{
 					if (e.Type == ScrollEventType.LargeIncrement ||
 						 e.Type == ScrollEventType.SmallIncrement)
@@ -1927,7 +1921,7 @@ namespace LT_8NS1
 								}
 								else
 								{
-									lw = (long)(cmp.GetCalMpkDat(0));
+									lw = cmp.GetCalMpkDat(0);
 									// An empty mark list gets three entries: 0, the new mark, and
 									// the last sample. Each is inserted at index 0, so the insert
 									// order is reversed. The string list is kept parallel, one
@@ -1984,8 +1978,7 @@ namespace LT_8NS1
 			if (mainWind.main_Getsffg(120) == 0)
 			{
 				Graphics grfx = this.CreateGraphics();			//描く
-				MouseButtons MBt = e.Button;
-				if (MBt == MouseButtons.None)
+				if (e.Button == MouseButtons.None)
 				{
 					m_NgcFCouP = e.X - m_NgcVXSiz;
 					if (m_vgrFcufg == 1)
@@ -2037,9 +2030,8 @@ namespace LT_8NS1
 		}
 
 		/// <summary>
-		/// display
+		/// 表示状態の変更
 		/// </summary>
-		///<returns>none</returns>
 		private void ViewGraf_VisibleChanged(object sender, System.EventArgs e)
 		{
 			if (m_vgrfiflg == 2 && WindowState == FormWindowState.Normal)
@@ -2217,7 +2209,7 @@ namespace LT_8NS1
 			}
 		}
 		/// <summary>
-		/// 표시조건변경
+		/// 表示条件の変更
 		/// </summary>
 		private void ngrconmenI2_Click(object sender, System.EventArgs e)
 		{
