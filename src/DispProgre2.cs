@@ -696,9 +696,9 @@ namespace LT_8NS1
       try
       {
         double dv = Convert.ToDouble(disproftextB1.Text);
-        int iv;
+        int iref;
         int i;
-        int jk = 0;
+        int ical = 0;
 
         // The value itself is tested, so 10.5 and -10.5 are rejected.
         if (dv < -10 || dv > 10)
@@ -717,7 +717,7 @@ namespace LT_8NS1
           }
         }
 
-        iv = 0;
+        iref = 0;
         // Only enabled channels are counted; a channel whose GetTempVolt is not 1 has already been
         // unchecked and disabled by DisProfSet, so it can never satisfy the at-least-one reference
         // / at-least-one target rule.
@@ -725,17 +725,17 @@ namespace LT_8NS1
         {
           if (chebox[i].Enabled)
           {
-            if (chebox[i].Checked) iv++;
-            if (chebox[i + 8].Checked) jk++;
+            if (chebox[i].Checked) iref++;
+            if (chebox[i + 8].Checked) ical++;
           }
         }
-        if (iv == 0)
+        if (iref == 0)
         {
           MessageBox.Show("基準にするチャンネルがありません。");
           return;
         }
 
-        if (jk == 0)
+        if (ical == 0)
         {
           MessageBox.Show("校正するチャンネルがありません。");
           return;
@@ -770,8 +770,7 @@ namespace LT_8NS1
 
     private void disprofdefbut_Click(object sender, EventArgs e)
     {
-      DialogResult result;
-      result = MessageBox.Show("デフォルトの条件を記録しますか？", "", MessageBoxButtons.YesNoCancel);
+      DialogResult result = MessageBox.Show("デフォルトの条件を記録しますか？", "", MessageBoxButtons.YesNoCancel);
 
       // Both Yes and No delete the existing default file; No also clears the default marker, and
       // Cancel changes nothing. Any delete failure is ignored so that Yes still goes on to write
