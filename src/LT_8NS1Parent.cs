@@ -138,7 +138,7 @@ namespace LT_8NS1
 								if (FWritd(1, 0, 0, icwrt, ssmtim) != 0) { ig = 1; goto Outd; }
 								// The combined file offset advances by three values per sample
 								// (time plus two channels), e.g. 1000 samples give offset 3000.
-								ssmtim = (long)cnt0 * 3;
+								ssmtim = cnt0 * 3;
 								// Segment files store time relative to the segment start, so the
 								// segment's start offset is subtracted from every time slot before
 								// writing.
@@ -159,7 +159,7 @@ namespace LT_8NS1
 							// The new segment's start time is measured against the first segment's
 							// start, so ssmtim0 keeps counting in milliseconds from the recording
 							// start.
-							ctim = (double)(dtemp_STim - docum_STim).TotalMilliseconds;
+							ctim = (dtemp_STim - docum_STim).TotalMilliseconds;
 							del_tim = ctim;
 							ssmtim0 = (long)ctim;
 							cnt1 = 8;
@@ -194,13 +194,13 @@ namespace LT_8NS1
 							if (icwrt >= 8000)
 							{
 								if (FWritd(1, 0, 0, icwrt, ssmtim) != 0) { ig = 1; goto Outd; }
-								ssmtim = (long)cnt0 * 3;
+								ssmtim = cnt0 * 3;
 								if (datasvicu > 1)
 								{
 									for (i = 0; i < icwrt / 3; i++)
 										m_wridbf[i * 3] -= del_tim;
 									if (FWritd(1, n1, 0, icwrt, dwcvt) != 0) { ig = 1; goto Outd; }
-									dwcvt = (long)dwcvt0 * 3;
+									dwcvt = dwcvt0 * 3;
 								}
 								icwrt = 0;
 							}
@@ -424,7 +424,7 @@ Skip:
 							if (icwrt > 0)
 							{
 								if (FWritd(1, 0, 0, icwrt, ssmtim) != 0) { ig = 1; goto Outd; }
-								ssmtim = (long)cnt0 * 9;
+								ssmtim = cnt0 * 9;
 								for (i = 0; i < icwrt / 9; i++)
 									m_wridbf[i * 9] -= del_tim;
 								if (FWritd(1, n1, 0, icwrt, dwcvt) != 0) { ig = 1; goto Outd; }
@@ -437,7 +437,7 @@ Skip:
 							DataSaveSub1(n1);
 							dsmtim = DocGetSamplR(Docum_int[2]);
 							i2ch = Docum_int[4] & 0x02;
-							ctim = (double)(dtemp_STim - docum_STim).TotalMilliseconds;
+							ctim = (dtemp_STim - docum_STim).TotalMilliseconds;
 							del_tim = ctim;
 							ssmtim0 = (long)ctim;
 							cnt1 = 6;
@@ -460,7 +460,7 @@ Skip:
 							if (i2ch > 0)
 							{
 								dtemp_STim = SvGaibuTimSet(i + 32);
-								ctim = (double)(dtemp_STim - docum_STim).TotalMilliseconds;
+								ctim = (dtemp_STim - docum_STim).TotalMilliseconds;
 								ssmtim0 = (long)ctim;
 								m = ltC3r[i + 60];
 								// The sub-second count is byte 60 times 100 plus byte 61, added in
@@ -483,13 +483,13 @@ Skip:
 							if (icwrt >= 8000)
 							{
 								if (FWritd(1, 0, 0, icwrt, ssmtim) != 0) { ig = 1; goto Outd; }
-								ssmtim = (long)cnt0 * 9;
+								ssmtim = cnt0 * 9;
 								if (datasvicu > 1)
 								{
 									for (i = 0; i < icwrt / 9; i++)
 										m_wridbf[i * 9] -= del_tim;
 									if (FWritd(1, n1, 0, icwrt, dwcvt) != 0) { ig = 1; goto Outd; }
-									dwcvt = (long)dwcvt0 * 9;
+									dwcvt = dwcvt0 * 9;
 								}
 								icwrt = 0;
 							}
@@ -712,7 +712,7 @@ Skip:
 			FWritd(0, 0, 0, 0, 0);
 		}
 
-		// Real storage data //
+		// Download: segment or file means and statistics written to the header
 		private void DataSaveSub2(int iplu, long dwcv, int idap)
 		{
 			int i, iftb = 0;
@@ -730,7 +730,7 @@ Skip:
 			FWritd(0, iplu, 0, 0, 0);
 		}
 
-		// Data LG // Real Strage
+		// Download from the two-channel logger
 		// Reading processing of header file //
 		private int DaSavLT2Sub1(int iplu)
 		{
@@ -796,7 +796,7 @@ Skip:
 			// The checksum is the plain sum of the first ten bytes, sent low byte first in bytes
 			// 10 and 11.
 			for (i = 0; i < 10; i++)
-				chksum+=((int)ltC3t[i]);
+				chksum+=ltC3t[i];
 			ltC3t[10] = ((byte)(chksum & 0xff));
 			ltC3t[11] = ((byte)((chksum & 0xff00) >> 8));
 
@@ -807,7 +807,7 @@ Skip:
 			return(0);
 		}
 
-		// Data addition // Real time processing
+		// Download: one memory request to the logger (0x8000 in ibyt ends the download)
 		private int GetLTDataSav(int ipag, int ibyt)
 		{
 			int i, chksum = 0;
@@ -819,7 +819,7 @@ Skip:
 			ltC3t[8] = ((byte)(ibyt & 0xff));
 			ltC3t[9] = ((byte)((ibyt & 0xff00)>>8));
 			for (i = 0; i < 10; i++)
-				chksum+=((int)ltC3t[i]);
+				chksum+=ltC3t[i];
 			ltC3t[10] = ((byte)(chksum & 0xff));
 			ltC3t[11] = ((byte)((chksum & 0xff00) >> 8));
 
@@ -872,13 +872,13 @@ Skip:
 			{
 				// Each channel value is a 4-byte little-endian integer.
 				j0 = i0 * 4 + ibyt;
-				iotp = ((int)ltC3r[j0 + 3]);
+				iotp = ltC3r[j0 + 3];
 				iotp = iotp << 8;
-				iotp += ((int)ltC3r[j0 + 2]);
+				iotp += ltC3r[j0 + 2];
 				iotp = iotp << 8;
-				iotp += ((int)ltC3r[j0 + 1]);
+				iotp += ltC3r[j0 + 1];
 				iotp = iotp << 8;
-				iotp += ((int)ltC3r[j0]);
+				iotp += ltC3r[j0];
 				j0 = irdp + i0 + 1;
 				m_wridbf[j0] = iotp;
 				// When bits 13 to 15 of the channel setting equal 001, the channel's own scale

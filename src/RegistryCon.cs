@@ -471,7 +471,7 @@ namespace LT_8NS1
         public static int RegGetColtoIn(Color col)
         {
             // Alpha is dropped. Example: R=255, G=0, B=128 gives 255 + (128 << 16) = 8388863.
-            int icol = (int)col.R + ((int)col.G << 8) + ((int)col.B << 16);
+            int icol = col.R + (col.G << 8) + (col.B << 16);
             return icol;
         }
         /// <summary>
