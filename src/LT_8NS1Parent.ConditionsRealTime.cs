@@ -16,7 +16,7 @@ namespace LT_8NS1
         private void LtCondiSet(int iifg)
 		{
 	      try{
-            int ir = 0x99; // 153;                 // 値毎の一時記憶
+            int ir = 0x99;                         // 値毎の一時記憶
 		    int lb;            // ＬＴ－２００Ｓ返値
 		    if (iifg == 1) {
 				Array.Copy(Docum_byte, ltC3r, 128); lb = 0;
@@ -89,7 +89,7 @@ namespace LT_8NS1
 					// The write frame is 110 bytes long: the checksum goes at 108 and 109, and
 					// bytes 6 to 107 are zeroed first so that fields the dialog does not set go
 					// out as 0.
-					ltC3t[2]=110;     //6+3*4 + 8*2 + 8*2 + 8 +2+ 2 
+					ltC3t[2]=110;
 					ir=kate.Getsetlt2Dat(1);             // タイマー動作
 					// Bit 0x10 of the timer setting means a start time is given. The time string
 					// is split into six ints, year first, and packed as BCD into bytes 13 to 19,
@@ -185,7 +185,7 @@ namespace LT_8NS1
 					int[] timbf=new int[6];
 					SetCommand(0x01);                    // 測定条件書込み
 					for(lb=6;lb<110;lb++){ltC3t[lb]=0x00;}
-					ltC3t[2]=110;     //6+3*4 + 8*2 + 8*2 + 8 +2+ 2 
+					ltC3t[2]=110;
 					chs=kate.GetsetofcDat(1);             // タイマー動作
 					if((chs & 0x10)!=0){                 // タイマーから数値への変換
 					  for(lb=0;lb<6;lb++){timbf[lb]=0;}
@@ -386,7 +386,7 @@ namespace LT_8NS1
 				  datsvreIni1(saDsn,ltC3r);
 				  if((main_chk1 & 2) == 2){            // 表示条件設定がある場合
 					lc = MaidispReadDef(13);           // 保存データ
-					// Bit 4 of main_chk1 together with an empty stored setting means the defaults
+					// The 4 bit of main_chk1 together with an empty stored setting means the defaults
 					// are used without asking the user.
 					if((main_chk1 & 4) == 4&&lc == 0){ // 測定設定有り保存無し
 						docdis_int[40] = defdis_int[0];  // 上限値
@@ -543,7 +543,7 @@ namespace LT_8NS1
         public int RealkoDatasav()
 		{
 		   BytesR = 0; myFtdiDevice.GetRxBytesAvailable(ref BytesR); ma_usbbun = (int)BytesR;  // 送信と受信データ数
-           int rv0 = -2;            // グラフ番号
+           int rv0 = -2;            // 戻り値（エラー番号）
            int rtm, rii, rio;
 		   int cha=8;
 		   // Each frame holds a 6-byte header, 4 bytes per channel and 2 trailing bytes. With 8
@@ -576,7 +576,7 @@ namespace LT_8NS1
 					 // Each channel value is a 32-bit little-endian integer starting at byte 6 +
 					 // 4*channel.
 					 rii=ltC3r[rio+3];rii=rii<<8;rii+=ltC3r[rio+2]; rii=rii<<8;rii+=ltC3r[rio+1]; rii=rii<<8;rii+=ltC3r[rio];
-					 m_doubbf[rtm]=(double)rii;        
+					 m_doubbf[rtm]=rii;        
                      if (GetTempVolt(rtm) == 1) {m_doubbf[rtm]*=0.001;}// 温度の場合
                      else {m_doubbf[rtm] *= Docum_doub[rtm+51];            }    // 最小桁係数だけ
 				  }
@@ -666,10 +666,10 @@ namespace LT_8NS1
           DocViewClose();                           // それまでの文書を閉じる
           // All per-document arrays are cleared, and doc_Headary is refilled with 128 empty
           // strings so that indexes 5 to 9 set later are valid.
-          for(lb=0;lb<256;lb++){Docum_int[lb]=0;}
-	      for(lb=0;lb<128;lb++){Docum_long[lb]=0;}
-	      for(lb=0;lb<112;lb++){Docum_doub[lb]=0;}
-	      for(lb=0;lb<128;lb++){Docum_byte[lb]=0;}
+          for(lb=0;lb<Docum_int.Length;lb++){Docum_int[lb]=0;}
+	      for(lb=0;lb<Docum_long.Length;lb++){Docum_long[lb]=0;}
+	      for(lb=0;lb<Docum_doub.Length;lb++){Docum_doub[lb]=0;}
+	      for(lb=0;lb<Docum_byte.Length;lb++){Docum_byte[lb]=0;}
 		  doc_Headary.Clear();
 	      for(lb=0;lb<128;lb++){doc_Headary.Add("");}
 	   	   int la = filn.LastIndexOf(System.IO.Path.DirectorySeparatorChar);   

@@ -29,7 +29,7 @@ namespace LT_8NS1
 			SetCommand(0);
 			ma_BytesW=0;
 			ftStatus = myFtdiDevice.Write(ltC3t, 8, ref ma_BytesW);
-			if(ftStatus==0){
+			if(ftStatus==FTDI.FT_STATUS.FT_OK){
 				ii=GetLTCommand(0);
 				// A result of 2 or more from the first exchange causes one resend after 200 ms.
 				// The result of that retry then replaces ii.
@@ -37,7 +37,7 @@ namespace LT_8NS1
 					DelayMSec(200);
 					ma_BytesW=0;
 					ftStatus = myFtdiDevice.Write(ltC3t, 8, ref ma_BytesW);
-					if(ftStatus==0){
+					if(ftStatus==FTDI.FT_STATUS.FT_OK){
 						MessageBox.Show("再設定:"+ii);
 						ii=GetLTCommand(100);
 					}
@@ -61,27 +61,27 @@ namespace LT_8NS1
 				//Ｌｔ－２００Ｓ
 				{
 					datsIni1Sub(MTy,ltC3r);
-					DispProgre2 DPDPDP= new DispProgre2(this, MTy, ltC3r[18]);
+					DispProgre2 dprf= new DispProgre2(this, MTy, ltC3r[18]);
 					int Disocofg=MaidispReadDef(9);//設定読み込み
 					if(Disocofg==0){
 						for(ii=0;ii<3;ii++){
-							DPDPDP.SetdisprfInt(ii,defdis_int[ii]);}
+							dprf.SetdisprfInt(ii,defdis_int[ii]);}
 						for(ii=0;ii<2;ii++){
-							DPDPDP.SetdisprfStr(ii,defdis_stri[ii]);}
+							dprf.SetdisprfStr(ii,defdis_stri[ii]);}
 					}else{
 						for(ii=0;ii<3;ii++){
-							DPDPDP.SetdisprfInt(ii,RegistryCon.RegGetDisPrf(ii));}
+							dprf.SetdisprfInt(ii,RegistryCon.RegGetDisPrf(ii));}
 						for(ii=0;ii<2;ii++){
-							DPDPDP.SetdisprfStr(ii,RegistryCon.RegGetDiPrfSt(ii));}
+							dprf.SetdisprfStr(ii,RegistryCon.RegGetDiPrfSt(ii));}
 					}
-					DPDPDP.DisProfSet(Disocofg);
-					if(DPDPDP.ShowDialog()==DialogResult.OK){
-						int DOKnum=DPDPDP.GetdisprfDat(-1);
+					dprf.DisProfSet(Disocofg);
+					if(dprf.ShowDialog()==DialogResult.OK){
+						int DOKnum=dprf.GetdisprfDat(-1);
 						if(DOKnum==0){//確認
 							for(ii=0;ii<3;ii++){//設定保存
-								docdis_int[ii]=DPDPDP.GetdisprfDat(ii);}
+								docdis_int[ii]=dprf.GetdisprfDat(ii);}
 							for(ii=0;ii<2;ii++){//設定保存
-								docdis_stri[ii]=DPDPDP.GetdisprfStr(ii);}
+								docdis_stri[ii]=dprf.GetdisprfStr(ii);}
 							Chka0=1;
 						}
 						// Dialog result 1 gives Chka0 2, which enables stored calibration with
@@ -89,7 +89,7 @@ namespace LT_8NS1
 						// goes on to a new calibration.
 						if(DOKnum>0){Chka0=DOKnum+1;}//消去、有効、無効
 					}//そのまま終了
-					DPDPDP.Dispose();
+					dprf.Dispose();
 				}
 				if(Chka0!=1){//終了
 					if(Chka0==2){SetLTRealCab(4,0x53);}
@@ -198,8 +198,7 @@ namespace LT_8NS1
 			// Only channels selected in bit mask docdis_int[1] are averaged, bit 0 for channel 1.
 			// No selected channel leaves isuD at zero.
 			double ddat=m_wridbf[9] / isuD;
-			string strtxt = "基準温度: "+string.Format("{0:F3}",ddat)+"℃";
-			DiStopB.disstobLab(strtxt);
+			DiStopB.disstobLab("基準温度: "+string.Format("{0:F3}",ddat)+"℃");
 			if(docdis_int[6]==1 || docdis_int[6]==3) {
 				isuD=10;
 				if(docdis_int[6]==3) {isuD=20;}//校正、低１０−１７、高２０−２７
@@ -304,7 +303,7 @@ namespace LT_8NS1
 					GetUSNDataOut();
 					ma_BytesW=0;
 					ftStatus = myFtdiDevice.Write(ltC3t, 54, ref ma_BytesW);
-					if(ftStatus==0 && GetLTCommand(7)==0 && ltC3s[4]==0xa3){
+					if(ftStatus==FTDI.FT_STATUS.FT_OK && GetLTCommand(7)==0 && ltC3s[4]==0xa3){
 						main_sffg[117]=1;//終了時
 					}
 				}
@@ -421,16 +420,16 @@ namespace LT_8NS1
 			int dec1=(docdis_int[1]&0xff00)>>8;
 			string fmt1="{0:F"+dec1.ToString()+"}";
 			string fmt2="{0:F"+(docdis_int[1]&0x00ff).ToString()+"}";
-			int Setdl=(docdis_int[0]&0xf0)>>4;//Ｃ，Ｆ，Ｋ
-			int Setds=(docdis_int[0]&0x0f00)>>8;//｟，ｍｓ，Ｔｓ
-			int dec0=docdis_int[0]&0x0f;//0.1,0.01
+			int Setdl=(docdis_int[0]&0xf0)>>4;//区切り（0:タブ，1:カンマ）
+			int Setds=(docdis_int[0]&0x0f00)>>8;//時刻の表示形式
+			int iuni=docdis_int[0]&0x0f;//時間の単位
 			long Romu;
 			long Roml=0;
-			long km0=DocGetDisPoi(docdis_stri[0],dec0,0);
+			long km0=DocGetDisPoi(docdis_stri[0],iuni,0);
 			Romu=Docum_long[0];
 			// The end row is clamped to the last recorded row. When start and end are both 0, the
 			// whole recording is exported.
-			long km1=DocGetDisPoi(docdis_stri[1],dec0,Romu-1);
+			long km1=DocGetDisPoi(docdis_stri[1],iuni,Romu-1);
 			if(km1>=Romu){km1=Romu-1;}
 			if(km0==0 && km1==0){km1=Romu-1;}//１行ダブる
 			double dmxmi=0;//最大、最小、平均の処理
@@ -442,10 +441,10 @@ namespace LT_8NS1
 			if((docdis_int[0] & 0x1000)==0x1000){
 				ssttr=GetTxAddTx(Setds,Setdl);//スタンプ設定
 				for(int jj=0;jj<im0;jj++){//１行目Ｃｈａ
-					dec0=(int)doc_arrayl6[jj*2];
-					if(dec0==9){ssttr+="Average";
+					int ich=(int)doc_arrayl6[jj*2];
+					if(ich==9){ssttr+="Average";
 					}else{
-					ssttr+=dec0+"ch";}
+					ssttr+=ich+"ch";}
 					if(jj<im0-1){ssttr+=GetCsvTabS(Setdl);}
 				}
 				sw.Write(ssttr+"\r\n");
@@ -455,9 +454,9 @@ namespace LT_8NS1
 				// keeps the rows already written.
 				if(Romu % 20 ==0){//表示
 					if(ProgForm.GetProgreAbflg()==1){imo=1;break;}
-					dec1=(int)((Romu-km0)*100/(km1-km0+1));
-					ssttr=dec1.ToString()+"％";
-					ProgForm.DisProgrePer(dec1);
+					int iper=(int)((Romu-km0)*100/(km1-km0+1));
+					ssttr=iper.ToString()+"％";
+					ProgForm.DisProgrePer(iper);
 					ProgForm.DisProgreLab(ssttr);
 				}
 				ssttr="";
@@ -489,8 +488,8 @@ namespace LT_8NS1
 		//バージョン情報
 		private void hlpVersionMenuI_Click(object sender, System.EventArgs e)
 		{
-			AboutBox ETVG = new AboutBox();
-			ETVG.ShowDialog();
+			AboutBox abox = new AboutBox();
+			abox.ShowDialog();
 		}
 		#endregion
 
@@ -686,8 +685,7 @@ namespace LT_8NS1
 		public void SetDoc_IniG(int indx)
 		{
 			int ii;int jj;
-			Size AAA=this.ClientSize;
-			ii=AAA.Width;jj=ClientSize.Height;
+			ii=ClientSize.Width;jj=ClientSize.Height;
 			int KK=SystemInformation.CaptionHeight;
 			// Stops the offset from going past half the client height. For example, with height
 			// 600 and caption 23, an index of 14 moves back 14 steps to 0.
@@ -846,8 +844,7 @@ namespace LT_8NS1
 			// minutes, hours and days.
 			string strtxt = (Docum_long[0]+ladp).ToString();
 			docdis_int[101]=strtxt.Length;
-			int jj=doc_arrayl1.Count;
-			strtxt = jj.ToString();
+			strtxt = doc_arrayl1.Count.ToString();
 			docdis_int[102]=strtxt.Length;
 			strtxt = (doc_arrayl3.Count-2).ToString();
 			docdis_int[103]=strtxt.Length;
