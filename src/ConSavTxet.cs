@@ -71,23 +71,23 @@ namespace LT_8NS1
         /// </summary>
         public void SetcosvtxtInt(int indx, int idat)
         {
-            int dum1;
+            int ifld;
 
             if (indx == 0) {
                 cosvtxtchek2.Checked = false;
                 if ((idat & 0x10) == 0x10)
                     cosvtxtchek2.Checked = true;
-                dum1 = (idat & 0x0f00) >> 8;
-                cosvtxtcomB5.SelectedIndex = (dum1 > 8) ? 0 : dum1;
+                ifld = (idat & 0x0f00) >> 8;
+                cosvtxtcomB5.SelectedIndex = (ifld > 8) ? 0 : ifld;
                 cosvtxtchek1.Checked = false;
                 if ((idat & 0x1000) != 0)
                     cosvtxtchek1.Checked = true;
             }
             if (indx == 1) {
-                dum1 = idat & 0xff;
-                this.icstx_dpke = (dum1 > 3) ? 3 : dum1;
-                dum1 = (idat & 0xff00) >> 8;
-                this.icstx_dpvk = (dum1 > 10) ? 3 : dum1;
+                ifld = idat & 0xff;
+                this.icstx_dpke = (ifld > 3) ? 3 : ifld;
+                ifld = (idat & 0xff00) >> 8;
+                this.icstx_dpvk = (ifld > 10) ? 3 : ifld;
             }
         }
         /// <summary>
@@ -129,14 +129,14 @@ namespace LT_8NS1
                 return icstx_nflg;
 
             int dat;
-            int dum1=0;
+            int iret=0;
             if (indx == 0) {
                 if (cosvtxtchek2.Checked)	// 0x10
-                    dum1 = 0x10;
-                dum1 += (cosvtxtcomB5.SelectedIndex << 8);
+                    iret = 0x10;
+                iret += (cosvtxtcomB5.SelectedIndex << 8);
                 if (cosvtxtchek1.Checked)
-                    dum1 |= 0x1000;
-                return dum1;
+                    iret |= 0x1000;
+                return iret;
             }
             else if (indx == 1) {
                 dat = icstx_dpke;
@@ -204,11 +204,11 @@ namespace LT_8NS1
         {
             if (icstx_inif == 1) {
                 try {
-                    int dum1 = Convert.ToInt32(cosvtxttexB4.Text);
+                    int ivx = Convert.ToInt32(cosvtxttexB4.Text);
                     // Only in-range integers are taken; other text leaves the last valid value in
                     // place.
-                    if (icstx_dpke != dum1 && dum1 >= 0 && dum1 <= 3)
-                        icstx_dpke = dum1;
+                    if (icstx_dpke != ivx && ivx >= 0 && ivx <= 3)
+                        icstx_dpke = ivx;
                 }
                 catch {
                 }
@@ -219,10 +219,10 @@ namespace LT_8NS1
         {
             if (icstx_inif == 1) {
                 try {
-                    int dum1 = Convert.ToInt32(cosvtxttexB4.Text);
+                    int ivx = Convert.ToInt32(cosvtxttexB4.Text);
                     // Out-of-range text is reset to the last accepted value; non-numeric text
                     // stays in the box while the stored value remains unchanged.
-                    if (dum1 < 0 || dum1 > 3) {
+                    if (ivx < 0 || ivx > 3) {
                         MessageBox.Show("小数点以下の桁数は０～３にして下さい。");
                         cosvtxttexB4.Text = this.icstx_dpke.ToString();
                     }
@@ -236,9 +236,9 @@ namespace LT_8NS1
         {
             if (icstx_inif == 1) {
                 try {
-                    int dum1 = Convert.ToInt32(cosvtxttexB6.Text);
-                    if (icstx_dpvk != dum1 && dum1 >= 0 && dum1 <= 10)
-                        icstx_dpvk = dum1;
+                    int ivx = Convert.ToInt32(cosvtxttexB6.Text);
+                    if (icstx_dpvk != ivx && ivx >= 0 && ivx <= 10)
+                        icstx_dpvk = ivx;
                 }
                 catch {
                 }
@@ -249,8 +249,8 @@ namespace LT_8NS1
         {
             if (icstx_inif == 1) {
                 try {
-                    int dum1 = Convert.ToInt32(cosvtxttexB6.Text);
-                    if (dum1 < 0 || dum1 > 10) {
+                    int ivx = Convert.ToInt32(cosvtxttexB6.Text);
+                    if (ivx < 0 || ivx > 10) {
                         MessageBox.Show("小数点以下の桁数は０～１０にして下さい。");
                         cosvtxttexB6.Text = this.icstx_dpvk.ToString();
                     }

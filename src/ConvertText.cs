@@ -235,9 +235,9 @@ namespace LT_8NS1
 					if ((icvtx_chch & 256) != 0) covtxtchkch9.Checked = true;
 				} else {
 					covtxtchkch9.Enabled = false;
-					// 3839 is 0xEFF, which clears bit 8, the average-temperature bit, when
-					// GetTempVolt(8) is not 1. Higher bits are left untouched.
-					icvtx_chch &= 3839;		// 温度を抜いてみる
+					// 0xEFF clears bit 8, the average-temperature bit, when GetTempVolt(8) is
+					// not 1, and keeps bits 0 to 11 apart from it.
+					icvtx_chch &= 0xEFF;		// 平均温度を外す
 				}
 				// The TextChanged and Validated handlers do nothing until this flag is 1, so
 				// filling the digit boxes above does not fire their checks.
@@ -290,18 +290,18 @@ namespace LT_8NS1
 		{
 			icvtx_nflg = -1;
 			try {
-				long by,bz1;
-				by = mainWind.DocGetDisPoi(covtxttexB2.Text, covtxtcomB3.SelectedIndex, 0);
-				bz1 = mainWind.DocGetDisPoi(covtxttexB3.Text, covtxtcomB3.SelectedIndex, mainWind.GetDocm_Hlong(0) - 1);
+				long lpoi,lpoe;
+				lpoi = mainWind.DocGetDisPoi(covtxttexB2.Text, covtxtcomB3.SelectedIndex, 0);
+				lpoe = mainWind.DocGetDisPoi(covtxttexB3.Text, covtxtcomB3.SelectedIndex, mainWind.GetDocm_Hlong(0) - 1);
 				// DocGetDisPoi returns a value below -600000 when the text cannot be read in the
 				// selected unit.
-				if (by < -600000 || bz1 < -600000) {
+				if (lpoi < -600000 || lpoe < -600000) {
 					MessageBox.Show("変換する時間の書式が違います。");
 					return;
 				}
 				// Clamps the end to the last data point before comparing it with the start.
-				bz1 = bz1 >= mainWind.GetDocm_Hlong(0) ? mainWind.GetDocm_Hlong(0) - 1 : bz1;
-				if (by > bz1) {
+				lpoe = lpoe >= mainWind.GetDocm_Hlong(0) ? mainWind.GetDocm_Hlong(0) - 1 : lpoe;
+				if (lpoi > lpoe) {
 					MessageBox.Show("変換する時間範囲の指定が違います。");
 					return;
 				}

@@ -109,7 +109,8 @@ namespace LT_8NS1
             chebox[7] = disngrchkch8;
             chebox[8] = disngrchkch9;
 
-            // A 10-channel unit shows only channels 1 and 2, so boxes 3–8 are disabled.
+            // Model code 10, the two-channel logger, shows only channels 1 and 2, so boxes 3–8
+            // are disabled.
             if (iding_kisu == 10)
             {
                 for (int k = 2; k < 8; k++)
@@ -139,9 +140,9 @@ namespace LT_8NS1
                     }
                     DNGDispSet();
                 }
-                catch (Exception ex45)
+                catch (Exception ex)
                 {
-                    MessageBox.Show("Error4001: " + ex45.Message);
+                    MessageBox.Show("Error4001: " + ex.Message);
                 }
             }
             else
@@ -197,7 +198,7 @@ namespace LT_8NS1
 				}
 					// The chained assignment also stores the unit in iding_olds, so a later unit
 					// change can read the start text in the unit it was written in. Out-of-range
-					// values from 0 to 5 fall back to unit 0.
+					// values outside 0 to 5 fall back to unit 0.
 					iding_olds=
 					disngrcomB1.SelectedIndex = idat;
 			}
@@ -251,8 +252,8 @@ namespace LT_8NS1
 			if (indx == 3)
 			{
 					iding_chch=idat;
-					// With 10 AD channels, only bits 0–1 (channels 1 and 2) and bit 8 (average)
-					// are kept. For example, 0x1FF becomes 0x103.
+					// On model 10, the two-channel logger, only bits 0–1 (channels 1 and 2) and bit 8
+					// (average) are kept. For example, 0x1FF becomes 0x103.
 					if(iding_kisu==10)iding_chch &= 0x103;
 			}
 			if (indx == 5)
@@ -266,7 +267,7 @@ namespace LT_8NS1
 				// For example, 0x0502 gives 2 and 5.
 				i = idat & 255;
 				iding_Nket = i > 3 ? 3 : i;
-				i =(int)((idat & 0xff00)>>8);
+				i =(idat & 0xff00)>>8;
 				iding_NVke = (i > 10 ? 3 : i);
 			}
 			if (indx == 7)
@@ -356,9 +357,9 @@ namespace LT_8NS1
                 // start acting. Before it, the initial Text assignments above are ignored.
                 iding_inif = 1;
             }
-            catch (Exception ex45)
+            catch (Exception ex)
             {
-                MessageBox.Show("Error4002: " + ex45.Message);
+                MessageBox.Show("Error4002: " + ex.Message);
             }
 		}
 		public string GetdisngrStr(int indx)
@@ -569,9 +570,9 @@ namespace LT_8NS1
                 RegistryCon.SetRegData("DisNGL8S", "SeVoEndp", disngrtexB10.Text);
 				iding_nflg=0;
 			}
-            catch (Exception ex45)
+            catch (Exception ex)
             {
-                MessageBox.Show("指定した値が正しくありません。" + ex45.Message);
+                MessageBox.Show("指定した値が正しくありません。" + ex.Message);
             }
 		}
 
@@ -709,19 +710,19 @@ namespace LT_8NS1
 
 		private void disngrcomB1_SelectionChangeCommitted(object sender, System.EventArgs e)
 		{
-			long lol;
+			long lpoi;
 			// The start text is parsed with the previous unit (iding_olds), not the new selection.
 			// It is then re-rendered in the newly chosen unit. If parsing fails (below -600000),
 			// the text and iding_olds are left unchanged.
-			lol=mainWind.DocGetDisPoi(disngrtexB1.Text ,iding_olds,iding_lpoi);
-			if(lol < -600000)
+			lpoi=mainWind.DocGetDisPoi(disngrtexB1.Text ,iding_olds,iding_lpoi);
+			if(lpoi < -600000)
 			{
 				return;
 			}
 			// The read position is the display point times GetDocm_Hint(3). The record read here
 			// supplies the value Doc_TimDob needs for the conversion.
-			mainWind.FReadd(1, 0,(long)(lol*mainWind.GetDocm_Hint(3)), 1, 0);
-			disngrtexB1.Text = mainWind.Doc_TimDob(lol,
+			mainWind.FReadd(1, 0,lpoi*mainWind.GetDocm_Hint(3), 1, 0);
+			disngrtexB1.Text = mainWind.Doc_TimDob(lpoi,
 				mainWind.GetDocm_readdb(0),disngrcomB1.SelectedIndex);
 
 			// Update only after a successful conversion, so the next change again parses the text
@@ -845,14 +846,14 @@ namespace LT_8NS1
 		{
             try
             {
-                DispAmpSet f3 = new DispAmpSet(this.mainWind, 1, this.iding_item);
-                f3.DispAmSetI();
-                f3.ShowDialog();
-                f3.Dispose();
+                DispAmpSet dasp = new DispAmpSet(this.mainWind, 1, this.iding_item);
+                dasp.DispAmSetI();
+                dasp.ShowDialog();
+                dasp.Dispose();
             }
-            catch (Exception ex45)
+            catch (Exception ex)
             {
-                MessageBox.Show("Error4003: " + ex45.Message);
+                MessageBox.Show("Error4003: " + ex.Message);
             }
 		}
 
@@ -862,15 +863,15 @@ namespace LT_8NS1
 			// directly.
 			if(disngrcomB1.SelectedIndex == 5)
 			{
-				long lol=mainWind.DocGetDisPoi(disngrtexB1.Text ,5,0);
+				long lpoi=mainWind.DocGetDisPoi(disngrtexB1.Text ,5,0);
 				// An unreadable text opens the picker at the recording start.
-				if(lol < -600000) lol=0;
-				mainWind.FReadd(1, 0,(long)(lol*mainWind.GetDocm_Hint(3)), 1, 0);
+				if(lpoi < -600000) lpoi=0;
+				mainWind.FReadd(1, 0,lpoi*mainWind.GetDocm_Hint(3), 1, 0);
 				datid = mainWind.Doc_DaTiD(mainWind.GetDocm_readdb(0));
-				TimeDSet ft2=new TimeDSet(datid);
-				if(ft2.ShowDialog()==DialogResult.OK)
+				TimeDSet tdset=new TimeDSet(datid);
+				if(tdset.ShowDialog()==DialogResult.OK)
 				{
-					datid = ft2.GetTimedsDat();
+					datid = tdset.GetTimedsDat();
 					// A date/time before the recording start is raised to the start.
 					if(datid < mainWind.main_GetStartDaTi())
 					{
@@ -878,7 +879,7 @@ namespace LT_8NS1
 					}
 					disngrtexB1.Text = datid.ToString();
 				}
-				ft2.Dispose();
+				tdset.Dispose();
 			}
 		}
 

@@ -172,7 +172,7 @@ namespace LT_8NS1
 			{
 				// Low byte is temperature decimals, capped at 3; next byte is voltage decimals,
 				// and a value over 10 resets to 3 rather than being capped.
-				itt = idat >> 0  & 0xff;
+				itt = idat & 0xff;
 				idisn_Nket = itt > 3  ? 3 : itt ;
 				itt = idat >> 8  & 0xff;
 				idisn_NVke = itt > 10 ? 3 : itt ;
@@ -282,7 +282,6 @@ namespace LT_8NS1
 			return "" ;
 		}
 
-		//### ３-１
 		public int GetdisnumDat(int indx)
 		{
 			if( indx == -1 )  return idisn_nflg ;
@@ -324,11 +323,11 @@ namespace LT_8NS1
 			idisn_nflg = -1 ;
 			try
 			{
-				long rrr = mainWind.DocGetDisPoi(disnumtexB5.Text,disnumcomB3.SelectedIndex,idisn_lpoi);
+				long lpoi = mainWind.DocGetDisPoi(disnumtexB5.Text,disnumcomB3.SelectedIndex,idisn_lpoi);
 				// Results below -600000 mean the start text could not be resolved in the chosen
 				// unit. The ToInt64 call throws on non-numeric text, so the catch message shows
 				// instead of this one.
-				if( rrr < -600000 )  
+				if( lpoi < -600000 )  
 				{
 					System.Convert.ToInt64(disnumtexB5.Text);
 					MessageBox.Show("表示開始時間の書式が違います。") ;
@@ -595,14 +594,14 @@ namespace LT_8NS1
 
 		private void disnumcomB3_SelectionChangeCommitted(object sender, System.EventArgs e)
 		{
-			long	rrr ;
+			long	lpoi ;
 			// Converts the start text using the previous unit (idisn_olds) into a data position,
 			// then rewrites it in the new unit. An unresolvable text leaves both the text and
 			// idisn_olds unchanged.
-			rrr = mainWind.DocGetDisPoi(disnumtexB5.Text,idisn_olds,idisn_lpoi);
-			if( rrr < -600000 )  return ;
-			mainWind.FReadd(1,0,rrr*mainWind.GetDocm_Hint(3),1,0) ;
-			disnumtexB5.Text= mainWind.Doc_TimDob(rrr, mainWind.GetDocm_readdb(0), disnumcomB3.SelectedIndex);
+			lpoi = mainWind.DocGetDisPoi(disnumtexB5.Text,idisn_olds,idisn_lpoi);
+			if( lpoi < -600000 )  return ;
+			mainWind.FReadd(1,0,lpoi*mainWind.GetDocm_Hint(3),1,0) ;
+			disnumtexB5.Text= mainWind.Doc_TimDob(lpoi, mainWind.GetDocm_readdb(0), disnumcomB3.SelectedIndex);
 			idisn_olds = disnumcomB3.SelectedIndex;
 			disnumtexB4.Text = "";
 			if(disnumcomB3.SelectedIndex == 5)
@@ -674,13 +673,13 @@ namespace LT_8NS1
 			{
 			
 
-				long	rrr ;
+				long	lpoi ;
 				// In the time-of-day unit the current text is turned into a position and that
 				// record is read, so the picker opens at the time now shown. An unresolvable
 				// text opens it at the recording start.
-				rrr = mainWind.DocGetDisPoi(disnumtexB5.Text,5,0);
-				if( rrr < -600000 )  rrr = 0 ;
-				mainWind.FReadd(1,0,rrr*mainWind.GetDocm_Hint(3),1,0) ;
+				lpoi = mainWind.DocGetDisPoi(disnumtexB5.Text,5,0);
+				if( lpoi < -600000 )  lpoi = 0 ;
+				mainWind.FReadd(1,0,lpoi*mainWind.GetDocm_Hint(3),1,0) ;
 				datid = mainWind.Doc_DaTiD(mainWind.GetDocm_readdb(0)) ;
 
 

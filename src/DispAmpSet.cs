@@ -41,7 +41,7 @@ namespace LT_8NS1
 			chebox[7] = disamschkch8;
 			chebox[8] = disamschkch9;
 
-			// Ｔタイプご変更
+			// 型式10（２チャンネル機）の設定
 			if (idiss_iksy==10)
 			{
 				for (int i=2; i<8; i++)
@@ -517,7 +517,7 @@ namespace LT_8NS1
 		private int idiss_nflg;
 		private int idiss_chch;	// チャンネル設定
 		private int idiss_colr;
-		private int idiss_iksy;									// 0529 Ｔ型検出
+		private int idiss_iksy;									// 型式検出
 
 		#region	MS管理コード
 		// --------------------------------------------

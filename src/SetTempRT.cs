@@ -428,10 +428,10 @@ namespace LT_8NS1
 			//＜温度＞コンボのアイテム選択
 			TemDispLabel();
 		}
-		//＜温度＞コンボのアイテム選択
+		//＜温度範囲＞コンボのアイテム選択
 		private void setprtcomB4_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			//＜温度＞コンボのアイテム選択
+			//＜温度範囲＞コンボのアイテム選択
 			TemDispLabel();
 		}
 		//--------

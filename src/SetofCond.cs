@@ -1461,7 +1461,7 @@ namespace LT_8NS1
                 {
                     strf1 = this.mainWind.GetDRTRead(ichan);
                     // The stored range is passed in shifted: -4 on the high byte and +8 on the low
-                    // byte. Lines 1312-1313 undo this on return.
+                    // byte. The iw1/iw2 lines after the dialog undo this.
                     iww = this.mainWind.GetDoc_Dint(80) - 4;
                     isnn = (iww & 255) << 8;
                     isnn = isnn + (this.mainWind.GetDoc_Dint(81) + 8);
@@ -1616,7 +1616,7 @@ namespace LT_8NS1
 		private void setofcbut10_Click(object sender, System.EventArgs e)
 		{
 			DialogResult rv;
-			int isnn = 0;
+			int ires = 0;
 			rv = MessageBox.Show("記録データを消去しますか？", "",MessageBoxButtons.YesNo);
 			if(rv == DialogResult.No)
 			{
@@ -1625,8 +1625,8 @@ namespace LT_8NS1
 			// Only a return of 0 is treated as failure. On success, the sync controls that were
 			// locked by recorded data are unlocked.
 			this.mainWind.SetLTMClear();
-			isnn = this.mainWind.checksffg117(500);
-			if(isnn == 0)
+			ires = this.mainWind.checksffg117(500);
+			if(ires == 0)
 			{
 				MessageBox.Show("メモリーの消去ができません。");
 				return;
@@ -1673,7 +1673,7 @@ namespace LT_8NS1
 		private void setofcbut9_Click(object sender, System.EventArgs e)
 		{
 			int[] ipar1 = new int [6];
-			int isnn = 0;
+			int ires = 0;
 			int wwj;
 			// The timer stops and bit 2 of isofc_tims blocks display updates while the clock is
 			// written, so a tick cannot overwrite the new value.
@@ -1687,18 +1687,18 @@ namespace LT_8NS1
 			{
 				try
 				{
-					// An invalid date skips the write and leaves isnn at 0, which shows the
+					// An invalid date skips the write and leaves ires at 0, which shows the
 					// failure message.
 					this.datim = new DateTime(ipar1[0],ipar1[1],ipar1[2],ipar1[3],ipar1[4],ipar1[5]);
 					this.mainWind.SetLTTimer(ipar1);
-					isnn = this.mainWind.checksffg117(500);
+					ires = this.mainWind.checksffg117(500);
 				}
 				catch
 				{
 				}
 			}
 			this.timer1.Start();
-			if(isnn == 0)
+			if(ires == 0)
 			{
 				MessageBox.Show("時計の設定ができません。");
 			}

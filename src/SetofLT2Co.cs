@@ -174,8 +174,8 @@ namespace LT_8NS1
 			{
 				// Free pages times islt2_mdap / 8 gives remaining minutes at the one-minute rate.
 				// For example, 102 pages with 2 used and islt2_mdap 480 gives (102-2-2)*480/8 =
-				// 5880 minutes, or 1470 minutes at 15 s... at 20 s this divides by 3 to 1960
-				// minutes, shown as 32時間40分.
+				// 5880 minutes. At 20 s this divides by 3 to 1960 minutes, shown as
+				// 32時間40分.
 				ib = (islt2_mpag - islt2_meda - 2) * islt2_mdap / 8;
 				if (setlt2comB1.SelectedIndex < 7)
 					ib = ib / kai[setlt2comB1.SelectedIndex];
