@@ -35,9 +35,6 @@ namespace LT_8NS1
 		/// 
 		private System.ComponentModel.IContainer components;
 
-		/// <summary>
-		/// 必要なデザイナ変数です。
-		/// </summary>
 		private System.Windows.Forms.CheckBox[] chebox = new System.Windows.Forms.CheckBox[9];
 		private System.Windows.Forms.GroupBox groupBox3;
 		private System.Windows.Forms.TextBox disnumtexB4;

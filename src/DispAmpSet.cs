@@ -368,8 +368,7 @@ namespace LT_8NS1
 			int[] isr = new int[3];
 			for ( i=1; i<=9; i++) 
 			{
-				bool b1 = disams_int[i] > 0;
-				strg = mainWind.DocdnutofalS( isr, i, b1, strg);
+				strg = mainWind.DocdnutofalS( isr, i, disams_int[i] > 0, strg);
 			}
 			if ( isr[0]==2) {
 				// After the loop i is 10, so this appends 9.

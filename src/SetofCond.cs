@@ -1039,8 +1039,7 @@ namespace LT_8NS1
                                 DateTime watc = new DateTime(wit[0], wit[1], wit[2], wit[3], wit[4], wit[5]);
                                 // -100000000 ticks is -10 s. The start time minus 10 s must not be
                                 // earlier than the logger clock.
-                                TimeSpan tfcdd = new TimeSpan(-100000000L);
-                                watc = watc.Add(tfcdd);
+                                watc = watc.Add(new TimeSpan(-100000000L));
                                 if (watc < this.datim)
                                 {
                                     iww = 1;
@@ -1360,8 +1359,7 @@ namespace LT_8NS1
                 TimeDSet dlg = new TimeDSet(this.datim);
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
-                    DateTime dddd = dlg.GetTimedsDat();
-                    this.setofctexB1.Text = dddd.ToString();
+                    this.setofctexB1.Text = dlg.GetTimedsDat().ToString();
                 }
                 dlg.Dispose();
             }

@@ -515,8 +515,7 @@ namespace LT_8NS1
 								DateTime ctime = new DateTime(ids[0], ids[1], ids[2], ids[3], ids[4], ids[5]);
 								// -100000000 ticks is -10 seconds, so the start time must be at
 								// least 10 s after the dialog clock.
-								TimeSpan ts = new TimeSpan( -100000000L);
-								ctime = ctime.Add(ts);
+								ctime = ctime.Add(new TimeSpan( -100000000L));
 								if (ctime < datim) ires = 1;
 							}
 							catch
@@ -675,8 +674,7 @@ namespace LT_8NS1
 			TimeDSet TD = new TimeDSet(datim);
 			if (TD.ShowDialog() == DialogResult.OK)
 			{
-				DateTime TD1 = TD.GetTimedsDat();
-				setlt2texB1.Text = TD1.ToString();
+				setlt2texB1.Text = TD.GetTimedsDat().ToString();
 			}
 			TD.Dispose();
 		}
